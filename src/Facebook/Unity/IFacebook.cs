@@ -1,0 +1,6 @@
+using UnityEngine;
+using Facebook.Unity;
+
+namespace Facebook.Unity
+{
+}

@@ -1,0 +1,7 @@
+using Facebook.MiniJSON;
+
+
+
+namespace Facebook.Unity
+{
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// This class has no members, so attaching it has no effect of its own.
+/// </summary>
+public class NameToID : MonoBehaviour {
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+using CommonDefine;
+
+/// <summary>
+/// Holds only inspector references and a static flag.
+/// </summary>
+public class PanelShopBallTapChar : MonoBehaviourObject 
+{
+	public GameObject originalObject;
+	public UIGrid uiGrid;
+
+    public static bool _bIsUpdateTime = false;
+	
+	
+}

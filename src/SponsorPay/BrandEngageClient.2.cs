@@ -1,0 +1,4 @@
+using SponsorPay.MiniJSON;
+namespace SponsorPay
+{
+}

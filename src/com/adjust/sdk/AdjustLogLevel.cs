@@ -1,0 +1,15 @@
+namespace com.adjust.sdk
+{
+    public enum AdjustLogLevel
+    {
+        /// <summary>
+        /// Numbering starts at 1, so default(AdjustLogLevel), which is 0, matches no member.
+        /// </summary>
+        Verbose = 1,
+        Debug = 2,
+        Info = 3,
+        Warn = 4,
+        Error = 5,
+        Assert = 6
+    };
+}
