@@ -43,7 +43,7 @@ public class CheckAge : MonoBehaviourObject {
                 // gives 2h30m, shown as hours 2 and minutes 30.
                 lastDate = lastDate.AddHours(4);
                 span = lastDate - DateTime.Now;
-                PopupUI.Instance.OpenCheckAgeMsg(Localization.instance.Get("PanelPopupCheckAge2",(int)span.TotalHours,span.Minutes));
+                PopupUI.Instance.OpenCheckAgeMsg(Localization.instance.Get("PanelPopupCheckAge2",(int)span.TotalHours,span.Minutes), null);
             }
         }
         return false;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using CommonDefine;
+using static CommonDefine;
 
 
 /// <summary>

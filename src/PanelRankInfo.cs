@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using MelmeRen;
 
 /// <summary>
 /// 랭크 패널 내 구간. 

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using MelmeRen;
 
 public class PanelRankStage : UIPopupPanel
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using CommonDefine;
+using static CommonDefine;
 
 /// <summary>
 /// One shop row for a single ball product; Play must be called before UpdateState or the buttons do

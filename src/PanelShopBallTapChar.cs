@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using CommonDefine;
+using static CommonDefine;
 
 /// <summary>
 /// Holds only inspector references and a static flag.

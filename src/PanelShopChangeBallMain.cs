@@ -1,5 +1,5 @@
 using UnityEngine;
-using CommonDefine;
+using static CommonDefine;
 
 public class PanelShopChangeBallMain : MonoBehaviourObject {
 	public PanelPopupChangeBallTapBall panelStandardTap;

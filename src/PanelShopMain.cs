@@ -1,5 +1,5 @@
 using UnityEngine;
-using CommonDefine;
+using static CommonDefine;
 
 /// <summary>
 /// Shop hub: opens each sub-shop and shows sale and event ribbons. Ribbons refresh on open and on

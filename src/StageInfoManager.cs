@@ -3,7 +3,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using CommonDefine;
+using static CommonDefine;
 using BraveRix;
 using MelmeRen;
 

@@ -1,5 +1,5 @@
 using UnityEngine;
-using CommonDefine;
+using static CommonDefine;
 
 /// <summary>
 /// Swaps stage prefabs one at a time. A request waits in m_nextAssetId until no load is pending,

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Nettention.Proud;
 
 namespace BowlingKingC2GS
 {
+	using Nettention.Proud;
 	/// <summary>
 	/// Client-to-game-server call stubs built on ProudNet's RmiProxy. Every call has two overloads.
 	/// One takes a single HostID and wraps it in a one-element array. The other takes an array of

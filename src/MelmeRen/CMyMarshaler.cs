@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Nettention.Proud;
 
 
 namespace MelmeRen
 {
+	using Nettention.Proud;
 	// 프로토콜 마샬러들
 	public class CMyMarshaler : Marshaler
 	{
