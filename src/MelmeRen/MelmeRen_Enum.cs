@@ -62,6 +62,7 @@ namespace MelmeRen {
 
     [Marshaler.Marshaler]
     public enum RewardType {
+        Null    = -1,
         None    = 0,
         Chip    = 1,
         Ticket  = 2,
@@ -70,6 +71,7 @@ namespace MelmeRen {
         Item    = 5,
         Diamond = 6,
         Stamina = 7,
+        Gift    = 8,
     }
 
     [Marshaler.Marshaler]
