@@ -579,7 +579,7 @@ namespace UnityEngine
 
 		static bool IsSerialized(FieldInfo f)
 		{
-			if (f.IsStatic || f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0) return false;
+			if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
 			return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
 		}
 
@@ -619,7 +619,7 @@ namespace UnityEngine
 			object n = Activator.CreateInstance(type, true);
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 			{
-				if (f.IsStatic || (f.Attributes & FieldAttributes.NotSerialized) != 0) continue;
+				if (f.IsStatic || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
 				object e = CopyValue(f.GetValue(v), map, depth + 1);
 				if (e != Skip) f.SetValue(n, e);
 			}
