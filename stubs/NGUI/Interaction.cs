@@ -120,6 +120,12 @@ public class UIInput : MonoBehaviour
 			else if (selected) UICamera.selectedObject = null;
 		}
 	}
+
+	// Return pressed while focused submits the text.
+	void Update()
+	{
+		if (selected && Input.GetKeyDown(KeyCode.Return) && onSubmit != null) onSubmit(m_text);
+	}
 }
 
 public class UISlider : MonoBehaviour

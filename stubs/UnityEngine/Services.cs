@@ -72,7 +72,7 @@ namespace UnityEngine
 		public static int frameCount { get { return s_frameCount; } }
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, A = 97, S = 115 }
+	public enum KeyCode { None = 0, Return = 13, Escape = 27, A = 97, S = 115 }
 
 	// What the host or a test sets stands for the player's touch, keys and tilt.
 	public static class Input
