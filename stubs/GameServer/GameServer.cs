@@ -16,9 +16,9 @@ namespace StandIn
 	{
 		public const string Address = "127.0.0.1";
 
-		// Setting: the port to listen on; the environment variable GAME_SERVER_PORT, else 27800. 0 takes a free
+		// Setting: the port to listen on; the environment variable GAME_SERVER_PORT, else 8781. 0 takes a free
 		// port, which Start writes back here.
-		public static int Port = int.TryParse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out int port) ? port : 27800;
+		public static int Port = int.TryParse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out int port) ? port : 8781;
 
 		public class Friendship
 		{
