@@ -197,7 +197,7 @@ public class BowlingBall : MonoBehaviourObject
 
                 if (hurdleBase != null)
                 {
-                    if (hurdleBase.hurdleType == CommonDefine.HurdleType.Jump1 || hurdleBase.hurdleType == CommonDefine.HurdleType.Jump2)
+                    if (hurdleBase.hurdleType == CommonDefine.HurdleType.Jump || hurdleBase.hurdleType == CommonDefine.HurdleType.Jump2)
                     {
                         this.Jump();
                     }

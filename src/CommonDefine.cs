@@ -211,6 +211,9 @@ public class CommonDefine
     /// </summary>
     public const long DaytoSec = 60 * 60 * 24;
     public const long HourtoSec = 3600;
+    public const int SecondByDay = 60 * 60 * 24;
+    public const int SecondByHour = 60 * 60;
+    public const int SecondByMinute = 60;
 
     public enum NoticeMove
     {
@@ -335,6 +338,7 @@ public class CommonDefine
 
     public enum ProductType
     {
+        None = -1,
         Cash = 0,
         Chip,
         Ticket,
@@ -360,6 +364,7 @@ public class CommonDefine
 
     public enum PackageItemType
     { 
+        None = -1,
         Cash = 0,
         Chip,
         Ticket,
@@ -505,6 +510,7 @@ public class CommonDefine
 
     public enum CostType
     {
+        None = -1,
         Cash = 0,
         Chip = 1,
     }
@@ -545,6 +551,7 @@ public class CommonDefine
 
     public enum ShopSalesPolicy
     { 
+        None = -1,
         Always,
         LimitTime,
         BeginnerLimitTime,
@@ -573,6 +580,11 @@ public class CommonDefine
         /// Cnt equals the number of gift types, seven here.
         /// </summary>
         Cnt
+    }
+
+    public enum SpecialMissionStep
+    {
+        Complete = 1,
     }
 
     public enum UIMode

@@ -12,6 +12,13 @@ public class EquipmentInfoManager
 	private const string pininfo_filename = "New_RefPin.xts";
 	private const string laneinfo_filename = "New_RefLane.xts";
 	private const string collectionreselectinfo_filename = "New_RefRewardReselection.xts";
+
+	// Item reward IDs, numbered as CommonDefine.InGameItem.
+	public enum ItemId
+	{
+		SizeUp = (int)CommonDefine.InGameItem.SizeUp,
+		GutterShield = (int)CommonDefine.InGameItem.NoGutter,
+	}
 	
 	private List<BallInfo> m_listBallInfos = new List<BallInfo>();
 	private Dictionary<int, BallSubstituteInfo> m_dictBallSubstituteInfos = new Dictionary<int, BallSubstituteInfo>();

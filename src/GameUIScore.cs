@@ -101,7 +101,7 @@ public class GameUIScore : MonoBehaviourObject {
     }
 
     public void Stop() {
-        panelScore3Line.Stop();
+        panelScore3Line.Stop(true);
         panelStrike.OutNow();
         panelSpare.OutNow();
         panelPerfectGame.OutNow();

@@ -75,7 +75,7 @@ public class MinigameJackpotKingUIScore : MonoBehaviourObject {
 	}
 	
 	public void Stop() {
-		panelScore3Line.Stop();
+		panelScore3Line.Stop(true);
 		panelStrike.OutNow();
 		panelSpare.OutNow();
 		panelPerfectGame.OutNow();

@@ -23,7 +23,7 @@ public class PanelGotapieceT : UIPopupPanel
         }
 
         // Every category other than Pin is shown with a lane icon.
-        if (info.type == CommonDefine.ShopCategory.Pin)
+        if (info.type == CollectEquipmentInfo.Type.Pin)
         {
             texImage.mainTexture = DownloadAssetManager.Instance.GetAsset<Texture>("Pin", AssetBundleDefine.PinIconAssetBundleName(info.assetId));
 		}

@@ -140,9 +140,9 @@ public class PanelMySingleInfo : UIPopupPanel
 			if (m_lastStaminaTime != remainTime)
 			{
 				// Whole days are dropped: 3725 s gives 1 h 2 min; 90000 s (25 h) shows 1 h.
-				int remainHour = (remainTime % CommonDefine.Time.SecondOnDay) / CommonDefine.Time.SecondOnHour;	// 1시간 = 3600초	// 단위 : 시
-				int remainMin = (remainTime % CommonDefine.Time.SecondOnHour) / CommonDefine.Time.SecondOnMinute;	// 1분 = 60초		// 단위 : 분
-				int remainSec = remainTime % CommonDefine.Time.SecondOnMinute;										// 1초 = 1초		// 단위 : 초
+				int remainHour = (remainTime % CommonDefine.SecondByDay) / CommonDefine.SecondByHour;	// 1시간 = 3600초	// 단위 : 시
+				int remainMin = (remainTime % CommonDefine.SecondByHour) / CommonDefine.SecondByMinute;	// 1분 = 60초		// 단위 : 분
+				int remainSec = remainTime % CommonDefine.SecondByMinute;										// 1초 = 1초		// 단위 : 초
 				
 				// With an hour or more left, hours and minutes are shown; otherwise minutes and
 				// seconds.

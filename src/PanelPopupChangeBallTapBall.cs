@@ -83,7 +83,7 @@ public class PanelPopupChangeBallTapBall : MonoBehaviourObject
 
             // All lists chip balls, Premium lists cash balls, Special lists spin balls, and Owned
             // lists owned balls of any type.
-            if (eType == PanelShopChangeBallMain.Tap.All)
+            if (eType == PanelShopChangeBallMain.Tap.Standard)
             {
                 if (info.displayType != 1 || info.buyCostType != CommonDefine.CostType.Chip)
                 {

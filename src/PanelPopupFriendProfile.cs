@@ -263,7 +263,7 @@ public class PanelPopupFriendProfile : UIPopupPanel
 		}
 		ClearSlot();
 
-		GALNEVEX.AchievementInfo[] arrInfo = GALNEVEX.AchievementManager.Instance.GetOpponentLatestCompleteInfo();
+		AchievementInfo[] arrInfo = GALNEVEX.AchievementManager.Instance.GetOpponentLatestCompleteInfo();
 		// Returns before repositioning the grid, so when there are no achievements nothing else is
 		// laid out.
 		if( arrInfo.Length == 0 )
@@ -303,7 +303,7 @@ public class PanelPopupFriendProfile : UIPopupPanel
 		m_listAchievementIconKey.Clear();
 	}
 
-	void MakeAchievementSlot( GALNEVEX.AchievementInfo info )
+	void MakeAchievementSlot( AchievementInfo info )
 	{
 		GameObject obj = (GameObject)Instantiate( achievementOriginalSlot );
 		obj.SetActive( true );

@@ -8,7 +8,7 @@ public class PanelPopupFriendProfileAchievementSlot : MonoBehaviour
     /// <summary>
     /// Hides the icon until the download succeeds, then names the object so the grid orders it.
     /// </summary>
-    public void Play(GALNEVEX.AchievementInfo info)
+    public void Play(AchievementInfo info)
     {
 		texIcon.gameObject.SetActive( false );
         WWWManager.Instance.LoadWWWAsync(info.iconUrl, true, false, OnIconTextureCallback);

@@ -37,7 +37,7 @@ public class PanelPopupGameMatchReception : UIPopupPanel
 	{
 		// Leaves the current lane first when in a multiplayer or friend match, then returns to the
 		// main menu.
-		if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.Multi || GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.PlayWithFriends) {
+		if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.OneOnOne || GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.PlayWithFriends) {
 			SelroTo.Instance.LeaveLane();
 		}
 

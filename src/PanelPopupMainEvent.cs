@@ -339,7 +339,7 @@ public class PanelPopupMainEvent : UIPopupPanel
                     break;
                 }
 
-                if (ballShopProductInfo.displayType == 1 && ballShopProductInfo.buyCostType == CommonDefine.CostType.Gold)
+                if (ballShopProductInfo.displayType == 1 && ballShopProductInfo.buyCostType == CommonDefine.CostType.Cash)
                 {
                     PanelShopBallMain._eOpenTapType = PanelShopBallMain.Tap.Premium;
                     PanelShopBallMain._nViewID = ballShopProductInfo.viewId;

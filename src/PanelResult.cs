@@ -85,7 +85,7 @@ public class PanelResult : UIPopupPanel
 		btnTWShare.SetActive(false);
 
 		// Counts the win chips across the window set by chipAnimStartTime and chipAnimEndTime.
-		StartCoroutine(UIUtility.ChipLabelAnim(labelWinChip, chipAnimStartTime, chipAnimEndTime, BowlingGameSystem.Instance.CurrentGameWinChip, 0));
+		StartCoroutine(UIUtility.ChipLabelAnim(labelWinChip, chipAnimStartTime, chipAnimEndTime, BowlingGameSystem.Instance.CurrentGameWinChip, 0, true));
 		labelRematchChip.text = Localization.instance.Get ("Number", BowlingGameSystem.Instance.NextGameEntryChip);
 
 		BowlingPlayer[] allPlayers = BowlingPlayerManager.Instance.AllPlayers;

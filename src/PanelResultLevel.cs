@@ -68,7 +68,7 @@ public class PanelResultLevel : MonoBehaviour
         bool isGaugeStart = false;
 
         // 경험치가 차는 사운드 (횟수는 애니메이션별)
-        AudioManager.Instance.PlayAudioClip(gaugeUpAudioClip);
+        AudioManager.Instance.PlayAudioClip(gaugeUpAudioClip, AudioType.Effect);
 
         // Runs for gaugeStartTime plus gaugeAnimTime, 3.65 s from Play. The loop sound starts once
         // the 3 s delay has passed.
@@ -82,7 +82,7 @@ public class PanelResultLevel : MonoBehaviour
             if (!isGaugeStart && TimeHelper.time - m_playTime > gaugeStartTime)
             {
                 // 게이지 차는 소리
-                AudioManager.Instance.PlayAudioClip(gaugeUpAudioLoop);
+                AudioManager.Instance.PlayAudioClip(gaugeUpAudioLoop, true, AudioType.Effect);
                 isGaugeStart = true;
             }
 
@@ -97,7 +97,7 @@ public class PanelResultLevel : MonoBehaviour
 
 		foreach (AudioClip clip in gaugeUpEndAudioClips)
 		{
-			AudioManager.Instance.PlayAudioClip(clip);
+			AudioManager.Instance.PlayAudioClip(clip, AudioType.Effect);
 		}
     }
 

@@ -131,7 +131,7 @@ public class PanelSlotMachineTotalWinning : MonoBehaviourObject
 		// First step counts from 0 up to defaultChip between 0 and 1 seconds. Second step counts
 		// from defaultChip up to finalChip between 1.5 and 2 seconds.
 		StartCoroutine(UIUtility.ChipLabelAnim(chipLabel, chipLabelAnimDelayNoBonusStart, chipLabelAnimDelayNoBonusEnd, 0, defaultChip, true));
-		StartCoroutine(UIUtility.ChipLabelAnim(chipLabel, chipLabelAnimDelayBonusStart, chipLabelAnimDelayBonusEnd, defaultChip, finalChip));
+		StartCoroutine(UIUtility.ChipLabelAnim(chipLabel, chipLabelAnimDelayBonusStart, chipLabelAnimDelayBonusEnd, defaultChip, finalChip, false));
 
 		bonusLabel.text = Localization.instance.Get("SlotMachineTotalWinning_Bonus", bonus);
 	}

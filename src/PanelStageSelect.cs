@@ -68,7 +68,7 @@ public class PanelStageSelect : UIPopupPanel
 
 			// A new install in multi mode with fewer than 2 games played sees only the tutorial
 			// slot.
-			if (GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.Multi &&
+			if (GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.OneOnOne &&
 			    AccountManager.Instance.IsNewInstaller == true &&
 				AccountManager.Instance.AllGamePlayCount < 2)
 			{
@@ -82,7 +82,7 @@ public class PanelStageSelect : UIPopupPanel
 			// the single tutorial slot stays in place.
 			if (m_bIsTutorial == true)
 			{
-				if (GameManager.Instance.CurrentGameMode != CommonDefine.GameMode.Multi ||
+				if (GameManager.Instance.CurrentGameMode != CommonDefine.GameMode.OneOnOne ||
 				    AccountManager.Instance.IsNewInstaller == false ||
 					AccountManager.Instance.AllGamePlayCount >= 2)
 				{

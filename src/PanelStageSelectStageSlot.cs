@@ -110,7 +110,7 @@ public class PanelStageSelectStageSlot : PanelStageSelectStageSlotBase
 		// The friend list is rebuilt only when a new online-friends notification time arrives.
 		if(m_lastNotifyOnlineFriendsTime != (int)SelroTo.Instance.LastNotifyOnlineFriendsTime)
 		{
-			if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.Multi)
+			if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.OneOnOne)
 			{
 				// 피버일때는 친구리스트 안보이게 처리.
 				panelStageSelectStageSlotFriend.Play(m_stageInfo.id);
@@ -203,7 +203,7 @@ public class PanelStageSelectStageSlot : PanelStageSelectStageSlotBase
 		
 		UpdatePlayPossible();
 		
-		if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.Multi)
+		if(GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.OneOnOne)
 		{
 			// 피버일때는 친구리스트 안보이게 처리.
 			panelStageSelectStageSlotFriend.Play(m_stageInfo.id);

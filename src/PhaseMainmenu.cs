@@ -247,7 +247,7 @@ public class PhaseMainmenu : PhaseBase
                 GameManager.Instance.ChangeUIMode(CommonDefine.UIMode.PlayWithFriends);
                 GameManager.Instance.ChangeGameMode(CommonDefine.GameMode.PlayWithFriends);
             }
-            else if(false == PlayWithFriendsUI.Instance.IsOpen && GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.PlayWithFriends && GameManager.Instance.CurrentUIMode == CommonDefine.UIMode.Single)
+            else if(false == PlayWithFriendsUI.Instance.IsOpen && GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.PlayWithFriends && GameManager.Instance.CurrentUIMode == CommonDefine.UIMode.PlayWithFriends)
             {
                 PlayWithFriendsUI.Instance.OpenPlayWithFriends();
             }

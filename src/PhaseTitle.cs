@@ -1091,7 +1091,7 @@ public class PhaseTitle : PhaseBase
 			// The total counts every item, including those of Invalid type that are not stored.
 			gotAllConsumptionItem			+= itemCount;
 			
-			if (itemType != CommonDefine.InGameItem.Invalid)
+			if (itemType != CommonDefine.InGameItem.None)
 			{
 				AccountManager.Instance.SetInGameItemCount(itemType, itemCount);
 			}

@@ -303,7 +303,7 @@ public class PopupUI : MonoBehaviour
         }
     }
 
-    public void OpenPurchaseError(PanelPopupFail.VoidDelegate continueDelegate)
+    public void OpenPurchaseError(PanelPopupFail.VoidDelegate continueDelegate = null)
     {
         panelPopupFail.OpenPurchaseError(continueDelegate);
     }
@@ -581,7 +581,7 @@ public class PopupUI : MonoBehaviour
         UIPopupPanelManager.PlayPopup(panelPopupWebView);
     }
 
-    public void OpenServerMessage(string title, string message, PanelPopupFail.VoidDelegate okDelegate)
+    public void OpenServerMessage(string title, string message, PanelPopupFail.VoidDelegate okDelegate = null)
     {
         panelPopupFail.OpenServerMessage(title, message, okDelegate);
     }
@@ -887,7 +887,7 @@ public class PopupUI : MonoBehaviour
         panelPopupFail.OpenEnoughTickets(okDelegate);
     }
 
-    public void OpenEnoughChips( PanelPopupFail.VoidDelegate okDelegate )
+    public void OpenEnoughChips( PanelPopupFail.VoidDelegate okDelegate = null )
     {
         panelPopupFail.OpenEnoughChips(okDelegate);
     }

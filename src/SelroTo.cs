@@ -1334,6 +1334,15 @@ public partial class SelroTo : MonoBehaviour
 		return temp;
 	}
 
+	/// <summary>
+	/// The inverse of TransformToBowlingVector.
+	/// </summary>
+	void BowlingVectorToTransform(CBowlingVector bowlingVector, out Vector3 position, out Quaternion rotation)
+	{
+		position = new Vector3(Utility.ShortToFloat(bowlingVector.fPosX), Utility.ShortToFloat(bowlingVector.fPosY), Utility.ShortToFloat(bowlingVector.fPosZ));
+		rotation = Quaternion.Euler(Utility.ShortToFloatNoPoint(bowlingVector.fRotX), Utility.ShortToFloatNoPoint(bowlingVector.fRotY), Utility.ShortToFloatNoPoint(bowlingVector.fRotZ));
+	}
+
 	Vector3 NewBowlingVectorToVector(CNewBowlingVector bowlingVector)
 	{
 		float x = Utility.ShortToFloat(bowlingVector.fPosX);

@@ -202,7 +202,7 @@ public class ShopUI : MonoBehaviour
 	}
 
 	// 기물 상점 열기
-	public void OpenEquipmentShop(PanelShopBall.Tap eOpenTapTyp = PanelShopBall.Tap.EQUIPMENT)
+	public void OpenEquipmentShop(PanelShopBall.Tap eOpenTapTyp = PanelShopBall.Tap.Ball)
 	{
 		m_CurOpenState = State.Equipment;
 

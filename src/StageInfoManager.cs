@@ -394,7 +394,7 @@ public class StageInfoManager
         
         foreach (StageInfo stageInfo in m_listStageInfos)
         {
-            if (stageInfo.stageType != StageType.Multi)
+            if (stageInfo.stageType != StageType.Matching)
             {
                 continue;
             }
