@@ -1,10 +1,10 @@
 namespace BraveRix
 {
-	/// <summary>
-	/// Base of each game's web packet key list (BowlingKingWebCommon.BKPacketKey), which holds the
-	/// keys as constants.
-	/// </summary>
-	public class BraveRixPacketKey
-	{
-	}
+    /// <summary>
+    /// Base of the web packet key sets; BowlingKingWebCommon.BKPacketKey derives from it. No caller
+    /// uses a member of its own, so it declares none.
+    /// </summary>
+    public class BraveRixPacketKey
+    {
+    }
 }
