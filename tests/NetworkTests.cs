@@ -9,7 +9,7 @@ using Nettention.Proud;
 using UnBrokenSocket;
 using Xunit;
 
-[Collection("GameServer")]
+[Collection("Engine")]
 public class NetworkTests
 {
 	// Hands what a proxy sends straight to the attached stubs, as the other side's network would.

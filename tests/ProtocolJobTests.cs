@@ -1,10 +1,11 @@
 using System;
+using System.IO;
 using System.Threading;
 using StandIn;
 using UnityEngine;
 using Xunit;
 
-[Collection("GameServer")]
+[Collection("Engine")]
 public class ProtocolJobTests
 {
 	// The start's game-server step: SelroTo connects to the stand-in server and logs in; RequestLoginAck reaches
@@ -12,6 +13,8 @@ public class ProtocolJobTests
 	[Fact]
 	public void LoginBringsTheServersActorValuesIntoTheClient()
 	{
+		Engine.Reset();
+		PlayerPrefs.Folder = Path.Combine(Path.GetTempPath(), "protocol-job-" + Guid.NewGuid());
 		GameServer.Port = 0;
 		GameServer server = new GameServer();
 		server.Start();
@@ -26,6 +29,7 @@ public class ProtocolJobTests
 
 			Engine.CreateSceneObject("PrefabManager").AddComponent<PrefabManager>();
 			Engine.CreateSceneObject("JackpotKingUI").AddComponent<JackpotKingUI>();
+			Engine.CreateSceneObject("PlayWithFriendsUI").AddComponent<PlayWithFriendsUI>();
 			Engine.CreateSceneObject("SelroTo").AddComponent<SelroTo>();
 			Engine.Frame();
 			SelroTo.Instance.Connect(uid, GameServer.Address, GameServer.Port);
