@@ -1,0 +1,131 @@
+// Stand-in for the Facebook SDK for Unity (FB, FB.Canvas, FBResult, FBScreen, Facebook.FacebookDelegate,
+// Facebook.HttpMethod and the FacebookPlugin namespaces). There is no Facebook here: Init calls back;
+// Login, API, AppRequest and Feed answer that the player did not sign in (Error set, Text "{}").
+// FB.Canvas.Pay is billing: it answers unpaid (Error null, status "failed") unless a test sets
+// FB.Canvas.AnswerPaid. Every answer arrives on the next frame, as the SDK's do.
+using System;
+using System.Collections.Generic;
+
+namespace Facebook
+{
+	public delegate void FacebookDelegate(FBResult result);
+
+	public enum HttpMethod
+	{
+		GET
+	}
+}
+
+namespace FacebookPlugin
+{
+}
+
+namespace FacebookPlugin.Reward
+{
+}
+
+namespace FacebookPlugin.Leaderboard
+{
+}
+
+public class FBResult
+{
+	public string Text { get; private set; }
+	public string Error { get; private set; }
+
+	public FBResult(string text, string error)
+	{
+		Text = text;
+		Error = error;
+	}
+}
+
+public static class FBScreen
+{
+	public class Layout
+	{
+	}
+
+	public static Layout CenterHorizontal()
+	{
+		return new Layout();
+	}
+}
+
+public static class FB
+{
+	const string notSignedIn = "not signed in: there is no Facebook sign-in here";
+
+	/// <summary>Nobody is signed in, so there is no user id.</summary>
+	public static string UserId
+	{
+		get { return string.Empty; }
+	}
+
+	public static void Init(Action onInitComplete, Action<bool> onHideUnity)
+	{
+		NextFrame.Run(onInitComplete);
+	}
+
+	public static void ActivateApp()
+	{
+	}
+
+	public static void Login(string scope, Facebook.FacebookDelegate callback)
+	{
+		AnswerNotSignedIn(callback);
+	}
+
+	public static void API(string query, Facebook.HttpMethod method, Facebook.FacebookDelegate callback)
+	{
+		AnswerNotSignedIn(callback);
+	}
+
+	public static void AppRequest(string message, string[] to, List<object> filters, string[] excludeIds, int? maxRecipients, string data, string title, Facebook.FacebookDelegate callback)
+	{
+		AnswerNotSignedIn(callback);
+	}
+
+	public static void Feed(string toId, string link, string linkName, string linkCaption, string linkDescription, string picture, string mediaSource, string actionName, string actionLink, string reference, Dictionary<string, string[]> properties, Facebook.FacebookDelegate callback)
+	{
+		AnswerNotSignedIn(callback);
+	}
+
+	static void AnswerNotSignedIn(Facebook.FacebookDelegate callback)
+	{
+		NextFrame.Run(() => callback(new FBResult("{}", notSignedIn)));
+	}
+
+	public static class Canvas
+	{
+		/// <summary>
+		/// Billing switch for tests: false (the default) answers every Pay unpaid; a test that sets it
+		/// true gets a completed payment with a new payment id.
+		/// </summary>
+		public static bool AnswerPaid = false;
+
+		static long s_lastPaymentId = 0;
+
+		public static void Pay(string product, string action, int quantity, int? quantityMin, int? quantityMax, string requestId, string pricepointId, string testCurrency, Facebook.FacebookDelegate callback)
+		{
+			Dictionary<string, object> answer = new Dictionary<string, object>();
+			if (AnswerPaid)
+			{
+				answer["payment_id"] = ++s_lastPaymentId;
+				answer["quantity"] = quantity;
+				answer["status"] = "completed";
+			}
+			else
+			{
+				answer["status"] = "failed";
+			}
+			answer["request_id"] = requestId;
+			string text = MiniJSON.Json.Serialize(answer);
+			NextFrame.Run(() => callback(new FBResult(text, null)));
+		}
+
+		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate, params FBScreen.Layout[] layout)
+		{
+		}
+	}
+}
