@@ -1466,6 +1466,7 @@ public class PhaseTitle : PhaseBase
 		GameManager.Instance.ChangeGameMode(CommonDefine.GameMode.OffLineGame);
 		GameManager.Instance.CurChallengeID = 1;
 		GameManager.Instance.CurStageID = 18;
+		StageInfoManager.Instance.LoadOffLine();
 		StageManager.Instance.SetStageIndex(GameManager.Instance.CurStageID);
 		PhaseManager.Instance.ChangePhase(CommonDefine.Phase.OfflineGameReady);
 	}

@@ -61,6 +61,10 @@ namespace StandIn
 		readonly Dictionary<HostID, Player> m_online = new Dictionary<HostID, Player>();
 		int m_lastPID = 10000;
 
+		// The stand-in web server, whose accounts are the players' stored accounts (pid, name, purse, gear):
+		// a player the web server knows takes its pid and name from there. Set by the host.
+		public WebServer Web;
+
 		public GameServer()
 		{
 			m_net.AttachStub(m_stub);
@@ -97,6 +101,7 @@ namespace StandIn
 				if (!m_players.TryGetValue(uid, out player))
 				{
 					player = new Player { uid = uid, pid = ++m_lastPID, name = uid };
+					if (Web != null) Web.WithAccount(uid, a => { player.pid = a.Pid; player.name = a.NickName; player.facebookUID = a.FacebookId; });
 					m_players.Add(uid, player);
 				}
 				return player;

@@ -66,16 +66,15 @@ namespace UnityEngine
 
 		public static void LoadScene(string name)
 		{
-			foreach (GameObject go in s_objects.ToArray())
-			{
-				if (go.transform.m_parent == null && !go.m_keep) DestroyNow(go);
-			}
+			Unload(false);
 			s_sceneObjects.Clear();
 			s_loading = true;
 			bool known;
 			try
 			{
 				known = SceneLoader != null && SceneLoader(name);
+				// Placeholders made while wiring wait too, so the scene's own objects wake first.
+				for (int i = 0; i < s_pending.Count; i++) Wire(s_pending[i]);
 			}
 			finally
 			{
@@ -83,9 +82,9 @@ namespace UnityEngine
 			}
 			if (!known) Debug.LogError("Scene " + name + " couldn't be loaded");
 			Application.s_loadedLevelName = name;
-			Component[] pending = s_pending.ToArray();
+			List<Component> pending = s_pending.FindAll(c => s_sceneObjects.Contains(c.gameObject));
+			pending.AddRange(s_pending.FindAll(c => !s_sceneObjects.Contains(c.gameObject)));
 			s_pending.Clear();
-			foreach (Component c in pending) Wire(c);
 			foreach (Component c in pending)
 			{
 				MonoBehaviour mb = c as MonoBehaviour;
@@ -159,10 +158,7 @@ namespace UnityEngine
 		// Destroys every object, kept ones too, and starts the clock again (for a fresh start in one process).
 		public static void Reset()
 		{
-			foreach (GameObject go in s_objects.ToArray())
-			{
-				if (go.transform.m_parent == null) DestroyNow(go);
-			}
+			Unload(true);
 			s_objects.Clear();
 			s_behaviours.Clear();
 			s_sceneObjects.Clear();
@@ -178,6 +174,19 @@ namespace UnityEngine
 			Exceptions.Clear();
 			Input.Reset();
 			Application.Reset();
+		}
+
+		// Unloading a scene disables every script first, then destroys them, as Unity does.
+		static void Unload(bool kept)
+		{
+			List<GameObject> roots = s_objects.FindAll(go => go.transform.m_parent == null && (kept || !go.m_keep));
+			foreach (MonoBehaviour mb in Live())
+			{
+				if (mb.m_awoken && mb.m_enabled && mb.gameObject.activeInHierarchy && roots.Contains(mb.transform.root.gameObject))
+					Call(mb, "OnDisable", null);
+			}
+			foreach (GameObject go in roots) go.m_activeSelf = false;
+			foreach (GameObject go in roots) DestroyNow(go);
 		}
 
 		internal static AsyncOperation RequestLevel(string name)

@@ -88,6 +88,7 @@ namespace StandIn
 				WebAccount account;
 				if (uid == null || !m_accounts.TryGetValue(uid, out account)) return false;
 				change(account);
+				SaveAccounts();
 				return true;
 			}
 		}

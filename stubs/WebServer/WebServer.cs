@@ -8,6 +8,8 @@
 //   WebServer.GameServerPort  (GAME_SERVER_PORT, default 8781)       its port (c11)
 //   WebServer.XtsFolder       (GAME_XTS_DIR)  the tables served under /xts/; data/xts beside Game.csproj if unset
 //   WebServer.ResourceVersion (default 1)     the table version VersionCheck announces
+//   WebServer.DataFolder      (GAME_WEB_DATA_DIR)  where the accounts are kept between runs (accounts.json);
+//                                                 unset: in memory only
 // Paths: POST /<Name>.aspx (the API), GET /xts/<file>, GET /notice/list, GET /image/<name>.png (a 1x1 PNG).
 using System;
 using System.Collections.Generic;
@@ -62,6 +64,25 @@ namespace StandIn
 
 		public static int ResourceVersion = 1;
 
+		public static string DataFolder = Environment.GetEnvironmentVariable("GAME_WEB_DATA_DIR");
+		static readonly JsonSerializerOptions s_fields = new JsonSerializerOptions { IncludeFields = true };
+
+		static string AccountsFile { get { return DataFolder == null ? null : Path.Combine(DataFolder, "accounts.json"); } }
+
+		void LoadAccounts()
+		{
+			if (AccountsFile == null || !File.Exists(AccountsFile)) return;
+			foreach (WebAccount a in JsonSerializer.Deserialize<List<WebAccount>>(File.ReadAllText(AccountsFile), s_fields)) m_accounts[a.Uid] = a;
+		}
+
+		// Called holding m_lock, after each change.
+		void SaveAccounts()
+		{
+			if (AccountsFile == null) return;
+			Directory.CreateDirectory(DataFolder);
+			File.WriteAllText(AccountsFile, JsonSerializer.Serialize(new List<WebAccount>(m_accounts.Values), s_fields));
+		}
+
 		static int EnvInt(string name, int fallback)
 		{
 			int value;
@@ -79,6 +100,7 @@ namespace StandIn
 		// Binds 127.0.0.1 on Port (a free port when it is 0) and answers on background threads.
 		public int Start()
 		{
+			LoadAccounts();
 			int port = Port;
 			if (port == 0)
 			{
@@ -181,7 +203,11 @@ namespace StandIn
 			{
 				using (JsonDocument request = JsonDocument.Parse(msg ?? ""))
 				{
-					lock (m_lock) reply = handler(request.RootElement);
+					lock (m_lock)
+					{
+						reply = handler(request.RootElement);
+						SaveAccounts();
+					}
 				}
 			}
 			catch (JsonException)

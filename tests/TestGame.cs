@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Loader;
+using UnityEngine;
+using Xunit;
+
+// The engine and the game keep static state, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The host's start, with its own prefs folder, for one test.
+public sealed class TestGame : GameHost, IDisposable
+{
+	public readonly string folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+
+	public TestGame(bool boot = true)
+	{
+		printPhases = false;
+		Debug.toConsole = false;
+		if (boot) Start(folder);
+		else StartServers(folder);
+	}
+
+	public static CommonDefine.Phase Phase { get { return PhaseManager.Instance == null ? CommonDefine.Phase.None : PhaseManager.Instance.CurrentPhase; } }
+
+	public void RunToPhase(CommonDefine.Phase phase, int maxFrames = 3000)
+	{
+		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
+	}
+
+	public static string Errors()
+	{
+		return Engine.Exceptions.Count == 0 ? "" : "; first script exception: " + Engine.Exceptions[0];
+	}
+
+	public void Dispose()
+	{
+		Stop();
+		try { Directory.Delete(folder, true); } catch (IOException) { }
+	}
+
+	// A test starts the game as a fresh process would, with none of another test's static state: the first
+	// call runs the calling test again in a load context of its own and answers true (the caller returns);
+	// inside, it answers false and the test goes on.
+	public static bool RanElsewhere(object test, [CallerMemberName] string method = null)
+	{
+		Assembly tests = typeof(TestGame).Assembly;
+		if (AssemblyLoadContext.GetLoadContext(tests) != AssemblyLoadContext.Default) return false;
+		OwnProcess process = new OwnProcess(Path.GetDirectoryName(tests.Location));
+		try
+		{
+			Type type = process.LoadFromAssemblyPath(tests.Location).GetType(test.GetType().FullName);
+			type.GetMethod(method).Invoke(Activator.CreateInstance(type), null);
+		}
+		catch (TargetInvocationException e)
+		{
+			ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+		}
+		finally
+		{
+			process.Unload();
+		}
+		return true;
+	}
+
+	sealed class OwnProcess : AssemblyLoadContext
+	{
+		readonly string m_folder;
+
+		public OwnProcess(string folder) : base(true) { m_folder = folder; }
+
+		protected override Assembly Load(AssemblyName name)
+		{
+			string path = Path.Combine(m_folder, name.Name + ".dll");
+			return name.Name == "Game" || name.Name == "Host" || name.Name == "Tests" ? LoadFromAssemblyPath(path) : null;
+		}
+	}
+}
