@@ -12,7 +12,7 @@ using Nettention.Proud;
 
 namespace StandIn
 {
-	public class GameServer
+	public partial class GameServer
 	{
 		public const string Address = "127.0.0.1";
 
@@ -26,7 +26,7 @@ namespace StandIn
 			public bool blocked;
 		}
 
-		public class Player
+		public partial class Player
 		{
 			public string uid;
 			public int pid;
@@ -73,7 +73,23 @@ namespace StandIn
 
 			m_stub.RequestLogin = OnRequestLogin;
 			m_stub.RequestFriendsInfo = OnRequestFriendsInfo;
+			RegisterMatch();
+			RegisterSingle();
+			RegisterMinigames();
+			RegisterShop();
+			RegisterSocial();
+			RegisterRewards();
+			RegisterOptions();
 		}
+
+		// Each area of the game registers its requests' handlers in a file of its own (Match.cs, Single.cs...).
+		partial void RegisterMatch();
+		partial void RegisterSingle();
+		partial void RegisterMinigames();
+		partial void RegisterShop();
+		partial void RegisterSocial();
+		partial void RegisterRewards();
+		partial void RegisterOptions();
 
 		public void Start()
 		{
