@@ -109,6 +109,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
+		Engine.PrefabLoader = Prefabs.Build;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

@@ -30,6 +30,24 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
+	// A returning player (a new web account, changed as the test needs) started at the main menu, its panel in.
+	public string ReturningPlayerAtMainMenu(Action<StandIn.WebAccount> change = null)
+	{
+		string uid = web.CreateAccount();
+		web.WithAccount(uid, a => { a.NextFreeSlotMachine = DateTime.Now.AddHours(1); if (change != null) change(a); });
+		AccountManager.Instance.SetUID(uid);
+		Restart();
+		RunToPhase(CommonDefine.Phase.Mainmenu);
+		Assert.True(RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == MainMenu), "the main menu panel" + Errors());
+		return uid;
+	}
+
+	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
+	public static PanelMainMenu MainMenu
+	{
+		get { return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu; }
+	}
+
 	public static string Errors()
 	{
 		return Engine.Exceptions.Count == 0 ? "" : "; first script exception: " + Engine.Exceptions[0];

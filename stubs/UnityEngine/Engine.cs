@@ -15,6 +15,9 @@ namespace UnityEngine
 		public static Func<string, bool> SceneLoader;
 		// Seconds of game time per frame.
 		public static float FrameTime = 1f / 30f;
+		// Builds a prefab that Resources/ lacks where the code relies on its structure (the host's part, as it
+		// builds scenes): an asset made with CreatePlaceholder(name, true); null leaves a blank placeholder.
+		public static Func<string, GameObject> PrefabLoader;
 		// How deep blank placeholders nest inside each other (so reference cycles end).
 		public static int PlaceholderDepth = 4;
 		// Exceptions that scripts threw (the engine logs them and goes on, as Unity does).
@@ -231,7 +234,11 @@ namespace UnityEngine
 			go.m_components.Add(c);
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb != null && !go.m_isAsset) s_behaviours.Add(mb);
-			if (go.m_isAsset) return c;
+			if (go.m_isAsset)
+			{
+				Wire(c);
+				return c;
+			}
 			if (s_loading)
 			{
 				s_pending.Add(c);
@@ -654,9 +661,32 @@ namespace UnityEngine
 					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(ft);
 					else if (go.m_placeholder < PlaceholderDepth && (ft == typeof(GameObject) || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)))
 						value = SceneObjectOfType(ft) ?? (object)MakeChild(go, f.Name, ft);
+					else if (IsSerializableClass(ft)) value = Blank(ft, 0);
 					if (value != null) f.SetValue(c, value);
 				}
 			}
+		}
+
+		// Unity never leaves a field of a [Serializable] class null: it holds one with its defaults, its own empty
+		// arrays and lists, and its nested serializable fields filled the same way.
+		static bool IsSerializableClass(Type t)
+		{
+			return t.IsClass && !t.IsAbstract && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(t)
+				&& !typeof(Delegate).IsAssignableFrom(t) && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+		}
+
+		static object Blank(Type type, int depth)
+		{
+			object o = Activator.CreateInstance(type, true);
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!IsSerialized(f) || f.GetValue(o) != null) continue;
+				Type ft = f.FieldType;
+				if (ft.IsArray) f.SetValue(o, Array.CreateInstance(ft.GetElementType(), 0));
+				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(o, Activator.CreateInstance(ft));
+				else if (depth < PlaceholderDepth && IsSerializableClass(ft)) f.SetValue(o, Blank(ft, depth + 1));
+			}
+			return o;
 		}
 
 		static Object SceneObjectOfType(Type type)

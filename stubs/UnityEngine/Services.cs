@@ -189,7 +189,8 @@ namespace UnityEngine
 	}
 
 	// Reads the project's Resources/ folder: text files are TextAssets, images blank Texture2Ds; a path
-	// the folder lacks loads as a blank placeholder GameObject (a prefab that is not here).
+	// the folder lacks loads as the prefab the host builds for it (Engine.PrefabLoader), else as a blank
+	// placeholder GameObject (a prefab that is not here).
 	public static class Resources
 	{
 		static string s_folder;
@@ -243,7 +244,7 @@ namespace UnityEngine
 				case ".png": case ".jpg": o = new Texture2D(0, 0); break;
 				case ".ttf": o = new Font(); break;
 				case ".wav": case ".ogg": o = new AudioClip(); break;
-				default: o = Engine.CreatePlaceholder(name, true); break;
+				default: o = (file == null && Engine.PrefabLoader != null ? Engine.PrefabLoader(path) : null) ?? Engine.CreatePlaceholder(name, true); break;
 			}
 			o.name = name;
 			return o;

@@ -1,0 +1,408 @@
+// Stand-in for the game server's matches (part of the plain game server stand-in): one-on-one lanes against an
+// automatic opponent, friend battles against an automatic friend, in-game items, rewind and quick chat. Each
+// lane keeps both players' score boards (the project's own BowlingScoreBoard) and answers from them: the
+// player's SendScore is his throw; the opponent's throw is a recorded round in BowlingPlayRecorder's own
+// encoding. The opponent's result goes out when its round has played on the client: the server keeps the
+// client's pace by its UserPingReq, which PhaseGame sends every 2 seconds of game time.
+using System;
+using System.Collections.Generic;
+using BowlingKingCommon;
+using MelmeRen;
+using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
+
+namespace StandIn
+{
+	public partial class GameServer
+	{
+		const string StageTable = "New_RefStage.xts", PresetTable = "New_RefTrickShotPreset.xts", LevelTable = "New_RefActorLevelInfo.xts";
+		const float PingInterval = 2f;
+
+		public partial class Player
+		{
+			public Lane lane;
+			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI;
+			// The frames the client uploaded with SendFrameInfo_Test, as sent (JSON).
+			public readonly List<string> frameInfos = new List<string>();
+		}
+
+		// An automatic player: the opponent of a one-on-one lane, or a friend who plays by himself.
+		public class Opponent
+		{
+			public int pid, level, ballId = 1001, pinId = 2001, laneId = 3001;
+			public string uid, name, facebookUID = string.Empty, countryCode = string.Empty;
+			public long chip;
+		}
+
+		public class Lane
+		{
+			public ulong number;
+			public eGameMode mode;
+			public int stageId, maxFrame;
+			public long entryFee, prize;
+			public Player player;
+			public Opponent opponent;
+			public readonly Dictionary<byte, int> presets = new Dictionary<byte, int>();
+			public BowlingScoreBoard playerBoard, opponentBoard;
+			public bool[] opponentPins;
+			public bool started, over, rematch;
+			public int turn, opponentFalls;  // the pid whose throw is awaited; the opponent's last count
+			public float clock, opponentDue = -1f;
+			public Random random;
+		}
+
+		ulong m_lastLane;
+
+		partial void RegisterMatch()
+		{
+			m_stub.StageUserCntReq = OnStageUserCntReq;
+			m_stub.JoinLaneReq = OnJoinLaneReq;
+			m_stub.ReadyToStartAck = OnReadyToStartAck;
+			m_stub.SendScore = OnSendScore;
+			m_stub.UserPingReq = OnUserPingReq;
+			m_stub.ReBattleReq = OnReBattleReq;
+			m_stub.NotifyLeaveLane = OnLeaveLane;
+			m_stub.NotifyCancelJoinLane = OnLeaveLane;
+			m_stub.SendFrameInfo_Test = OnSendFrameInfo;
+		}
+
+		Player Online(HostID remote)
+		{
+			Player player;
+			return m_online.TryGetValue(remote, out player) ? player : null;
+		}
+
+		// Players on lanes of each stage: the online ones and their automatic opponents.
+		bool OnStageUserCntReq(HostID remote, RmiContext rmiContext)
+		{
+			Dictionary<int, int> counts = new Dictionary<int, int>();
+			foreach (Dictionary<string, string> stage in Xts.Rows(StageTable)) counts[(int)Xts.Number(stage, "ID")] = 0;
+			foreach (Player p in m_online.Values)
+			{
+				if (p.lane != null && !p.lane.over && counts.ContainsKey(p.lane.stageId)) counts[p.lane.stageId] += 2;
+			}
+			m_proxy.StageUserCntAck(remote, RmiContext.SecureReliableSend, counts);
+			return true;
+		}
+
+		bool OnJoinLaneReq(HostID remote, RmiContext rmiContext, byte btGameType, int nStageID, bool bIsNewJoin, bool bIsPrePay, int i32ChallengeID)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			Opponent opponent = new Opponent { pid = ++m_lastPID };
+			opponent.uid = "auto-" + opponent.pid;
+			opponent.name = "Bowler " + opponent.pid;
+			OpenLane(player, eGameMode.NormalBattle, nStageID, opponent, (ok, error) => m_proxy.JoinLaneAck(remote, RmiContext.SecureReliableSend, ok, error));
+			return true;
+		}
+
+		// Seats the player and the automatic opponent on a new lane of the stage and asks both to get ready;
+		// answer tells the client whether it could join (not without the entry fee).
+		void OpenLane(Player player, eGameMode mode, int stageId, Opponent opponent, Action<bool, int> answer)
+		{
+			Dictionary<string, string> stage = Xts.Row(StageTable, "ID", stageId);
+			long chip = Chip(player);
+			if (stage == null || chip < Xts.Number(stage, "EntryFee"))
+			{
+				answer(false, (int)(stage == null ? COMMON_ERROR_CODE.ERROR_JOIN_LANE_LOCKED_STAGE : COMMON_ERROR_CODE.ERROR_JOIN_LANE_NOT_ENOUGH_ENTRY_FEE));
+				return;
+			}
+			Lane lane = new Lane
+			{
+				number = ++m_lastLane, mode = mode, stageId = stageId, player = player, opponent = opponent,
+				maxFrame = (int)Xts.Number(stage, "FrameCnt", 10), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
+			};
+			lane.random = new Random((int)lane.number);
+			opponent.level = Math.Max(1, player.level + lane.random.Next(-1, 2));
+			opponent.chip = lane.entryFee * (2 + lane.random.Next(5));
+			// Stages with trick shots take a preset of the table for each frame; the rest the plain rack.
+			List<int> trickShots = new List<int>();
+			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
+			{
+				if (Xts.Number(preset, "ObstaclePresetID") != 0) trickShots.Add((int)Xts.Number(preset, "ID"));
+			}
+			for (int frame = 1; frame <= lane.maxFrame; frame++)
+			{
+				lane.presets[(byte)frame] = Xts.Number(stage, "TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(frame - 1) % trickShots.Count];
+			}
+			player.lane = lane;
+			answer(true, 0);
+			AskReady(lane);
+		}
+
+		void AskReady(Lane lane)
+		{
+			Opponent o = lane.opponent;
+			CActorInfo_Opponent info = new CActorInfo_Opponent
+			{
+				m_i32PID = o.pid, m_strUID = o.uid, m_strFacebookUID = o.facebookUID, m_strNickName = o.name, m_i32Level = o.level,
+				m_strCountryCode = o.countryCode, m_i64Chip = o.chip, m_btActorType = 1, m_i32EquipPinID = o.pinId,
+			};
+			m_proxy.ReadyToStartReq(lane.player.host, RmiContext.SecureReliableSend, info, new CEquipBallInfo { m_i32BallID = o.ballId },
+				new CEquipPinInfo { m_i32ID = o.pinId, m_strCollection = string.Empty, m_bIsActive = true },
+				new CEquipLaneInfo { m_i32ID = o.laneId, m_strCollection = string.Empty, m_bIsActive = true },
+				0, new List<int>(), lane.presets, new Dictionary<byte, int>(), 0, 0);
+		}
+
+		// The player is ready: both pay the entry fee and the game starts, the player throwing first.
+		bool OnReadyToStartAck(HostID remote, RmiContext rmiContext, int nPID, bool bResult)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (lane == null || lane.started) return true;
+			lane.started = true;
+			lane.over = false;
+			lane.playerBoard = new BowlingScoreBoard();
+			lane.playerBoard.InitGame(lane.maxFrame);
+			lane.opponentBoard = new BowlingScoreBoard();
+			lane.opponentBoard.InitGame(lane.maxFrame);
+			lane.opponent.chip = Math.Max(0, lane.opponent.chip - lane.entryFee);
+			ChangeChip(player, -lane.entryFee);
+			lane.turn = player.pid;
+			lane.playerBoard.PlayFrame(PinCount(lane, 1));
+			m_proxy.NotifyStartGame(remote, RmiContext.SecureReliableSend, lane.number, 1, lane.entryFee, lane.prize);
+			return true;
+		}
+
+		int PinCount(Lane lane, int frame)
+		{
+			int preset;
+			lane.presets.TryGetValue((byte)frame, out preset);
+			return (int)Xts.Number(Xts.Row(PresetTable, "ID", preset), "PinCount", 10);
+		}
+
+		// The player's throw as his client counted it.
+		bool OnSendScore(HostID remote, RmiContext rmiContext, int nPID, byte btTurnType, byte btScore, byte btPinFallCount, List<bool> listPinState, bool bIsGutter)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (lane == null || !lane.started || lane.over || lane.turn != player.pid) return true;
+			lane.playerBoard.EndRound(btPinFallCount, bIsGutter, false);
+			m_proxy.NotifyPlayResult(remote, RmiContext.SecureReliableSend, player.pid, btTurnType, btScore, btPinFallCount, listPinState, bIsGutter);
+			NextTurn(lane, lane.playerBoard);
+			return true;
+		}
+
+		// After a throw on board: the same side throws again until its frame is complete; then the side with
+		// fewer frames plays its next frame; when both have played every frame the game ends.
+		void NextTurn(Lane lane, BowlingScoreBoard board)
+		{
+			bool mine = board == lane.playerBoard;
+			if (!board.IsFrameComplete)
+			{
+				Turn(lane, mine);
+				return;
+			}
+			BowlingScoreBoard other = mine ? lane.opponentBoard : lane.playerBoard;
+			if (other.CurrentFrame < board.CurrentFrame)
+			{
+				other.PlayFrame(PinCount(lane, other.CurrentFrame + 1));
+				Turn(lane, !mine);
+			}
+			else if (board.CurrentFrame < lane.maxFrame)
+			{
+				lane.playerBoard.PlayFrame(PinCount(lane, lane.playerBoard.CurrentFrame + 1));
+				Turn(lane, true);
+			}
+			else
+			{
+				EndGame(lane);
+			}
+		}
+
+		void Turn(Lane lane, bool player)
+		{
+			lane.turn = player ? lane.player.pid : lane.opponent.pid;
+			m_proxy.NotifyNextPlayer(lane.player.host, RmiContext.SecureReliableSend, lane.turn);
+			if (!player) OpponentThrows(lane);
+		}
+
+		// The automatic opponent's throw: it knocks down some of the pins left standing, rolled as a recorded
+		// round that the client replays; its result follows when the round has played.
+		void OpponentThrows(Lane lane)
+		{
+			BowlingScoreBoard board = lane.opponentBoard;
+			if (board.CurrentRound == 0) lane.opponentPins = Rack(board.CurrentFrameInfo.PinCount);
+			List<int> standing = new List<int>();
+			for (int i = 0; i < lane.opponentPins.Length; i++) if (lane.opponentPins[i]) standing.Add(i);
+			// A fair bowler: most throws take most of what stands.
+			int falls = Math.Min(standing.Count, (int)Math.Round(standing.Count * Math.Sqrt(lane.random.NextDouble())));
+			List<int> fallen = new List<int>();
+			for (int i = 0; i < falls; i++)
+			{
+				int pick = lane.random.Next(standing.Count);
+				fallen.Add(standing[pick]);
+				standing.RemoveAt(pick);
+			}
+			float time;
+			string ball, pins;
+			OpponentRound(lane.opponentPins, fallen, out ball, out pins, out time);
+			foreach (int pin in fallen) lane.opponentPins[pin] = false;
+			m_proxy.NotifyBinaryRoundPath(lane.player.host, RmiContext.SecureReliableSend, lane.opponent.pid, false, ball, pins);
+			lane.opponentDue = lane.clock + time;
+			lane.opponentFalls = falls;
+		}
+
+		const float BallSpeed = 8f, Step = 0.2f;
+
+		// A round as BowlingPlayRecorder records it: the ball's samples, and the standing pins' samples
+		// (the fallen ones topple as the ball reaches them); time is how long it takes as the recorder counts.
+		static void OpponentRound(bool[] pins, List<int> fallen, out string ball, out string pinPath, out float time)
+		{
+			List<BowlingPlayRecorder.BallPathData> balls = new List<BowlingPlayRecorder.BallPathData>();
+			List<BowlingPlayRecorder.PinPathData> pinData = new List<BowlingPlayRecorder.PinPathData>();
+			float end = -StandardLane.Pit / BallSpeed;
+			for (float t = 0f; t <= end + Step / 2; t += Step)
+			{
+				float z = -BallSpeed * t;
+				balls.Add(new BowlingPlayRecorder.BallPathData { time = t, posy = StandardLane.BallY, posz = z, rotx = (t * 360f) % 360f });
+				BowlingPlayRecorder.PinPathData sample = new BowlingPlayRecorder.PinPathData
+				{
+					time = t, posx = new float[10], posy = new float[10], posz = new float[10], rotx = new float[10], roty = new float[10], rotz = new float[10],
+				};
+				int slot = 0;
+				for (int i = 0; i < pins.Length && slot < 10; i++)
+				{
+					if (!pins[i]) continue;
+					Vector3 spot = StandardLane.PinSpot(i);
+					bool down = fallen.Contains(i) && z <= spot.z;
+					sample.posx[slot] = spot.x;
+					sample.posy[slot] = down ? 0.06f : 0f;
+					sample.posz[slot] = down ? spot.z - 0.2f : spot.z;
+					sample.rotx[slot] = down ? 90f : 0f;
+					slot++;
+				}
+				pinData.Add(sample);
+			}
+			ball = Convert.ToBase64String(BowlingPlayRecorder.BallPathDataSerialize(balls));
+			pinPath = Convert.ToBase64String(BowlingPlayRecorder.PinPathDataSerialize(pinData));
+			time = balls[balls.Count - 1].time - balls[0].time + 2.2f;
+		}
+
+		static bool[] Rack(int count)
+		{
+			bool[] pins = new bool[count];
+			for (int i = 0; i < count; i++) pins[i] = true;
+			return pins;
+		}
+
+		// The client's game time goes on by the ping interval with each ping; a due opponent result goes out.
+		bool OnUserPingReq(HostID remote, RmiContext rmiContext, List<int> listUser)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			Dictionary<int, int> pings = new Dictionary<int, int>();
+			foreach (int pid in listUser) pings[pid] = 0;
+			m_proxy.UserPingAck(remote, RmiContext.SecureReliableSend, pings);
+			Lane lane = player.lane;
+			if (lane == null || !lane.started || lane.over) return true;
+			lane.clock += PingInterval;
+			if (lane.opponentDue >= 0f && lane.opponentDue <= lane.clock)
+			{
+				lane.opponentDue = -1f;
+				lane.opponentBoard.EndRound(lane.opponentFalls, lane.opponentFalls == 0, false);
+				m_proxy.NotifyPlayResult(remote, RmiContext.SecureReliableSend, lane.opponent.pid, 0, (byte)lane.opponentFalls, (byte)lane.opponentFalls, new List<bool>(lane.opponentPins), lane.opponentFalls == 0);
+				NextTurn(lane, lane.opponentBoard);
+			}
+			return true;
+		}
+
+		// Both boards are complete: the higher total wins the prize (a draw gives each his fee back).
+		void EndGame(Lane lane)
+		{
+			lane.over = true;
+			lane.started = false;
+			lane.turn = 0;
+			Player player = lane.player;
+			int mine = lane.playerBoard.TotalScore, theirs = lane.opponentBoard.TotalScore;
+			int winner = mine > theirs ? player.pid : mine < theirs ? lane.opponent.pid : 0;
+			player.gamesPlayed++;
+			player.gamesWithAI++;
+			if (winner == player.pid)
+			{
+				player.gamesWon++;
+				player.winsToAI++;
+				ChangeChip(player, lane.prize);
+			}
+			else if (winner == 0)
+			{
+				ChangeChip(player, lane.entryFee);
+			}
+			GainExp(player, mine);
+			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
+				new CPCWeeklyChallengeStatistics_CS(),
+				new CPCFriendBattleStatistics_CS { i32PlayCnt = lane.mode == eGameMode.FriendBattle ? player.gamesPlayed : 0, i32WinCnt = player.gamesWon, i32StageID = lane.stageId },
+				new CPCNormalBattleStatistics_CS { i32TotalPlayCnt = player.gamesPlayed, i32TotalWinCnt = player.gamesWon, i32PlayCntWithAI = player.gamesWithAI, i32WinCntToAI = player.winsToAI, i32StageID = lane.stageId });
+		}
+
+		// The web account's chips, which the client shows.
+		long Chip(Player player)
+		{
+			long chip = player.chip;
+			if (Web != null) Web.WithAccount(player.uid, a => chip = a.Chip);
+			return chip;
+		}
+
+		void ChangeChip(Player player, long change)
+		{
+			player.chip = Math.Max(0, Chip(player) + change);
+			if (Web != null) Web.WithAccount(player.uid, a => a.Chip = player.chip);
+			m_proxy.NotifyChangeChip(player.host, RmiContext.SecureReliableSend, player.chip);
+		}
+
+		// A game's score is its experience; the level table says how much each level holds.
+		void GainExp(Player player, int exp)
+		{
+			int level = player.level, total = player.exp;
+			if (Web != null) Web.WithAccount(player.uid, a => { level = a.Level; total = a.Exp; });
+			total += exp;
+			int levelUp = level;
+			long max;
+			while ((max = Xts.Number(Xts.Row(LevelTable, "Level", levelUp), "CurLevelMaxExp")) > 0 && total >= max && Xts.Row(LevelTable, "Level", levelUp + 1) != null)
+			{
+				total -= (int)max;
+				levelUp++;
+			}
+			player.level = levelUp;
+			player.exp = total;
+			player.curLevelMaxExp = (int)Xts.Number(Xts.Row(LevelTable, "Level", levelUp), "CurLevelMaxExp");
+			if (Web != null) Web.WithAccount(player.uid, a => { a.Level = levelUp; a.Exp = total; });
+			m_proxy.NotifyChangeExp(player.host, RmiContext.SecureReliableSend, total, player.curLevelMaxExp);
+			if (levelUp != level) m_proxy.NotifyLevelUp(player.host, RmiContext.SecureReliableSend, levelUp);
+		}
+
+		// A rematch: the automatic opponent always agrees, and both get ready again.
+		bool OnReBattleReq(HostID remote, RmiContext rmiContext, int nPID)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (lane == null || !lane.over || Chip(player) < lane.entryFee)
+			{
+				m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, nPID, false, (int)COMMON_ERROR_CODE.ERROR_REBATTLE_IS_NOT_REBATTLE_TIME, false);
+				return true;
+			}
+			m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, player.pid, true, 0, false);
+			m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, lane.opponent.pid, true, 0, false);
+			lane.over = false;
+			AskReady(lane);
+			return true;
+		}
+
+		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left.
+		bool OnLeaveLane(HostID remote, RmiContext rmiContext, int nPID)
+		{
+			Player player = Online(remote);
+			if (player == null || player.lane == null) return true;
+			player.lane = null;
+			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);
+			return true;
+		}
+
+		bool OnSendFrameInfo(HostID remote, RmiContext rmiContext, string strFrameInfo)
+		{
+			Player player = Online(remote);
+			if (player != null) player.frameInfos.Add(strFrameInfo);
+			return true;
+		}
+	}
+}
