@@ -43,7 +43,8 @@ public class GameHost
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
 		Add<PhaseTitle>();
-		Add<PhaseMainmenu>();
+		// The menu phase's panel is the main menu prefab, placed in the scene.
+		Add<PhaseMainmenu>().panelMainMenu = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/OutGame/Prefabs/PanelMainMenu"))).GetComponent<PanelMainMenu>();
 		Add<PhaseGameReady>();
 		Add<PhaseGame>();
 		Add<PhaseGameResult>();

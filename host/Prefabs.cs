@@ -15,13 +15,26 @@ public static class Prefabs
 				// The stage cards the panel clones.
 				prefab.AddComponent<PanelStageSelect>().originalObject.AddComponent<PanelStageSelectStageSlot>();
 				return prefab;
+			case "UI/OutGame/Prefabs/PanelMainMenu":
+				// The main menu shows some friends' pictures, each a shortcut to a friend battle.
+				prefab.AddComponent<PanelMainMenu>();
+				Child(prefab, "FriendsPicture").AddComponent<PanelMainMenuFriendsPicture>().originalSlot.AddComponent<PanelMainMenuFriendsPictureSlot>();
+				return prefab;
 			case "UI/Game/Prefabs/PanelGameT":
-				// The one-on-one top bar, with its two skill icons.
+				// The one-on-one top bar, with its two skill icons and the item buttons (in the order the bar
+				// numbers them).
 				PanelGameTop top = prefab.AddComponent<PanelGameTop>();
 				for (int i = 0; i < top.ImageSkillIcon.Length; i++)
 				{
 					top.ImageSkillIcon[i] = Child(prefab, "SkillIcon" + i).AddComponent<UISprite>();
 					top.m_ObjSkillPos[i] = Child(prefab, "SkillPos" + i);
+				}
+				CommonDefine.InGameItem[] items = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.NoGutter, CommonDefine.InGameItem.Rewind, CommonDefine.InGameItem.SplitBall };
+				top.panelGameTopItemBtn = new PanelGameTopItemBtn[items.Length];
+				for (int i = 0; i < items.Length; i++)
+				{
+					top.panelGameTopItemBtn[i] = Child(top.itemButtonGroup, "Item" + items[i]).AddComponent<PanelGameTopItemBtn>();
+					top.panelGameTopItemBtn[i].itemType = items[i];
 				}
 				return prefab;
 			case "Game/Prefabs/BowlingPins":
@@ -39,8 +52,15 @@ public static class Prefabs
 				return prefab;
 			case "Game/Prefabs/BowlingRail":
 				// The lane's colliders: its bed (a trigger the ball enters as it rolls), a gutter on each side, the
-				// guards that close them, the pin deck's area and the pit's back wall.
+				// guards that close them, the pin deck's area and the pit's back wall; and three spots along it
+				// where the trick shot presets put their hurdles.
 				BowlingRail rail = prefab.AddComponent<BowlingRail>();
+				rail.HurdlePos = new Transform[3];
+				for (int i = 0; i < rail.HurdlePos.Length; i++)
+				{
+					rail.HurdlePos[i] = Child(prefab, "HurdlePos" + i).transform;
+					rail.HurdlePos[i].localPosition = new Vector3(0f, 0f, StandardLane.HeadPin * (i + 1) / 5f);
+				}
 				Collider(prefab, "Lane", "Untagged", true, new Vector3(0f, 0f, StandardLane.HeadPin / 2f), new Vector3(1.05f, 0.02f, -StandardLane.HeadPin));
 				rail.gutterObjects = new[]
 				{
@@ -50,6 +70,21 @@ public static class Prefabs
 				rail.gutterDefence = new[] { Collider(prefab, "GutterGuard", "Untagged", false, new Vector3(0f, 0.1f, StandardLane.HeadPin / 2f), new Vector3(1.45f, 0.2f, -StandardLane.HeadPin)).gameObject };
 				Collider(prefab, "PinArea", "pinarea", true, new Vector3(0f, 0.2f, StandardLane.HeadPin - 0.45f), new Vector3(1.05f, 0.4f, 1.1f));
 				Collider(prefab, "Pit", "Untagged", false, new Vector3(0f, 0.5f, StandardLane.Pit), new Vector3(2f, 1f, 0.1f));
+				return prefab;
+			case "UI/Game/Prefabs/PanelWin":
+			case "UI/Game/Prefabs/PanelLose":
+			case "UI/Game/Prefabs/PanelDraw":
+				// The result's banner goes out by itself once it has played in; the result panel follows it.
+				prefab.AddComponent<UIPopupPanel>().isAutomaticallyOut = true;
+				return prefab;
+			case "UI/OutGame/Prefabs/PanelResult":
+				// Saved hidden, as popups are until their panel shows them (it shows its players when it comes in).
+				prefab.AddComponent<PanelResult>();
+				prefab.SetActive(false);
+				return prefab;
+			case "UI/OutGame/Prefabs/PanelPopupLevelUp":
+				// Its OK button closes it.
+				Child(prefab, "BtnOk").AddComponent<UIPopupPanelOutFromButton>().outPopupPanel = prefab.AddComponent<UIPopupPanel>();
 				return prefab;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();

@@ -55,7 +55,7 @@ public static class Play
 		Throw(game, standing.ToArray());
 	}
 
-	// A throw that falls into the gutter.
+	// A throw that falls into the gutter (unless guards close it: then it rolls on past the pins).
 	public static void Gutter(GameHost game)
 	{
 		Roll(game, true, false);
@@ -101,7 +101,7 @@ public static class Play
 				rolling = true;
 				ball.SendMessage("OnTriggerEnter", bed, SendMessageOptions.DontRequireReceiver);
 			}
-			if (gutter && !inGutter && at.z < -2f)
+			if (gutter && !inGutter && at.z < -2f && rail.gutterObjects[0].activeInHierarchy)
 			{
 				inGutter = true;
 				ball.SendMessage("OnTriggerEnter", rail.gutterObjects[0].GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);

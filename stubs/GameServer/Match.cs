@@ -1,9 +1,11 @@
 // Stand-in for the game server's matches (part of the plain game server stand-in): one-on-one lanes against an
 // automatic opponent, friend battles against an automatic friend, in-game items, rewind and quick chat. Each
-// lane keeps both players' score boards (the project's own BowlingScoreBoard) and answers from them: the
+// lane keeps its players' score boards (the project's own BowlingScoreBoard) and answers from them: the
 // player's SendScore is his throw; the opponent's throw is a recorded round in BowlingPlayRecorder's own
 // encoding. The opponent's result goes out when its round has played on the client: the server keeps the
-// client's pace by its UserPingReq, which PhaseGame sends every 2 seconds of game time.
+// client's pace by its UserPingReq, which PhaseGame sends every 2 seconds of game time. A lane of a single
+// game (JoinLaneReq of game type 1, the weekly challenge) has no opponent: the player plays his frames alone;
+// JoinChallenge and EndChallenge are the weekly challenge's part (Single.cs).
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
@@ -21,7 +23,10 @@ namespace StandIn
 		public partial class Player
 		{
 			public Lane lane;
-			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI;
+			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI, friendGames, friendWins;
+			// A friend's challenge waiting for the player's answer: the friend's uid and the stage.
+			public string challenger;
+			public int challengeStage;
 			// The frames the client uploaded with SendFrameInfo_Test, as sent (JSON).
 			public readonly List<string> frameInfos = new List<string>();
 		}
@@ -64,6 +69,13 @@ namespace StandIn
 			m_stub.NotifyLeaveLane = OnLeaveLane;
 			m_stub.NotifyCancelJoinLane = OnLeaveLane;
 			m_stub.SendFrameInfo_Test = OnSendFrameInfo;
+			m_stub.JoinFriendBattleReq = OnJoinFriendBattleReq;
+			m_stub.NotifyCancelFriendBattle = OnCancelFriendBattle;
+			m_stub.AcceptFriendBattleReq = OnAcceptFriendBattleReq;
+			m_stub.RefuseFriendBattleReq = OnRefuseFriendBattleReq;
+			m_stub.UseItemReq = OnUseItemReq;
+			m_stub.RollBackFrameReq = OnRollBackFrameReq;
+			m_stub.SendChat = OnSendChat;
 		}
 
 		Player Online(HostID remote)
@@ -89,16 +101,30 @@ namespace StandIn
 		{
 			Player player = Online(remote);
 			if (player == null) return true;
-			Opponent opponent = new Opponent { pid = ++m_lastPID };
+			Action<bool, int> answer = (ok, error) => m_proxy.JoinLaneAck(remote, RmiContext.SecureReliableSend, ok, error);
+			if (btGameType == 1)
+			{
+				OpenLane(player, eGameMode.WeeklyChallenge, nStageID, null, answer, i32ChallengeID);
+				return true;
+			}
+			Random random = new Random(m_lastPID);
+			Opponent opponent = new Opponent { pid = ++m_lastPID, level = Math.Max(1, player.level + random.Next(-1, 2)) };
 			opponent.uid = "auto-" + opponent.pid;
 			opponent.name = "Bowler " + opponent.pid;
-			OpenLane(player, eGameMode.NormalBattle, nStageID, opponent, (ok, error) => m_proxy.JoinLaneAck(remote, RmiContext.SecureReliableSend, ok, error));
+			opponent.chip = Xts.Number(Xts.Row(StageTable, "ID", nStageID), "EntryFee") * (2 + random.Next(5));
+			OpenLane(player, eGameMode.NormalBattle, nStageID, opponent, answer);
 			return true;
 		}
 
-		// Seats the player and the automatic opponent on a new lane of the stage and asks both to get ready;
-		// answer tells the client whether it could join (not without the entry fee).
-		void OpenLane(Player player, eGameMode mode, int stageId, Opponent opponent, Action<bool, int> answer)
+		// The weekly challenge's part of a single game's lane: the challenge's presets, what it costs; error
+		// non-zero refuses the lane.
+		partial void JoinChallenge(Player player, Lane lane, int challengeId, ref int error);
+		// ... and of its end: the challenge's statistics (and rewards).
+		partial void EndChallenge(Lane lane, CPCWeeklyChallengeStatistics_CS statistics);
+
+		// Seats the player (and the automatic opponent, if any) on a new lane of the stage and asks them to get
+		// ready; answer tells the client whether it could join (not without the entry fee).
+		void OpenLane(Player player, eGameMode mode, int stageId, Opponent opponent, Action<bool, int> answer, int challengeId = 0)
 		{
 			Dictionary<string, string> stage = Xts.Row(StageTable, "ID", stageId);
 			long chip = Chip(player);
@@ -113,8 +139,6 @@ namespace StandIn
 				maxFrame = (int)Xts.Number(stage, "FrameCnt", 10), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
 			};
 			lane.random = new Random((int)lane.number);
-			opponent.level = Math.Max(1, player.level + lane.random.Next(-1, 2));
-			opponent.chip = lane.entryFee * (2 + lane.random.Next(5));
 			// Stages with trick shots take a preset of the table for each frame; the rest the plain rack.
 			List<int> trickShots = new List<int>();
 			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
@@ -125,6 +149,13 @@ namespace StandIn
 			{
 				lane.presets[(byte)frame] = Xts.Number(stage, "TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(frame - 1) % trickShots.Count];
 			}
+			int error = 0;
+			if (opponent == null) JoinChallenge(player, lane, challengeId, ref error);
+			if (error != 0)
+			{
+				answer(false, error);
+				return;
+			}
 			player.lane = lane;
 			answer(true, 0);
 			AskReady(lane);
@@ -132,7 +163,8 @@ namespace StandIn
 
 		void AskReady(Lane lane)
 		{
-			Opponent o = lane.opponent;
+			// A single game names the player himself, whom the client does not seat twice.
+			Opponent o = lane.opponent ?? new Opponent { pid = lane.player.pid, uid = lane.player.uid, name = lane.player.name };
 			CActorInfo_Opponent info = new CActorInfo_Opponent
 			{
 				m_i32PID = o.pid, m_strUID = o.uid, m_strFacebookUID = o.facebookUID, m_strNickName = o.name, m_i32Level = o.level,
@@ -154,10 +186,13 @@ namespace StandIn
 			lane.over = false;
 			lane.playerBoard = new BowlingScoreBoard();
 			lane.playerBoard.InitGame(lane.maxFrame);
-			lane.opponentBoard = new BowlingScoreBoard();
-			lane.opponentBoard.InitGame(lane.maxFrame);
-			lane.opponent.chip = Math.Max(0, lane.opponent.chip - lane.entryFee);
-			ChangeChip(player, -lane.entryFee);
+			if (lane.opponent != null)
+			{
+				lane.opponentBoard = new BowlingScoreBoard();
+				lane.opponentBoard.InitGame(lane.maxFrame);
+				lane.opponent.chip = Math.Max(0, lane.opponent.chip - lane.entryFee);
+			}
+			if (lane.entryFee != 0) ChangeChip(player, -lane.entryFee);
 			lane.turn = player.pid;
 			lane.playerBoard.PlayFrame(PinCount(lane, 1));
 			m_proxy.NotifyStartGame(remote, RmiContext.SecureReliableSend, lane.number, 1, lane.entryFee, lane.prize);
@@ -194,7 +229,7 @@ namespace StandIn
 				return;
 			}
 			BowlingScoreBoard other = mine ? lane.opponentBoard : lane.playerBoard;
-			if (other.CurrentFrame < board.CurrentFrame)
+			if (other != null && other.CurrentFrame < board.CurrentFrame)
 			{
 				other.PlayFrame(PinCount(lane, other.CurrentFrame + 1));
 				Turn(lane, !mine);
@@ -314,14 +349,26 @@ namespace StandIn
 			lane.started = false;
 			lane.turn = 0;
 			Player player = lane.player;
+			CPCWeeklyChallengeStatistics_CS challenge = new CPCWeeklyChallengeStatistics_CS { i32StageID = lane.stageId };
+			if (lane.opponent == null)
+			{
+				EndChallenge(lane, challenge);
+				GainExp(player, lane.playerBoard.TotalScore);
+				m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, player.pid, 0, (byte)lane.mode,
+					challenge, new CPCFriendBattleStatistics_CS(), new CPCNormalBattleStatistics_CS());
+				return;
+			}
 			int mine = lane.playerBoard.TotalScore, theirs = lane.opponentBoard.TotalScore;
 			int winner = mine > theirs ? player.pid : mine < theirs ? lane.opponent.pid : 0;
+			bool won = winner == player.pid, friendly = lane.mode == eGameMode.FriendBattle;
 			player.gamesPlayed++;
-			player.gamesWithAI++;
-			if (winner == player.pid)
+			player.gamesWon += won ? 1 : 0;
+			player.friendGames += friendly ? 1 : 0;
+			player.friendWins += friendly && won ? 1 : 0;
+			player.gamesWithAI += friendly ? 0 : 1;
+			player.winsToAI += !friendly && won ? 1 : 0;
+			if (won)
 			{
-				player.gamesWon++;
-				player.winsToAI++;
 				ChangeChip(player, lane.prize);
 			}
 			else if (winner == 0)
@@ -330,8 +377,8 @@ namespace StandIn
 			}
 			GainExp(player, mine);
 			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
-				new CPCWeeklyChallengeStatistics_CS(),
-				new CPCFriendBattleStatistics_CS { i32PlayCnt = lane.mode == eGameMode.FriendBattle ? player.gamesPlayed : 0, i32WinCnt = player.gamesWon, i32StageID = lane.stageId },
+				challenge,
+				new CPCFriendBattleStatistics_CS { i32PlayCnt = player.friendGames, i32WinCnt = player.friendWins, i32StageID = lane.stageId },
 				new CPCNormalBattleStatistics_CS { i32TotalPlayCnt = player.gamesPlayed, i32TotalWinCnt = player.gamesWon, i32PlayCntWithAI = player.gamesWithAI, i32WinCntToAI = player.winsToAI, i32StageID = lane.stageId });
 		}
 
@@ -376,7 +423,7 @@ namespace StandIn
 		{
 			Player player = Online(remote);
 			Lane lane = player == null ? null : player.lane;
-			if (lane == null || !lane.over || Chip(player) < lane.entryFee)
+			if (lane == null || !lane.over || lane.opponent == null || Chip(player) < lane.entryFee)
 			{
 				m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, nPID, false, (int)COMMON_ERROR_CODE.ERROR_REBATTLE_IS_NOT_REBATTLE_TIME, false);
 				return true;
@@ -388,6 +435,79 @@ namespace StandIn
 			return true;
 		}
 
+		// Friends are automatic players here: a challenged friend takes it at once, and the match is as one-on-one.
+		bool OnJoinFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nFriendPID, int nStageID, bool bIsFriendBattle)
+		{
+			Player player = Online(remote), friend;
+			if (player == null) return true;
+			if (!m_players.TryGetValue(strFriendUID, out friend) || (player.friends.ContainsKey(strFriendUID) && player.friends[strFriendUID].blocked))
+			{
+				m_proxy.JoinFriendBattleAck(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_CANNOT_CREATE_FRIEND);
+				return true;
+			}
+			OpenLane(player, eGameMode.FriendBattle, nStageID, AsOpponent(friend), (ok, error) => m_proxy.JoinFriendBattleAck(remote, RmiContext.SecureReliableSend, ok, error));
+			return true;
+		}
+
+		Opponent AsOpponent(Player friend)
+		{
+			Opponent opponent = new Opponent { pid = friend.pid, uid = friend.uid, name = friend.name, facebookUID = friend.facebookUID, countryCode = friend.countryCode, level = friend.level };
+			opponent.chip = Chip(friend);
+			if (Web != null) Web.WithAccount(friend.uid, a => opponent.level = a.Level);
+			return opponent;
+		}
+
+		// The player cancels his challenge while waiting: his lane closes.
+		bool OnCancelFriendBattle(HostID remote, RmiContext rmiContext, string strFriendUID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player != null) player.lane = null;
+			return true;
+		}
+
+		// A friend (an automatic player) challenges the player to a match on the stage; the player's client is told
+		// and has the friend battle waiting period (New_RefShardConfig) to answer.
+		public void Challenge(string friendUid, string uid, int stageId)
+		{
+			lock (m_net.SyncRoot)
+			{
+				Player player = PlayerOf(uid), friend = PlayerOf(friendUid);
+				player.challenger = friendUid;
+				player.challengeStage = stageId;
+				m_proxy.NotifyReceiveFriendBattle(player.host, RmiContext.SecureReliableSend, new CUserMatchingInfo
+				{
+					strOpponentUID = friend.uid, i32OpponentPID = friend.pid, strOpponentNickName = friend.name, strOpponentFBUID = friend.facebookUID,
+					strOpponentCountryCode = friend.countryCode, i32StageID = stageId,
+					i32RemainSec = (int)Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "FriendBattleWaittingPeriod"), "Value", 30),
+					strServerIP = Address, nPort = Port,
+				});
+			}
+		}
+
+		bool OnAcceptFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			if (player.challenger != strFriendUID || player.challengeStage != nStageID)
+			{
+				m_proxy.AcceptFriendBattleAck(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_INVALID_REQUEST);
+				return true;
+			}
+			player.challenger = null;
+			OpenLane(player, eGameMode.FriendBattle, nStageID, AsOpponent(PlayerOf(strFriendUID)), (ok, error) => m_proxy.AcceptFriendBattleAck(remote, RmiContext.SecureReliableSend, ok, error));
+			return true;
+		}
+
+		bool OnRefuseFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nServerID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			bool challenged = player.challenger == strFriendUID;
+			if (challenged) player.challenger = null;
+			m_proxy.RefuseFriendBattleAck(remote, RmiContext.SecureReliableSend, challenged, challenged ? 0 : (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_INVALID_REQUEST);
+			return true;
+		}
+
 		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left.
 		bool OnLeaveLane(HostID remote, RmiContext rmiContext, int nPID)
 		{
@@ -395,6 +515,81 @@ namespace StandIn
 			if (player == null || player.lane == null) return true;
 			player.lane = null;
 			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);
+			return true;
+		}
+
+		// An in-game item on the player's turn: one of his own (the web account's), or bought with the in-game
+		// shop's price (New_RefInGameShop) when isPurchase.
+		bool OnUseItemReq(HostID remote, RmiContext rmiContext, int nPID, int nItemID, bool bIsPurchase)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (player == null) return true;
+			Dictionary<string, string> price = Xts.Row("New_RefInGameShop.xts", "ItemID", nItemID);
+			int remain = 0;
+			long cash = 0;
+			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
+			if (lane == null || !lane.started || lane.over) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_ISNOT_BATTLE;
+			else if (lane.turn != player.pid) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_ISNOT_MY_TURN;
+			else if (price == null) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_INVALID_ITEMID;
+			else if (Web != null)
+			{
+				Web.WithAccount(player.uid, a =>
+				{
+					a.Items.TryGetValue(nItemID, out remain);
+					if (bIsPurchase && a.Cash < Xts.Number(price, "Cost")) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_LACKOF_ITEMCOST;
+					else if (bIsPurchase) a.Cash -= Xts.Number(price, "Cost");
+					else if (remain <= 0) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_LACKOF_ITEMCOUNT;
+					else a.Items[nItemID] = --remain;
+					cash = a.Cash;
+				});
+			}
+			bool ok = error == COMMON_ERROR_CODE.ERROR_SUCCESS;
+			if (ok && bIsPurchase) m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
+			m_proxy.UseItemAck(remote, RmiContext.SecureReliableSend, player.pid, ok, ok ? 0 : (int)error, nItemID, remain);
+			return true;
+		}
+
+		// A rewind (a single game's): the frame before the current one is played again (BowlingScoreBoard.
+		// RewindFrame keeps the frames before it). It takes one of the player's rewind items, else costs the
+		// rollback price of New_RefShardConfig in cash.
+		bool OnRollBackFrameReq(HostID remote, RmiContext rmiContext)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (player == null) return true;
+			const int rewind = (int)CommonDefine.InGameItem.Rewind;
+			long cost = Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "RollbackFrameCostAmount"), "Value");
+			BowlingScoreBoard board = lane == null ? null : lane.playerBoard;
+			int frame = board == null ? 0 : board.CurrentFrame - 1, remain = -1;
+			long cash = -1;
+			if (lane != null && lane.started && !lane.over && lane.opponent == null && frame >= 1 && Web != null)
+			{
+				Web.WithAccount(player.uid, a =>
+				{
+					int items;
+					if (a.Items.TryGetValue(rewind, out items) && items > 0) a.Items[rewind] = remain = items - 1;
+					else if (a.Cash >= cost) a.Cash = cash = a.Cash - cost;
+				});
+			}
+			if (remain < 0 && cash < 0)
+			{
+				m_proxy.RollBackFrameAck(remote, RmiContext.SecureReliableSend, false, 0);
+				return true;
+			}
+			board.RewindFrame(frame);
+			board.PlayFrame(PinCount(lane, frame));
+			if (remain >= 0) m_proxy.NotifyChangeConsumeItem(remote, RmiContext.SecureReliableSend, rewind, (short)remain);
+			else m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
+			m_proxy.RollBackFrameAck(remote, RmiContext.SecureReliableSend, true, frame);
+			return true;
+		}
+
+		// Quick chat goes to the players of the lane (here the player himself; the automatic opponent reads it).
+		bool OnSendChat(HostID remote, RmiContext rmiContext, int nPID, string strMessage)
+		{
+			Player player = Online(remote);
+			if (player != null) m_proxy.NotifySendChat(remote, RmiContext.SecureReliableSend, player.pid, strMessage);
 			return true;
 		}
 

@@ -1,0 +1,72 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class FriendBattleTests
+{
+	// A returning player at the main menu with one in-game friend, Kim (an automatic player on the server).
+	static string WithFriend(TestGame game, out string friend)
+	{
+		string kim = friend = game.web.CreateAccount();
+		game.web.WithAccount(kim, a => { a.NickName = "Kim"; a.Level = 4; });
+		game.game.PlayerOf(kim);
+		return game.ReturningPlayerAtMainMenu(a => game.game.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
+	}
+
+	static BowlingPlayer Rival { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine); } }
+
+	[Fact]
+	public void ChallengingAFriendFromTheMainMenuPlaysTheMatchAgainstThem()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string friend;
+			string uid = WithFriend(game, out friend);
+			PanelMainMenuFriendsPicture pictures = TestGame.MainMenu.GetComponentInChildren<PanelMainMenuFriendsPicture>();
+			Assert.True(game.RunUntil(() => pictures.uiGrid.GetComponentsInChildren<PanelMainMenuFriendsPictureSlot>().Length == 1, 100), "the friend's picture");
+			Assert.True(UICamera.Click(pictures.uiGrid.GetComponentsInChildren<PanelMainMenuFriendsPictureSlot>()[0].btnFriend));
+			PanelStageSelect stages = PrefabManager.Instance.panelStageSelect;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == stages), "the stage select" + TestGame.Errors());
+			Assert.True(UICamera.Click(stages.uiGrid.GetComponentsInChildren<PanelStageSelectStageSlot>().First(s => s.GetStageInfo().id == 2).btnSelectStage));
+			game.RunToPhase(CommonDefine.Phase.Game);
+
+			Assert.Equal(CommonDefine.GameMode.PlayWithFriends, GameManager.Instance.CurrentGameMode);
+			Assert.Equal("Kim", Rival.Name);
+			Assert.Equal(friend, Rival.UID);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			Assert.True(BowlingGameSystem.Instance.IsLastWin);
+			Assert.Equal(3000 - 500 + 900, AccountManager.Instance.Chip);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void AFriendsChallengeCanBeDeclinedThenAccepted()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string friend;
+			string uid = WithFriend(game, out friend);
+			PanelChallengeAccept challenge = PrefabManager.Instance.panelChallengeAccept;
+
+			game.game.Challenge(friend, uid, 3);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == challenge && ChallengeUI.Instance.IsOpen, 300), "the challenge popup" + TestGame.Errors());
+			Assert.True(UICamera.Click(challenge.btnDecline));
+			Assert.True(game.RunUntil(() => game.game.PlayerOf(uid).challenger == null, 300), "the refusal sent");
+			Assert.False(ChallengeUI.Instance.IsOpen);
+			Assert.Equal(CommonDefine.Phase.Mainmenu, TestGame.Phase);
+
+			game.game.Challenge(friend, uid, 3);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == challenge && challenge.IsStopAnimation, 300), "the challenge popup again" + TestGame.Errors());
+			Assert.True(UICamera.Click(challenge.btnAccept));
+			game.RunToPhase(CommonDefine.Phase.Game);
+			Assert.Equal("Kim", Rival.Name);
+			Assert.Equal(3, StageManager.Instance.CurrentStageId);
+			Assert.Equal(3000 - 2500, AccountManager.Instance.Chip);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+}
