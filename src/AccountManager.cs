@@ -419,14 +419,14 @@ public class AccountManager
 	}
 
 	/// <summary>
-	/// AllGamePlayCount is persisted only for single-player games and only while the player counts
+	/// AllGamePlayCount is persisted only for one-on-one games and only while the player counts
 	/// as a new installer. m_gamePlayCount counts every game and resets at login.
 	/// </summary>
 	public void PlayGame()
 	{
 		++m_gamePlayCount;
 
-		if((int)GameManager.Instance.CurrentGameMode == (int)CommonDefine.GameMode.Single)
+		if((int)GameManager.Instance.CurrentGameMode == (int)CommonDefine.GameMode.OneOnOne)
 		{
 			if(IsNewInstaller)
 			{

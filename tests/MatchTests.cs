@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -41,6 +42,95 @@ public class MatchTests
 			long chip = 2500 + (won ? 900 : 0);
 			Assert.Equal(chip, AccountManager.Instance.Chip);
 			game.web.WithAccount(uid, a => Assert.Equal(chip, a.Chip));
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void TheTurnStaysWithThePlayerUntilHisFrameIsComplete()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ReturningPlayerAtMainMenu();
+			StartOneOnOne(game, 2);
+			Play.Throw(game, 1, 2, 3);
+			Play.WaitMyTurn(game);
+			Assert.Equal(7, Play.Rack.Count(p => p.IsEnable));
+			Assert.Equal(1, Me.CurrentFrame);
+			Assert.Equal(1, Me.CurrentRound);
+			Assert.Equal(0, Rival.CurrentFrame);
+
+			Play.Throw(game, 4);
+			Assert.True(game.RunUntil(() => Play.Current == Rival, 30), "the rival's turn");
+			Assert.Equal(1, Rival.CurrentFrame);
+			Assert.Equal(10, Play.Rack.Count(p => p.IsEnable));
+			Assert.Equal(4, Me.ScoreBoard.TotalScore);
+
+			Play.WaitMyTurn(game);
+			Assert.True(Rival.ScoreBoard.FrameInfos[0].IsFrameComplete);
+			Assert.Equal(2, Me.CurrentFrame);
+			Play.Strike(game);
+			Assert.True(game.RunUntil(() => Play.Current == Rival, 30), "the rival's turn after a strike");
+			Assert.Equal(2, Rival.CurrentFrame);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void ARematchPaysTheEntryFeeAgain()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ReturningPlayerAtMainMenu(a => a.Level = 5);
+			StartOneOnOne(game, 2);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			Assert.Equal(3400, AccountManager.Instance.Chip);
+			PanelResult result = PrefabManager.Instance.panelResult;
+			Assert.True(game.RunUntil(() => result.IsStopAnimation && result.btnRematch.activeInHierarchy), "the rematch button" + TestGame.Errors());
+
+			Assert.True(UICamera.Click(result.btnRematch));
+			game.RunToPhase(CommonDefine.Phase.Game);
+			Assert.Equal(2900, AccountManager.Instance.Chip);
+			Assert.Equal(1, Me.CurrentFrame);
+			Assert.Equal(0, Me.ScoreBoard.TotalScore);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void AGameInTheGutterLosesTheFeeItsFramesAreUploadedAndLeavingReturnsToTheMenu()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ReturningPlayerAtMainMenu(a => { a.Chip = 30000; a.Level = 5; });
+			StartOneOnOne(game, 3);
+			for (int throws = 0; throws < 14; throws++) Play.Gutter(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+
+			Assert.Equal(0, Me.ScoreBoard.TotalScore);
+			Assert.True(BowlingGameSystem.Instance.IsLastLose);
+			Assert.Equal(30000 - 2500, AccountManager.Instance.Chip);
+			game.web.WithAccount(uid, a => Assert.Equal(30000 - 2500, a.Chip));
+
+			// The trick shot frames (seven, uploaded five to a message) as the server keeps them.
+			List<string> uploads = game.game.PlayerOf(uid).frameInfos;
+			Assert.Equal(2, uploads.Count);
+			Dictionary<string, object> frames = (Dictionary<string, object>)MiniJSON.Json.Deserialize(uploads[0]);
+			Dictionary<string, object> frame = (Dictionary<string, object>)((List<object>)frames["frames"])[0];
+			Dictionary<string, object> round = (Dictionary<string, object>)((List<object>)frame["rounds"])[0];
+			Assert.Equal(true, round["isgutter"]);
+			List<BowlingPlayRecorder.BallPathData> path = BowlingPlayRecorder.BallPathDataDeserialize(false, System.Convert.FromBase64String((string)round["ballpath"]));
+			Assert.True(path[path.Count - 1].posz < StandIn.StandardLane.HeadPin, "the ball's path runs down the lane");
+
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.panelBtnBack.btnBack.activeInHierarchy), "the back button");
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtnBack.btnBack));
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			Assert.Equal(SelroTo.LaneState.None, SelroTo.Instance.CurrentLaneState);
+			Assert.Null(game.game.PlayerOf(uid).lane);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

@@ -85,7 +85,6 @@ public static class Play
 
 		BowlingRail rail = PrefabManager.Instance.bowlingRail;
 		Collider bed = rail.transform.Find("Lane").GetComponent<Collider>();
-		Collider pinArea = rail.transform.Find("PinArea").GetComponent<Collider>();
 		Collider pit = rail.transform.Find("Pit").GetComponent<Collider>();
 		Dictionary<BowlingPin, bool> down = new Dictionary<BowlingPin, bool>();
 		foreach (int number in pins) down[rack[number - 1]] = false;
@@ -112,15 +111,8 @@ public static class Play
 				down[pin] = true;
 				if (!hit) ball.SendMessage("OnTriggerEnter", pin.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
 				hit = true;
-				if (outOfArea)
-				{
-					pin.transform.position += new Vector3(0f, 0f, -1f);
-					pin.SendMessage("OnTriggerExit", pinArea, SendMessageOptions.DontRequireReceiver);
-				}
-				else
-				{
-					pin.transform.rotation = Quaternion.Euler(90f, 0f, 0f);
-				}
+				if (outOfArea) PushOutOfPinArea(pin);
+				else Tilt(pin, 90f);
 			}
 			if (at.z <= StandIn.StandardLane.Pit)
 			{
@@ -129,6 +121,20 @@ public static class Play
 			}
 			return false;
 		}, 2000), "the throw counted; phase " + TestGame.Phase + TestGame.Errors());
+	}
+
+	// The physics engine's part for a pin: it tilts by the angle (toppled when past its fall angle) ...
+	public static void Tilt(BowlingPin pin, float degrees)
+	{
+		pin.transform.rotation = Quaternion.Euler(degrees, 0f, 0f);
+	}
+
+	// ... or it slides back off the pin deck and leaves the pin area.
+	public static void PushOutOfPinArea(BowlingPin pin)
+	{
+		pin.transform.position += new Vector3(0f, 0f, -1f);
+		Collider pinArea = PrefabManager.Instance.bowlingRail.transform.Find("PinArea").GetComponent<Collider>();
+		pin.SendMessage("OnTriggerExit", pinArea, SendMessageOptions.DontRequireReceiver);
 	}
 
 	// The finger presses the ball, drags it down to swing it back, then up until the controller lets go.

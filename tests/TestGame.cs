@@ -45,7 +45,7 @@ public sealed class TestGame : GameHost, IDisposable
 	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
 	public static PanelMainMenu MainMenu
 	{
-		get { return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu; }
+		get { return ((PhaseMainmenu)Resources.FindObjectsOfTypeAll(typeof(PhaseMainmenu))[0]).panelMainMenu; }
 	}
 
 	public static string Errors()
