@@ -81,6 +81,12 @@ public class GameHost
 		Add<DragHelper>();
 		Add<SelroTo>();
 		Add<AudioManager>();
+
+		// What the prefabs (not here) hold and the code relies on: the achievement banner is saved hidden
+		// (AchievementUI shows it only when it is not showing) and leaves by itself after its in animation.
+		GameObject banner = (GameObject)Resources.Load("UI/Common/Prefabs/PanelAchievementT");
+		banner.SetActive(false);
+		banner.GetComponent<PanelAchievement>().isAutomaticallyOut = true;
 	}
 
 	static T Add<T>() where T : Component

@@ -30,6 +30,18 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
+	// A returning player, their stored account set up first, booted to the main menu (the free slot-machine
+	// spin held off so it does not open first). Answers the uid.
+	public string RunReturningPlayerToMainMenu(Action<StandIn.WebAccount> setup = null)
+	{
+		string uid = web.CreateAccount();
+		web.WithAccount(uid, a => { a.NextFreeSlotMachine = DateTime.Now.AddHours(1); if (setup != null) setup(a); });
+		AccountManager.Instance.SetUID(uid);
+		Restart();
+		RunToPhase(CommonDefine.Phase.Mainmenu);
+		return uid;
+	}
+
 	public static string Errors()
 	{
 		return Engine.Exceptions.Count == 0 ? "" : "; first script exception: " + Engine.Exceptions[0];

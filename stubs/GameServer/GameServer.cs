@@ -169,12 +169,14 @@ namespace StandIn
 				m_i32PlayTimeMin = player.playTimeMin,
 				m_dtRefreshJackpotKingPlayTime = player.refreshJackpotKingPlayTime,
 			};
+			StartAchievements(player);
 			List<CAchievementInProgress> achievements = new List<CAchievementInProgress>();
 			foreach (KeyValuePair<int, int> achievement in player.achievements)
 			{
 				achievements.Add(new CAchievementInProgress { m_i32ID = achievement.Key, m_i32Progress = achievement.Value });
 			}
 			m_proxy.RequestLoginAck(remote, RmiContext.SecureReliableSend, true, actor, achievements, DateTime.Now);
+			SendRankings(player);
 			return true;
 		}
 

@@ -231,7 +231,12 @@ namespace UnityEngine
 			go.m_components.Add(c);
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb != null && !go.m_isAsset) s_behaviours.Add(mb);
-			if (go.m_isAsset) return c;
+			if (go.m_isAsset)
+			{
+				// a prefab placeholder's script is wired as a scene one, so its instances are too
+				Wire(c);
+				return c;
+			}
 			if (s_loading)
 			{
 				s_pending.Add(c);

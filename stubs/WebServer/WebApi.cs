@@ -40,6 +40,15 @@ namespace StandIn
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
+		public List<int> CompleteAchievements = new List<int>();   // achievement ids, the latest first
+		public Dictionary<int, WebPeriodic> PeriodicRewards = new Dictionary<int, WebPeriodic>();   // CommonDefine.PeriodicRewardType -> this cycle's rewards
+	}
+
+	// The periodic rewards of one type given in the current cycle (New_RefPeriodicReward's RewardCycle hours).
+	public sealed class WebPeriodic
+	{
+		public int Count;
+		public DateTime CycleEnd;
 	}
 
 	public sealed partial class WebServer
@@ -286,9 +295,16 @@ namespace StandIn
 			List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
 			foreach (KeyValuePair<int, int> item in account.Items) items.Add(new Dictionary<string, object> { { BKPacketKey.ItemID, item.Key }, { BKPacketKey.ItemCount, item.Value } });
 			reply[BKPacketKey.arrConsumeItemInvInfo] = items;
-			// rewards, periodic rewards, achievements, invites, purchases and scheduled products: this stand-in keeps none
-			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrPeriodicRewardInfo, BKPacketKey.arrCompleteAchievementInfo,
-				BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrOneTimePurchaseInfo, BKPacketKey.arrScheduledProductInfo, BKPacketKey.arrPaymentHistory })
+			List<Dictionary<string, object>> periodic = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, WebPeriodic> p in account.PeriodicRewards)
+			{
+				periodic.Add(new Dictionary<string, object> { { BKPacketKey.PeriodicRewardType, p.Key }, { BKPacketKey.PeriodicRewardSeq, now < p.Value.CycleEnd ? p.Value.Count : 0 } });
+			}
+			reply[BKPacketKey.arrPeriodicRewardInfo] = periodic;
+			reply[BKPacketKey.arrCompleteAchievementInfo] = account.CompleteAchievements.ConvertAll(id => new Dictionary<string, object> { { BKPacketKey.CompleteAchievementID, id } });
+			// rewards, invites, purchases and scheduled products: this stand-in keeps none
+			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrInvitedFbFriendsInfo,
+				BKPacketKey.arrOneTimePurchaseInfo, BKPacketKey.arrScheduledProductInfo, BKPacketKey.arrPaymentHistory })
 			{
 				reply[key] = new List<object>();
 			}
