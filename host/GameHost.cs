@@ -81,12 +81,28 @@ public class GameHost
 		Add<DragHelper>();
 		Add<SelroTo>();
 		Add<AudioManager>();
+	}
 
-		// What the prefabs (not here) hold and the code relies on: the achievement banner is saved hidden
-		// (AchievementUI shows it only when it is not showing) and leaves by itself after its in animation.
-		GameObject banner = (GameObject)Resources.Load("UI/Common/Prefabs/PanelAchievementT");
-		banner.SetActive(false);
-		banner.GetComponent<PanelAchievement>().isAutomaticallyOut = true;
+	// The parts of the prefabs that a job reaches (every other prefab loads blank).
+	public static void BuildPrefab(string path, GameObject prefab)
+	{
+		switch (path)
+		{
+			// Saved hidden: the code shows each only when it is not showing. The banner leaves by itself after
+			// its in animation.
+			case "UI/Common/Prefabs/PanelAchievementT":
+				prefab.SetActive(false);
+				prefab.AddComponent<PanelAchievement>().isAutomaticallyOut = true;
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupHooray":
+			case "UI/OutGame/Prefabs/PanelPopupFail":
+				prefab.SetActive(false);
+				break;
+			// The collect button has a clip for each of its CollectButtonAnim states.
+			case "UI/OutGame/Prefabs/PanelPopupRewardCenter":
+				prefab.AddComponent<PanelPopupRewardCenter>().animationNames = new[] { "RisingChipsCollect", "RisingChips5000", "RisingChipsTimer", "RisingChipJustTime" };
+				break;
+		}
 	}
 
 	static T Add<T>() where T : Component
@@ -115,6 +131,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
+		Engine.PrefabBuilder = BuildPrefab;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

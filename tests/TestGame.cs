@@ -30,9 +30,9 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
-	// A returning player, their stored account set up first, booted to the main menu (the free slot-machine
-	// spin held off so it does not open first). Answers the uid.
-	public string RunReturningPlayerToMainMenu(Action<StandIn.WebAccount> setup = null)
+	// A returning player (a new web account, the free slot spin not due yet; setup changes it further) starts
+	// the game again and reaches the main menu; answers the uid.
+	public string ToMainMenu(Action<StandIn.WebAccount> setup = null)
 	{
 		string uid = web.CreateAccount();
 		web.WithAccount(uid, a => { a.NextFreeSlotMachine = DateTime.Now.AddHours(1); if (setup != null) setup(a); });

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using MelmeRen;
+using UnityEngine;
+using Xunit;
+
+// Jobs 19-22: the reward centre and free chips, ranking and leagues, achievements, profile and statistics.
+public class RewardTests
+{
+	static long StoredChip(TestGame game, string uid)
+	{
+		long chip = 0;
+		game.web.WithAccount(uid, a => chip = a.Chip);
+		return chip;
+	}
+
+	static List<PanelPopupTotalRankingSlot> Rows(UIGrid grid)
+	{
+		List<PanelPopupTotalRankingSlot> rows = new List<PanelPopupTotalRankingSlot>();
+		foreach (Transform row in grid.transform) rows.Add(row.GetComponent<PanelPopupTotalRankingSlot>());
+		return rows;
+	}
+
+	// ---- job 19: reward centre and free chips ----
+
+	[Fact]
+	public void CollectButtonPaysTheCollectingReward()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.NextCollect = DateTime.Now.AddMinutes(-1));
+			PanelBtnOption bar = PrefabManager.Instance.panelBottomMenu;
+			game.Run(2);
+
+			Assert.True(UICamera.Click(bar.btnCollect));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 3500, 300), "chips " + AccountManager.Instance.Chip + TestGame.Errors());
+			Assert.Equal(3500, StoredChip(game, uid));
+			Assert.False(AccountManager.Instance.IsInCollectTime);
+			Assert.InRange(AccountManager.Instance.RemainCollectTime, 4 * 3600 - 60, 4 * 3600);
+			Assert.Equal(string.Empty, bar.labelCollectReward.text);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void CollectInsideItsCooldownPaysNothingEvenAfterARestart()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.NextCollect = DateTime.Now.AddMinutes(-1));
+			game.Run(2);
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBottomMenu.btnCollect));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 3500, 300), TestGame.Errors());
+
+			// The player closes the game and comes back: the cooldown is the server's.
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			game.Run(2);
+			Assert.False(AccountManager.Instance.IsInCollectTime);
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBottomMenu.btnCollect));
+			game.Run(30);
+			Assert.Equal(3500, AccountManager.Instance.Chip);
+			Assert.Equal(3500, StoredChip(game, uid));
+		}
+	}
+
+	[Fact]
+	public void VideoRewardWithNoVideoShowsTheNoVideoPopupAndPaysNothing()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu();
+			// What the bottom bar's free chips button opens (PanelBtnOption.OnIn hides that button).
+			PopupUI.Instance.OpenRewardCenter();
+			PanelPopupRewardCenter centre = PopupUI.Instance.panelPopupRewardCenter;
+			game.Run(2);
+			Assert.True(centre.slotWatchVideoSizeUp.activeSelf);
+
+			Assert.True(UICamera.Click(centre.btnWatchVideoSizeUp));
+			PanelPopupFail fail = PopupUI.Instance.panelPopupFail;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == fail, 300), TestGame.Errors());
+			Assert.Equal(Localization.instance.Get("FyberManager_Msg"), fail.labelServerMessageMessage.text);
+			game.Run(30);
+			Assert.Equal(3000, AccountManager.Instance.Chip);
+			Assert.Equal(0, AccountRewardManager.Instance.GetPeriodicRewardCount(CommonDefine.PeriodicRewardType.VideoAD_Offer1));
+			Assert.Equal(3000, StoredChip(game, uid));
+		}
+	}
+
+	[Fact]
+	public void PeriodicRewardPaysTheNextRowOfItsTable()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.PeriodicRewards[(int)CommonDefine.PeriodicRewardType.VideoAD_Offer1] =
+				new StandIn.WebPeriodic { Count = 2, CycleEnd = DateTime.Now.AddMinutes(30) });
+			Assert.Equal(2, AccountRewardManager.Instance.GetPeriodicRewardCount(CommonDefine.PeriodicRewardType.VideoAD_Offer1));
+			int ticket = AccountManager.Instance.Ticket;
+
+			// What a watched size-up video sends (the ad stand-in never plays one).
+			SelroTo.Instance.PeriodicRewardReq(CommonDefine.PeriodicRewardType.VideoAD_Offer1);
+			PanelPopupHooray hooray = PopupUI.Instance.panelPopupHooray;
+			Assert.True(game.RunUntil(() => hooray.gameObject.activeSelf, 300), TestGame.Errors());
+			// The third row: one ticket.
+			Assert.True(hooray.rewardTicket.activeSelf);
+			Assert.Equal(ticket + 1, AccountManager.Instance.Ticket);
+			Assert.Equal(3, AccountRewardManager.Instance.GetPeriodicRewardCount(CommonDefine.PeriodicRewardType.VideoAD_Offer1));
+			Assert.Null(AccountRewardManager.Instance.GetPeriodicReward(CommonDefine.PeriodicRewardType.VideoAD_Offer1, 3));
+		}
+	}
+
+	// ---- job 20: ranking and leagues ----
+
+	// Two other players of the first league and the player, with this season's chips won.
+	static string RankedPlayers(TestGame game)
+	{
+		foreach (var (nick, chips) in new[] { ("Ann", 9000L), ("Bob", 4000L) })
+		{
+			string other = game.web.CreateAccount();
+			game.web.WithAccount(other, a => a.NickName = nick);
+			StandIn.GameServer.Player player = game.game.PlayerOf(other);
+			player.seasonWinning = chips;
+			player.seasonGames = 3;
+			player.seasonWins = 2;
+		}
+		string uid = game.ToMainMenu(a => a.NickName = "Me");
+		StandIn.GameServer.Player me = game.game.PlayerOf(uid);
+		me.seasonWinning = 6000;
+		me.seasonGames = 2;
+		me.seasonWins = 1;
+		return uid;
+	}
+
+	[Fact]
+	public void LeagueRankingListsTheLeaguesPlayersByChipsWon()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			RankedPlayers(game);
+			// What the rank panel's More button opens (PanelRankInfo.Awake hides that button).
+			PopupUI.Instance.OpenTotalRanking();
+			PanelPopupTotalRanking league = PopupUI.Instance.panelPopupLeagueRankTotalWinning.totalWinningLeague;
+			Assert.True(game.RunUntil(() => league.uiOrgRankSloGrid.transform.childCount == 3, 300), TestGame.Errors());
+
+			List<PanelPopupTotalRankingSlot> rows = Rows(league.uiOrgRankSloGrid);
+			Assert.Equal(new[] { "Ann", "Me", "Bob" }, rows.ConvertAll(r => r.labelName.text));
+			Assert.Equal(new[] { "MedalGold", "MedalSilver", "MedalBronze" }, rows.ConvertAll(r => r.SpriteMedal.spriteName));
+			Assert.Equal("MedalSilver", league.m_RankMySlot.SpriteMedal.spriteName);
+			Assert.Equal(Localization.instance.Get("PanelPopupLeagueRank_LabelBronze"), league.m_LabelMark.text);
+			// The first league's two reward rows of New_RefRankingReward.
+			Assert.Equal(2, league.uiOrgRewardSloGrid.transform.childCount);
+			Assert.Equal(2, RankManager.Instance.MyInfo(RankingType.League).Ranking);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void NewSeasonPaysTheLastSeasonsRewardAndShowsItsResult()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = RankedPlayers(game);
+			PopupUI.Instance.OpenTotalRanking();
+			PanelPopupTotalRanking league = PopupUI.Instance.panelPopupLeagueRankTotalWinning.totalWinningLeague;
+			Assert.True(game.RunUntil(() => league.uiOrgRankSloGrid.transform.childCount == 3, 300), TestGame.Errors());
+
+			game.game.EndSeason();
+			// Second in the first league: 2000 chips.
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 5000, 300), "chips " + AccountManager.Instance.Chip + TestGame.Errors());
+			Assert.True(game.RunUntil(() => PopupUI.Instance.panelPopupHooray.gameObject.activeSelf, 30));
+			Assert.Equal(5000, StoredChip(game, uid));
+			Assert.Equal(RankingState.Unregistered, RankManager.Instance.MyInfo(RankingType.League).State);
+
+			Assert.True(UICamera.Click(league.BtnLastRank));
+			PanelPopupLastTotalRanking last = PopupUI.Instance.panelPopupLastTotalRanking;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == last, 30), TestGame.Errors());
+			Assert.Equal(new[] { "Ann", "Me", "Bob" }, Rows(last.uiOrgRankSloGrid).ConvertAll(r => r.labelName.text));
+			Assert.Equal("MedalSilver", last.m_RankMySlot.SpriteMedal.spriteName);
+			Assert.Equal(Localization.instance.Get("PanelPopupLeagueRank_LabelBronze"), last.m_LabelMark.text);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// ---- job 21: achievements ----
+
+	[Fact]
+	public void OpeningTheAchievementListCompletesItsAchievement()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu();
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBottomMenu.btnAchievement));
+
+			PanelPopupAchievementReward reward = AchievementUI.Instance.panelPopupAchievement;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == reward, 300), TestGame.Errors());
+			Assert.Equal(AchievementInfoManager.Instance.GetAchievement("1201").title, reward.labelTitle.text);
+			Assert.True(reward.goChipReward.activeSelf);
+			Assert.Equal(3200, AccountManager.Instance.Chip);
+			Assert.Equal(1, GALNEVEX.AchievementManager.Instance.ClearCount);
+			List<int> completed = null;
+			game.web.WithAccount(uid, a => completed = a.CompleteAchievements);
+			Assert.Equal(new[] { 1201 }, completed);
+
+			// The list shows each achievement's progress.
+			PanelPopupAchievementList list = AchievementUI.Instance.panelPopupAchievementList;
+			PanelPopupAchievementSlot strikes = null;
+			foreach (Transform slot in list.uiGrid.transform)
+			{
+				PanelPopupAchievementSlot s = slot.GetComponent<PanelPopupAchievementSlot>();
+				if (s.labelTitleLarge.text == AchievementInfoManager.Instance.GetAchievement("101").title) strikes = s;
+			}
+			Assert.NotNull(strikes);
+			Assert.Equal(Localization.instance.Get("Number", 0) + "/" + Localization.instance.Get("Number", 10), strikes.labelProgressInfo.text);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void AnAchievementCompletesExactlyAtItsTarget()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			GameObject profile = ((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile;
+			int ticket = AccountManager.Instance.Ticket;
+
+			// The first look at the profile is one of two.
+			Assert.True(UICamera.Click(profile));
+			game.Run(30);
+			Assert.Equal(1, GALNEVEX.AchievementManager.Instance.GetCurrentProgress("1101"));
+			Assert.False(GALNEVEX.AchievementManager.Instance.IsClear("1101"));
+			Assert.Equal(ticket, AccountManager.Instance.Ticket);
+			PopupUI.Instance.CloseProfilePopup();
+			game.Run(5);
+
+			Assert.True(UICamera.Click(profile));
+			PanelPopupAchievementReward reward = AchievementUI.Instance.panelPopupAchievement;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == reward, 300), TestGame.Errors());
+			Assert.True(GALNEVEX.AchievementManager.Instance.IsClear("1101"));
+			Assert.Equal(ticket + 2, AccountManager.Instance.Ticket);
+		}
+	}
+
+	// ---- job 22: profile and statistics ----
+
+	[Fact]
+	public void MyProfileShowsLevelRecordsAndLatestAchievements()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu(a =>
+			{
+				a.Level = 12;
+				a.Stats[BowlingKingWebCommon.BKPacketKey.WinStreak] = 4;
+				a.Stats[BowlingKingWebCommon.BKPacketKey.StrikeCount] = 37;
+				a.Stats[BowlingKingWebCommon.BKPacketKey.SpareCount] = 21;
+				a.CompleteAchievements.Add(501);
+			});
+			Assert.True(UICamera.Click(((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile));
+			PanelPopupMyProfile profile = PopupUI.Instance.panelPopupMyProfile;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
+
+			Assert.Equal("12", profile.labelLevel.text);
+			Assert.Equal("4", profile.label1on1StatWinStreak.text);
+			Assert.Equal("37", profile.label1on1StatTotalStrike.text);
+			Assert.Equal("21", profile.label1on1StatTotalSpare.text);
+			// Level 12 plays in the second league.
+			Assert.Equal(Localization.instance.Get("PanelPopupLeagueRank_LabelSilver"), profile.labelRankNumber.text);
+			Assert.Equal(1, profile.achievementUiGrid.transform.childCount);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void LastGamesKeepTheFiveNewestAndCountAnUnfinishedGameAsALoss()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			StageManager.Instance.SetStageIndex(1);
+			AccountStatisticsManager statistics = AccountStatisticsManager.Instance;
+			// What PhaseGame reports as each game starts and ends.
+			for (int i = 1; i <= 5; i++)
+			{
+				statistics.PlayGame(5, false, "", "Rival" + i);
+				statistics.EndGame(true, false, 100, true, false, false, 5, 50, false, "", "Rival" + i);
+			}
+			statistics.PlayGame(5, false, "", "Quitter");
+
+			// The game is closed mid-match and started again.
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+
+			AccountStatisticsManager.LatestGameInfo[] games = AccountStatisticsManager.Instance.LatestGameInfos;
+			Assert.Equal(new[] { "Rival2", "Rival3", "Rival4", "Rival5", "Quitter" }, Array.ConvertAll(games, g => g.name));
+			Assert.Equal(new[] { 1, 1, 1, 1, -1 }, Array.ConvertAll(games, g => g.isWin));
+		}
+	}
+}
