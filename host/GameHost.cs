@@ -20,6 +20,9 @@ public class GameHost
 		{
 			case "Boot":
 				Engine.CreateSceneObject("TitleStart").AddComponent<TitleStart>();
+				// Picks the language at the start and is kept (DontDestroyOnLoad); its language tables by name.
+				NGUILocalizationManager localization = Engine.CreateSceneObject("NGUILocalizationManager").AddComponent<NGUILocalizationManager>();
+				localization.arrLanguage = new TextAsset[] { Resources.Load<TextAsset>("English"), Resources.Load<TextAsset>("French") };
 				return true;
 			case "Bowling":
 				BuildBowling();
@@ -39,7 +42,8 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
-		Add<PhaseManager>();
+		// The scene's music per phase: the main menu plays its out-game music (a clip with no data, looping).
+		Add<PhaseManager>().phaseInfo = new PhaseManager.PhaseInfo[] { new PhaseManager.PhaseInfo { phase = CommonDefine.Phase.Mainmenu, bgmAudioClip = new AudioClip { name = "Mainmenu" } } };
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
 		Add<PhaseTitle>();
@@ -83,6 +87,20 @@ public class GameHost
 		Add<AudioManager>();
 	}
 
+	// The parts of the prefabs that a job reaches (every other prefab loads blank).
+	public static void BuildPrefab(string path, GameObject prefab)
+	{
+		switch (path)
+		{
+			case "UI/Shop/Prefabs/PanelSettings":
+				prefab.AddComponent<PanelSetting>();
+				Engine.CreatePlaceholderChild(prefab, "GameOptions").AddComponent<PanelSettingsGameOptions>();
+				Engine.CreatePlaceholderChild(prefab, "Account").AddComponent<PanelSettingsAccount>();
+				Engine.CreatePlaceholderChild(prefab, "Info").AddComponent<PanelSettingsInfo>();
+				break;
+		}
+	}
+
 	static T Add<T>() where T : Component
 	{
 		return Engine.CreateSceneObject(typeof(T).Name).AddComponent<T>();
@@ -109,6 +127,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
+		Engine.PrefabBuilder = BuildPrefab;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

@@ -13,6 +13,9 @@ namespace UnityEngine
 	{
 		// Builds the root objects of the named scene (the host's part); false when it knows no such scene.
 		public static Func<string, bool> SceneLoader;
+		// Gives a prefab that Resources lacks what the prefab would hold (the host's part, as SceneLoader is):
+		// called with the path and the blank placeholder, before anything clones it.
+		public static Action<string, GameObject> PrefabBuilder;
 		// Seconds of game time per frame.
 		public static float FrameTime = 1f / 30f;
 		// How deep blank placeholders nest inside each other (so reference cycles end).
@@ -62,6 +65,12 @@ namespace UnityEngine
 			MakingAsset = was;
 			go.m_placeholder = 0;
 			return go;
+		}
+
+		// A blank child of a placeholder (part of a prefab the PrefabBuilder shapes).
+		public static GameObject CreatePlaceholderChild(GameObject parent, string name)
+		{
+			return (GameObject)MakeChild(parent, name, typeof(GameObject));
 		}
 
 		public static void LoadScene(string name)
@@ -169,7 +178,8 @@ namespace UnityEngine
 			s_pendingLevel = null;
 			s_pendingOperation = null;
 			s_fixedTime = 0f;
-			Time.s_time = Time.s_realtime = 0f;
+			// The real-time clock runs on: the game's statics live on in this process and time their caches with it.
+			Time.s_time = 0f;
 			Time.s_frameCount = 0;
 			Exceptions.Clear();
 			Input.Reset();
@@ -528,6 +538,8 @@ namespace UnityEngine
 			GameObject copy = CloneTree(source, null, map, added);
 			copy.name = source.name + "(Clone)";
 			foreach (KeyValuePair<Component, Component> p in added) CopyFields(p.Key, p.Value, map);
+			// A copy of a placeholder is one too: its scripts' empty fields are filled as the original's would be.
+			if (!s_loading) foreach (KeyValuePair<Component, Component> p in added) Wire(p.Value);
 			foreach (KeyValuePair<Component, Component> p in added)
 			{
 				MonoBehaviour mb = p.Value as MonoBehaviour;

@@ -243,7 +243,11 @@ namespace UnityEngine
 				case ".png": case ".jpg": o = new Texture2D(0, 0); break;
 				case ".ttf": o = new Font(); break;
 				case ".wav": case ".ogg": o = new AudioClip(); break;
-				default: o = Engine.CreatePlaceholder(name, true); break;
+				default:
+					GameObject prefab = Engine.CreatePlaceholder(name, true);
+					if (Engine.PrefabBuilder != null) Engine.PrefabBuilder(path, prefab);
+					o = prefab;
+					break;
 			}
 			o.name = name;
 			return o;

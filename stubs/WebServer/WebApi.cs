@@ -40,6 +40,7 @@ namespace StandIn
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
+		public Dictionary<int, string> Options = new Dictionary<int, string>();   // CommonDefine.ActorOptionType -> value, set through the game server
 	}
 
 	public sealed partial class WebServer
@@ -60,6 +61,7 @@ namespace StandIn
 		readonly Dictionary<string, WebAccount> m_accounts = new Dictionary<string, WebAccount>();
 		readonly List<(int Move, bool ForceView)> m_notices = new List<(int, bool)>();
 		readonly List<(string Key, DateTime Begin, DateTime End, string Stores)> m_promotions = new List<(string, DateTime, DateTime, string)>();
+		(int Type, int ViewId)? m_mainEvent;
 		readonly Dictionary<string, Func<JsonElement, Dictionary<string, object>>> m_handlers;
 		readonly Random m_random = new Random();
 		int m_nextPostId;
@@ -103,6 +105,13 @@ namespace StandIn
 		public void AddNotice(int move, bool forceView)
 		{
 			lock (m_lock) m_notices.Add((move, forceView));
+		}
+
+		// The main event popup Login announces (type: BowlingKingWebCommon.EPOPUP_TYPE; viewId: the shop product it
+		// shows), with its own image URL.
+		public void SetMainEvent(int type, int viewId)
+		{
+			lock (m_lock) m_mainEvent = (type, viewId);
 		}
 
 		// A cross promotion PromotionInfos hands out; stores is a comma list (android,ios,facebook,amazon).
@@ -293,6 +302,13 @@ namespace StandIn
 				reply[key] = new List<object>();
 			}
 			reply[BKPacketKey.arrGiftBoxInfo] = GiftList(account);
+			List<Dictionary<string, object>> options = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, string> option in account.Options) options.Add(new Dictionary<string, object> { { BKPacketKey.OptionType, option.Key }, { BKPacketKey.OptionValue, option.Value } });
+			reply[BKPacketKey.arrOptionInfo] = options;
+			if (m_mainEvent != null)
+			{
+				reply[BKPacketKey.PopUpADInfo] = new Dictionary<string, object> { { BKPacketKey.PopUpType, m_mainEvent.Value.Type }, { BKPacketKey.ViewID, m_mainEvent.Value.ViewId }, { BKPacketKey.PopUpImageURL, BaseUrl + "/image/mainevent.png" } };
+			}
 
 			reply[BKPacketKey.GameServerIP] = GameServerHost;
 			reply[BKPacketKey.GameServerPort] = GameServerPort;
