@@ -20,6 +20,9 @@ public class GameHost
 		{
 			case "Boot":
 				Engine.CreateSceneObject("TitleStart").AddComponent<TitleStart>();
+				// Picks the language at the start and is kept (DontDestroyOnLoad); its language tables by name.
+				NGUILocalizationManager localization = Engine.CreateSceneObject("NGUILocalizationManager").AddComponent<NGUILocalizationManager>();
+				localization.arrLanguage = new TextAsset[] { Resources.Load<TextAsset>("English"), Resources.Load<TextAsset>("French") };
 				return true;
 			case "Bowling":
 				BuildBowling();
@@ -39,7 +42,8 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
-		Add<PhaseManager>();
+		// The scene's music per phase: the main menu plays its out-game music (a clip with no data, looping).
+		Add<PhaseManager>().phaseInfo = new PhaseManager.PhaseInfo[] { new PhaseManager.PhaseInfo { phase = CommonDefine.Phase.Mainmenu, bgmAudioClip = new AudioClip { name = "Mainmenu" } } };
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
 		Add<PhaseTitle>();
@@ -101,6 +105,12 @@ public class GameHost
 			// The collect button has a clip for each of its CollectButtonAnim states.
 			case "UI/OutGame/Prefabs/PanelPopupRewardCenter":
 				prefab.AddComponent<PanelPopupRewardCenter>().animationNames = new[] { "RisingChipsCollect", "RisingChips5000", "RisingChipsTimer", "RisingChipJustTime" };
+				break;
+			case "UI/Shop/Prefabs/PanelSettings":
+				prefab.AddComponent<PanelSetting>();
+				Engine.CreatePlaceholderChild(prefab, "GameOptions").AddComponent<PanelSettingsGameOptions>();
+				Engine.CreatePlaceholderChild(prefab, "Account").AddComponent<PanelSettingsAccount>();
+				Engine.CreatePlaceholderChild(prefab, "Info").AddComponent<PanelSettingsInfo>();
 				break;
 		}
 	}
