@@ -57,10 +57,10 @@ namespace StandIn
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
 			CommonDefine.CollectType type = (CommonDefine.CollectType)btCollectType;
-			long coolTime = Xts.Config("Collecting_CoolTime", 0);
-			long reward = Xts.Config(type == CommonDefine.CollectType.After_CoolTime ? "Collecting_Reward" : "Collecting_CoolTimeReset_Reward", 0);
-			CommonDefine.CostType costType = (CommonDefine.CostType)Xts.Config("Collecting_CoolTimeReset_CostType", 0);
-			long cost = Xts.Config("Collecting_CoolTimeReset_Cost", 0);
+			long coolTime = Config("Collecting_CoolTime");
+			long reward = Config(type == CommonDefine.CollectType.After_CoolTime ? "Collecting_Reward" : "Collecting_CoolTimeReset_Reward");
+			CommonDefine.CostType costType = (CommonDefine.CostType)Config("Collecting_CoolTimeReset_CostType");
+			long cost = Config("Collecting_CoolTimeReset_Cost");
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
 			Account(player, a =>
 			{
@@ -102,7 +102,7 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			List<Dictionary<string, string>> rows = Xts.Rows("New_RefPeriodicReward.xts").FindAll(r => Xts.Int(r, "RewardType") == btPeriodicRewardType);
+			List<Dictionary<string, string>> rows = Xts.Rows("New_RefPeriodicReward.xts").FindAll(r => Int(r, "RewardType") == btPeriodicRewardType);
 			Dictionary<string, string> row = null;
 			int sequence = 0, remainTime = 0;
 			Account(player, a =>
@@ -111,13 +111,13 @@ namespace StandIn
 				WebPeriodic given;
 				if (!a.PeriodicRewards.TryGetValue(btPeriodicRewardType, out given) || now >= given.CycleEnd)
 				{
-					given = new WebPeriodic { CycleEnd = now.AddHours(rows.Count > 0 ? Xts.Int(rows[0], "RewardCycle") : 0) };
+					given = new WebPeriodic { CycleEnd = now.AddHours(rows.Count > 0 ? Int(rows[0], "RewardCycle") : 0) };
 				}
-				row = rows.Find(r => Xts.Int(r, "RewardSequence") == given.Count + 1);
+				row = rows.Find(r => Int(r, "RewardSequence") == given.Count + 1);
 				if (row == null) return;
 				given.Count++;
 				a.PeriodicRewards[btPeriodicRewardType] = given;
-				Give(a, (CommonDefine.RewardCostType)Xts.Int(row, "RewardCostType"), Xts.Int(row, "RewardItemID"), Xts.Int(row, "RewardCost"));
+				Give(a, (CommonDefine.RewardCostType)Int(row, "RewardCostType"), Int(row, "RewardItemID"), Int(row, "RewardCost"));
 				sequence = given.Count;
 				remainTime = (int)(given.CycleEnd - now).TotalSeconds;
 			});
@@ -126,11 +126,22 @@ namespace StandIn
 				m_proxy.NotifyPayPeriodicReward(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_PERIODIC_REWARD_ALREADY_RECEIVED_ALL_REWARD, btPeriodicRewardType, 0, 0, 0, 0, 0);
 				return true;
 			}
-			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)Xts.Int(row, "RewardCostType");
-			SendPurse(player, costType, Xts.Int(row, "RewardItemID"));
+			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)Int(row, "RewardCostType");
+			SendPurse(player, costType, Int(row, "RewardItemID"));
 			m_proxy.NotifyPayPeriodicReward(remote, RmiContext.SecureReliableSend, true, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, btPeriodicRewardType,
-				(byte)costType, Xts.Int(row, "RewardItemID"), Xts.Int(row, "RewardCost"), (byte)sequence, remainTime);
+				(byte)costType, Int(row, "RewardItemID"), Int(row, "RewardCost"), (byte)sequence, remainTime);
 			return true;
+		}
+
+		static int Int(Dictionary<string, string> row, string column)
+		{
+			return (int)Xts.Number(row, column);
+		}
+
+		// A value of New_RefShardConfig by its name.
+		static long Config(string name)
+		{
+			return Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", name), "Value");
 		}
 
 		// Adds a reward to the stored account (inside Web.WithAccount).
@@ -179,7 +190,7 @@ namespace StandIn
 			Account(player, a => completed.AddRange(a.CompleteAchievements));
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefAchievement.xts"))
 			{
-				int id = Xts.Int(row, "ID");
+				int id = Int(row, "ID");
 				if (!completed.Contains(id) && !player.achievements.ContainsKey(id)) player.achievements.Add(id, 0);
 			}
 		}
@@ -195,22 +206,20 @@ namespace StandIn
 		// completed: its reward paid, the client told. The match and the shop count theirs through here.
 		void Achieve(Player player, eAchievementdef kind, int count)
 		{
-			Dictionary<string, int> kinds = new Dictionary<string, int>();
-			foreach (Dictionary<string, string> def in Xts.Rows("New_RefAchievementDef.xts")) kinds[def["ID"]] = Xts.Int(def, "TypeID");
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefAchievement.xts"))
 			{
-				int id = Xts.Int(row, "ID"), kindOfRow;
-				if (!player.achievements.ContainsKey(id) || !kinds.TryGetValue(row["DefineID"], out kindOfRow) || kindOfRow != (int)kind) continue;
+				int id = Int(row, "ID");
+				if (!player.achievements.ContainsKey(id) || Xts.Number(Xts.Row("New_RefAchievementDef.xts", "ID", row["DefineID"]), "TypeID", -1) != (int)kind) continue;
 				player.achievements[id] += count;
-				if (player.achievements[id] < Xts.Int(row, "TargetValue")) continue;
+				if (player.achievements[id] < Int(row, "TargetValue")) continue;
 				player.achievements.Remove(id);
-				CommonDefine.RewardCostType reward = (CommonDefine.RewardCostType)Xts.Int(row, "RewardType");
+				CommonDefine.RewardCostType reward = (CommonDefine.RewardCostType)Int(row, "RewardType");
 				Account(player, a =>
 				{
 					a.CompleteAchievements.Insert(0, id);
-					Give(a, reward, Xts.Int(row, "RewardItemID"), Xts.Int(row, "RewardAmount"));
+					Give(a, reward, Int(row, "RewardItemID"), Int(row, "RewardAmount"));
 				});
-				SendPurse(player, reward, Xts.Int(row, "RewardItemID"));
+				SendPurse(player, reward, Int(row, "RewardItemID"));
 				m_proxy.NotifyAchievementComplete(player.host, RmiContext.SecureReliableSend, id);
 			}
 		}
@@ -373,15 +382,15 @@ namespace StandIn
 		int LeagueOf(Player player)
 		{
 			int level = LevelOf(player);
-			Dictionary<string, string> row = Xts.Rows("New_RefMyLeague.xts").Find(r => Xts.Int(r, "LvMin") <= level && level <= Xts.Int(r, "LvMax"));
-			return row == null ? 0 : Xts.Int(row, "ID");
+			Dictionary<string, string> row = Xts.Rows("New_RefMyLeague.xts").Find(r => Int(r, "LvMin") <= level && level <= Int(r, "LvMax"));
+			return row == null ? 0 : Int(row, "ID");
 		}
 
 		// New_RefRankingConfig's SeasonRwdFreeSet value for the type.
 		static int FreeSetOf(RankingType type)
 		{
 			Dictionary<string, string> row = Xts.Rows("New_RefRankingConfig.xts").Find(r => r["ConfigName"].Contains("SeasonRwdFreeSet") && r["ConfigName"].Contains(type.ToString()));
-			return row == null ? -1 : Xts.Int(row, "Value");
+			return row == null ? -1 : Int(row, "Value");
 		}
 
 		// The New_RefRankingReward row of the type's free set (and the league, for League) whose ranks hold
@@ -389,11 +398,11 @@ namespace StandIn
 		static CReward RankReward(RankingType type, int league, int ranking)
 		{
 			int freeSet = FreeSetOf(type);
-			Dictionary<string, string> row = Xts.Rows("New_RefRankingReward.xts").Find(r => Xts.Int(r, "FreeSet") == freeSet
-				&& Xts.Int(r, "FreeParam1") == (type == RankingType.League ? league : 0) && Xts.Int(r, "ConditionValueByMin") <= ranking && ranking <= Xts.Int(r, "ConditionValueByMax"));
+			Dictionary<string, string> row = Xts.Rows("New_RefRankingReward.xts").Find(r => Int(r, "FreeSet") == freeSet
+				&& Int(r, "FreeParam1") == (type == RankingType.League ? league : 0) && Int(r, "ConditionValueByMin") <= ranking && ranking <= Int(r, "ConditionValueByMax"));
 			RewardType rewardType;
 			if (row == null || !Enum.TryParse(row["RewardType"], out rewardType)) return new CReward { Type = RewardType.None };
-			return new CReward { Type = rewardType, Key = Xts.Int(row, "RewardKey"), Value = Xts.Int(row, "RewardValue") };
+			return new CReward { Type = rewardType, Key = Int(row, "RewardKey"), Value = Int(row, "RewardValue") };
 		}
 
 		static CommonDefine.RewardCostType CostTypeOf(RewardType type)
