@@ -306,7 +306,7 @@ namespace StandIn
 			CRankingUserHistory last;
 			if (player.lastSeason.TryGetValue(type, out last))
 			{
-				List<CRankingUserHistory> top = season.last.FindAll(h => type != RankingType.League || h.i32LeagueID == last.i32LeagueID);
+				List<CRankingUserHistory> top = season.last.FindAll(h => type == RankingType.League ? h.i32LeagueID == last.i32LeagueID : Sees(type, player, m_players[h.UserUID]));
 				m_proxy.NotifyPlayerRankingHistoryAck(player.host, RmiContext.SecureReliableSend, last, top);
 			}
 		}
@@ -318,7 +318,7 @@ namespace StandIn
 			SendRanking(player, rankingType);
 			List<CRankingUserData> standings = Standings(rankingType, player);
 			int first = Math.Max(startIndex, 1) - 1;
-			List<CRankingUserData> page = first < standings.Count ? standings.GetRange(first, Math.Min(endIndex - first, standings.Count - first)) : new List<CRankingUserData>();
+			List<CRankingUserData> page = first < standings.Count ? standings.GetRange(first, Math.Max(0, Math.Min(endIndex - first, standings.Count - first))) : new List<CRankingUserData>();
 			RankingListResultType result = page.Count > 0 ? RankingListResultType.Successed : standings.Count == 0 ? RankingListResultType.ZeroRows : RankingListResultType.RangeOver;
 			m_proxy.NotifyRankingList(remote, RmiContext.SecureReliableSend, rankingType, result, page);
 			return true;
@@ -343,19 +343,28 @@ namespace StandIn
 			return true;
 		}
 
-		// The ranked players the viewer sees for a type, best first, with their ranking and tier: everyone
-		// (Global), the viewer's country (Country), the viewer and friends (Friend), the viewer's league
-		// (League); Single by the single-stage score, the others by this season's chips won.
+		// Whether a type's standings the viewer sees hold this player: everyone (Global, Single), the viewer's
+		// country (Country), the viewer and friends (Friend), the viewer's league (League).
+		bool Sees(RankingType type, Player viewer, Player p)
+		{
+			switch (type)
+			{
+				case RankingType.Country: return p.countryCode == viewer.countryCode;
+				case RankingType.League: return LeagueOf(p) == LeagueOf(viewer);
+				case RankingType.Friend: return p == viewer || (viewer.friends.ContainsKey(p.uid) && viewer.friends[p.uid].accepted);
+				default: return true;
+			}
+		}
+
+		// The ranked players the viewer sees for a type, best first, with their ranking and tier; Single by the
+		// single-stage score, the others by this season's chips won.
 		List<CRankingUserData> Standings(RankingType type, Player viewer)
 		{
 			List<CRankingUserData> list = new List<CRankingUserData>();
 			foreach (Player p in m_players.Values)
 			{
 				long score = type == RankingType.Single ? p.singleScore : p.seasonWinning;
-				if (type == RankingType.Single ? p.singleScore <= 0 : p.seasonGames <= 0) continue;
-				if (type == RankingType.Country && p.countryCode != viewer.countryCode) continue;
-				if (type == RankingType.League && LeagueOf(p) != LeagueOf(viewer)) continue;
-				if (type == RankingType.Friend && p != viewer && !(viewer.friends.ContainsKey(p.uid) && viewer.friends[p.uid].accepted)) continue;
+				if ((type == RankingType.Single ? p.singleScore <= 0 : p.seasonGames <= 0) || !Sees(type, viewer, p)) continue;
 				list.Add(new CRankingUserData
 				{
 					UserPID = p.pid, UserUID = p.uid, CountryCode = p.countryCode, Nick = p.name, Score = score, FacebookUID = p.facebookUID,
