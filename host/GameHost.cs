@@ -88,6 +88,58 @@ public class GameHost
 		return Engine.CreateSceneObject(typeof(T).Name).AddComponent<T>();
 	}
 
+	// What the scene and prefabs would hold where the code needs more than blank placeholders: set on each
+	// component as the engine wires it, before its Awake.
+	static void Layout(Component c)
+	{
+		if (c is PanelShopCategory category)
+		{
+			// one script, a prefab per shop page: the page's product type from its name
+			category.productType = CommonDefine.ProductType.Cash;
+			foreach (var page in new[] { ("Chips", CommonDefine.ProductType.Chip), ("Powers", CommonDefine.ProductType.InGameItem), ("Tickets", CommonDefine.ProductType.Ticket),
+				("Diamond", CommonDefine.ProductType.Diamond), ("Stamina", CommonDefine.ProductType.Stamina) })
+			{
+				if (c.gameObject.name.StartsWith("PanelShop" + page.Item1)) category.productType = page.Item2;
+			}
+		}
+		else if (c is PanelShopBall shopBall)
+		{
+			// the ball tab is shown and hidden through a container of its own
+			shopBall.panelShopBallTapBall.transform.parent = c.transform.Find("BallTab");
+		}
+		else if (c is PanelPopupSpecialOfferPackage)
+		{
+			// saved hidden: a hot deal shows it only while it is not showing already
+			c.gameObject.SetActive(false);
+		}
+		else if (c is PanelShopPinSlot pinSlot)
+		{
+			// a cover per piece of the set, the direct-buy button and its price
+			pinSlot.spriteUnlocks = Array.ConvertAll(Children<Transform>(c, "Piece", 10), t => t.gameObject);
+			pinSlot.m_BtnBuyGrp = new[] { c.transform.Find("BtnBuy").gameObject };
+			pinSlot.m_LabelDirectBuyCost = Children<UILabel>(c, "DirectBuyCost", 1);
+		}
+		else if (c is PanelShopLaneSlot laneSlot)
+		{
+			laneSlot.spriteUnlocks = Array.ConvertAll(Children<Transform>(c, "Piece", 20), t => t.gameObject);
+			laneSlot.m_BtnBuyGrp = new[] { c.transform.Find("BtnBuy").gameObject };
+			laneSlot.m_LabelDirectBuyCost = Children<UILabel>(c, "DirectBuyCost", 1);
+		}
+		else if (c is PanelShopProductSlot productSlot)
+		{
+			// the amount on one line
+			productSlot.amountInfos = new[] { new PanelShopProductSlot.AmountInfo { digitNumber = 1, labelOneLineOfferAmount = Children<UILabel>(c, "Amount", 1)[0] } };
+		}
+	}
+
+	// Placeholder children name1..nameN of a scene object, each with a T.
+	static T[] Children<T>(Component parent, string name, int count) where T : Component
+	{
+		T[] children = new T[count];
+		for (int i = 0; i < count; i++) children[i] = parent.transform.Find(name + (i + 1)).gameObject.GetComponent<T>();
+		return children;
+	}
+
 	// Starts both stand-in servers on free ports of 127.0.0.1 and the game from its boot scene.
 	public void Start(string prefsFolder)
 	{
@@ -109,6 +161,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
+		Engine.Layout = Layout;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

@@ -74,7 +74,7 @@ public class HotDealManager : MonoBehaviour {
         
     void Update()
     {
-
+        PlayNext();
     }
 
     /// <summary>
@@ -304,6 +304,7 @@ public class HotDealManager : MonoBehaviour {
         {
             PlayerPrefs.SetString(playerprefs_dayshowcount, string.Empty);
             m_dictHotDealDayShowCount.Clear();
+            m_lastSaveDayCount = Utility.DayCount();
             return;
         }
 

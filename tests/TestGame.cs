@@ -30,6 +30,19 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
+	// A returning player (a new web account, the free slot spin not due yet, then the account's changes) starts
+	// the game again and reaches the main menu; answers the uid.
+	public string ToMainMenu(Action<StandIn.WebAccount> account = null)
+	{
+		string uid = web.CreateAccount();
+		web.WithAccount(uid, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
+		if (account != null) web.WithAccount(uid, account);
+		AccountManager.Instance.SetUID(uid);
+		Restart();
+		RunToPhase(CommonDefine.Phase.Mainmenu);
+		return uid;
+	}
+
 	public static string Errors()
 	{
 		return Engine.Exceptions.Count == 0 ? "" : "; first script exception: " + Engine.Exceptions[0];

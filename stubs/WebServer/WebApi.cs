@@ -40,6 +40,8 @@ namespace StandIn
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
+		public Dictionary<int, int> Purchases = new Dictionary<int, int>();   // cash-shop product id -> times bought
+		public List<int> OneTimePurchases = new List<int>();                  // the one-time products bought
 	}
 
 	public sealed partial class WebServer
@@ -286,12 +288,16 @@ namespace StandIn
 			List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
 			foreach (KeyValuePair<int, int> item in account.Items) items.Add(new Dictionary<string, object> { { BKPacketKey.ItemID, item.Key }, { BKPacketKey.ItemCount, item.Value } });
 			reply[BKPacketKey.arrConsumeItemInvInfo] = items;
-			// rewards, periodic rewards, achievements, invites, purchases and scheduled products: this stand-in keeps none
+			// rewards, periodic rewards, achievements, invites and scheduled products: this stand-in keeps none
 			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrPeriodicRewardInfo, BKPacketKey.arrCompleteAchievementInfo,
-				BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrOneTimePurchaseInfo, BKPacketKey.arrScheduledProductInfo, BKPacketKey.arrPaymentHistory })
+				BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrScheduledProductInfo })
 			{
 				reply[key] = new List<object>();
 			}
+			reply[BKPacketKey.arrOneTimePurchaseInfo] = account.OneTimePurchases.ConvertAll(id => new Dictionary<string, object> { { "ProductID", id } });
+			List<Dictionary<string, object>> payments = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, int> p in account.Purchases) payments.Add(new Dictionary<string, object> { { "ProductID", p.Key }, { BKPacketKey.PaymentCnt, p.Value } });
+			reply[BKPacketKey.arrPaymentHistory] = payments;
 			reply[BKPacketKey.arrGiftBoxInfo] = GiftList(account);
 
 			reply[BKPacketKey.GameServerIP] = GameServerHost;
