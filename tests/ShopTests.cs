@@ -18,6 +18,26 @@ public class ShopTests
 		return account;
 	}
 
+	// The main menu's panel (the main menu phase's own).
+	static PanelMainMenu MainMenu()
+	{
+		return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu;
+	}
+
+	// The bottom bar's equipment button opens the shop on its ball tab; answers the row of the ball.
+	static PanelShopBallSlot OpenBallTab(TestGame game, int ballId)
+	{
+		Assert.True(UICamera.Click(PrefabManager.Instance.panelBottomMenu.btnInven));
+		game.Run(2);
+		int viewId = Array.Find(ShopInfoManager.Instance.GetBallProductInfo(), b => b.ballId == ballId).viewId;
+		foreach (Transform row in PrefabManager.Instance.panelShopBall.panelShopBallTapBall.uiGrid.transform)
+		{
+			PanelShopBallSlot slot = row.GetComponent<PanelShopBallSlot>();
+			if (slot.ViewID == viewId) return slot;
+		}
+		throw new Xunit.Sdk.XunitException("no row for ball " + ballId);
+	}
+
 	// The bottom bar's equipment button, then the shop's pin tab; answers the row of the pin.
 	static PanelShopPinSlot OpenPinTab(TestGame game, int pinId)
 	{
@@ -105,6 +125,134 @@ public class ShopTests
 			Assert.Equal(95, Account(game, uid).Diamond);
 			Assert.True(Account(game, uid).Pins.Find(p => p.Id == CandyPin).Active);
 			Assert.Equal(PrefabManager.Instance.panelPopupTierGetCongratulations, UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// The ball tab lists the balls the shop sells for chips with their prices; buying one takes its price from
+	// the account's chips, selecting it equips it, and closing the shop sends what changed.
+	[Fact]
+	public void BallBoughtForChipsIsEquipped()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => { a.Level = 7; a.Chip = 50000; });
+			Localization.instance.currentLanguage = "English";
+			PanelShopBallSlot comet = OpenBallTab(game, CometBall);
+			Assert.Equal(2, PrefabManager.Instance.panelShopBall.panelShopBallTapBall.uiGrid.transform.childCount);
+			Assert.Equal("20,000", comet.labelPrice.text);
+
+			Assert.True(UICamera.Click(comet.btnBuy));
+			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsMyBall(CometBall), 300), "the ball" + TestGame.Errors());
+			game.Run(2);
+			Assert.Equal(30000, AccountManager.Instance.Chip);
+			Assert.Equal(30000, Account(game, uid).Chip);
+			Assert.True(comet.btnSelect.activeSelf);
+
+			Assert.True(UICamera.Click(comet.btnSelect));
+			Assert.True(game.RunUntil(() => EquipmentManager.Instance.CurrentBallId == CometBall, 300), "equipped" + TestGame.Errors());
+			game.Run(2);
+			Assert.True(comet.inUse.activeSelf);
+			Assert.True(Account(game, uid).Balls.Find(b => b.Id == CometBall).Equipped);
+
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelShopBackBtn.btnBack));
+			game.Run(5);
+			Assert.False(ShopUI.Instance.IsOpenShop);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// A ball the chips do not cover is not asked for: its buy button opens the chip shop, which lists the chip
+	// products, and the account keeps its chips.
+	[Fact]
+	public void BallWithoutEnoughChipsOpensTheChipShopInstead()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.Level = 7);
+			PanelShopBallSlot comet = OpenBallTab(game, CometBall);
+
+			Assert.True(UICamera.Click(comet.btnBuy));
+			PanelShopCategory chips = ShopUI.Instance.panelShopChip;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == chips, 300), "the chip shop" + TestGame.Errors());
+			game.Run(2);
+
+			Assert.Equal(CommonDefine.ProductType.Chip, chips.productType);
+			Assert.Equal(2, chips.uiTable.transform.childCount);
+			Assert.Equal(3000, Account(game, uid).Chip);
+			Assert.DoesNotContain(Account(game, uid).Balls, b => b.Id == CometBall);
+			Assert.False(EquipmentManager.Instance.IsMyBall(CometBall));
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// A player short of chips gets the starter pack's hot deal at the main menu, and a running shop event shows its
+	// countdown there.
+	[Fact]
+	public void LowChipsBringTheStarterPackDealAndTheShopEventCountsDown()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.game.AddShopEvent(201, DateTime.Now.AddMinutes(-1), DateTime.Now.AddHours(2));
+			game.ToMainMenu(a => a.Chip = 500);
+			Localization.instance.currentLanguage = "English";
+			game.Run(2);
+
+			PanelPopupSpecialOfferPackage deal = PrefabManager.Instance.panelPopupSpecialOfferPackage;
+			Assert.Equal(deal, UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.Equal("Starter Pack", deal.labelName.text);
+			Assert.True(ShopUI.Instance.bIsEvent);
+			Assert.Equal(CommonDefine.ProductType.Chip, ShopUI.Instance.CurEventType);
+			Assert.Matches("^01:59:[0-5][0-9]$", MainMenu().m_LabelShopEventTime.text);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// The deal shows once a day (its day show count): at the next start the same day it does not show again.
+	[Fact]
+	public void HotDealShownItsDailyCountIsNotShownAgainThatDay()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.Chip = 500);
+			game.Run(2);
+			Assert.True(PanelPopupSpecialOfferPackage.IsPopup);
+
+			AccountManager.Instance.SetUID(uid);
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			game.Run(5);
+			Assert.False(PanelPopupSpecialOfferPackage.IsPopup);
+			Assert.Equal(MainMenu(), UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// A piece of the candy pin won on its gain stage (the match's result gives it) joins the collection the pin
+	// tab shows; reselecting that piece costs the reselect table's diamonds and draws a piece again.
+	[Fact]
+	public void PieceWonOnTheGainStageJoinsTheCollectionAndIsReselectedForDiamonds()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu();
+			Assert.True(game.game.RewardPiece(uid, 2));
+			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsCollectPiece, 300), "the piece" + TestGame.Errors());
+			Assert.Equal(CandyPin, EquipmentManager.Instance.CurrentCollectEquipmentId);
+			Assert.Equal(9, EquipmentManager.Instance.GetCollectEquipmentInfo(CandyPin).RemainPieceCount);
+			Assert.Equal("(10%)", OpenPinTab(game, CandyPin).labelCollectProgress.text);
+
+			EquipmentManager.Instance.IsCollectPiece = false;
+			SelroTo.Instance.ReselectRewardPieceReq(2, CandyPin, 1);
+			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsCollectPiece, 300), "the piece drawn again" + TestGame.Errors());
+			Assert.Equal(0, AccountManager.Instance.Diamond);
+			Assert.Equal(0, Account(game, uid).Diamond);
+			Assert.InRange(Account(game, uid).Pins.Find(p => p.Id == CandyPin).Pieces.Replace("0", "").Length, 1, 2);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
