@@ -20,6 +20,9 @@ public class GameHost
 		{
 			case "Boot":
 				Engine.CreateSceneObject("TitleStart").AddComponent<TitleStart>();
+				// Picks the language at the start and is kept (DontDestroyOnLoad); its language tables by name.
+				NGUILocalizationManager localization = Engine.CreateSceneObject("NGUILocalizationManager").AddComponent<NGUILocalizationManager>();
+				localization.arrLanguage = new TextAsset[] { Resources.Load<TextAsset>("English"), Resources.Load<TextAsset>("French") };
 				return true;
 			case "Bowling":
 				BuildBowling();
@@ -39,7 +42,8 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
-		Add<PhaseManager>();
+		// The scene's music per phase: the main menu plays its out-game music (a clip with no data, looping).
+		Add<PhaseManager>().phaseInfo = new PhaseManager.PhaseInfo[] { new PhaseManager.PhaseInfo { phase = CommonDefine.Phase.Mainmenu, bgmAudioClip = new AudioClip { name = "Mainmenu" } } };
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
 		Add<PhaseTitle>();
@@ -83,61 +87,72 @@ public class GameHost
 		Add<AudioManager>();
 	}
 
+	// The parts of the prefabs that a job reaches (every other prefab loads blank).
+	public static void BuildPrefab(string path, GameObject prefab)
+	{
+		switch (path)
+		{
+			case "UI/Shop/Prefabs/PanelSettings":
+				prefab.AddComponent<PanelSetting>();
+				Engine.CreatePlaceholderChild(prefab, "GameOptions").AddComponent<PanelSettingsGameOptions>();
+				Engine.CreatePlaceholderChild(prefab, "Account").AddComponent<PanelSettingsAccount>();
+				Engine.CreatePlaceholderChild(prefab, "Info").AddComponent<PanelSettingsInfo>();
+				break;
+			case "UI/Shop/Prefabs/PanelShopCash":
+			case "UI/Shop/Prefabs/PanelShopChips":
+			case "UI/Shop/Prefabs/PanelShopPowers":
+			case "UI/Shop/Prefabs/PanelShopTickets":
+			case "UI/Shop/Prefabs/PanelShopDiamond":
+			case "UI/Shop/Prefabs/PanelShopStamina":
+				// one script, a prefab per page: the page's products; a row shows its amount on one line
+				PanelShopCategory page = prefab.AddComponent<PanelShopCategory>();
+				string[] pages = { "Cash", "Chips", "Powers", "Tickets", "Diamond", "Stamina" };
+				CommonDefine.ProductType[] types = { CommonDefine.ProductType.Cash, CommonDefine.ProductType.Chip, CommonDefine.ProductType.InGameItem,
+					CommonDefine.ProductType.Ticket, CommonDefine.ProductType.Diamond, CommonDefine.ProductType.Stamina };
+				page.productType = types[Array.FindIndex(pages, name => path.EndsWith(name))];
+				page.originalObject = Engine.CreatePlaceholderChild(prefab, "Product");
+				page.originalObject.AddComponent<PanelShopProductSlot>().amountInfos = new[] { new PanelShopProductSlot.AmountInfo { digitNumber = 1, labelOneLineOfferAmount = Part<UILabel>(page.originalObject, "Amount") } };
+				break;
+			case "UI/Shop/Prefabs/PanelShopBall":
+				// the ball tab inside a container it is shown and hidden through; the pin and lane rows: a cover per
+				// piece of the set, the direct-buy button and its price
+				PanelShopBall shop = prefab.AddComponent<PanelShopBall>();
+				shop.panelShopBallTapBall = Part<PanelShopBallTapBall>(Engine.CreatePlaceholderChild(prefab, "BallTab"), "Balls");
+				shop.panelShopBallTapPin = Part<PanelShopBallTapPin>(prefab, "Pins");
+				shop.panelShopBallTapPin.originalObject = Engine.CreatePlaceholderChild(shop.panelShopBallTapPin.gameObject, "Pin");
+				PanelShopPinSlot pin = shop.panelShopBallTapPin.originalObject.AddComponent<PanelShopPinSlot>();
+				pin.spriteUnlocks = Parts(pin.gameObject, "Piece", 10);
+				pin.m_BtnBuyGrp = Parts(pin.gameObject, "BtnBuy", 1);
+				pin.m_LabelDirectBuyCost = new[] { Part<UILabel>(pin.gameObject, "DirectBuyCost") };
+				shop.panelShopBallTapLane = Part<PanelShopBallTapLane>(prefab, "Lanes");
+				shop.panelShopBallTapLane.originalObject = Engine.CreatePlaceholderChild(shop.panelShopBallTapLane.gameObject, "Lane");
+				PanelShopLaneSlot lane = shop.panelShopBallTapLane.originalObject.AddComponent<PanelShopLaneSlot>();
+				lane.spriteUnlocks = Parts(lane.gameObject, "Piece", 20);
+				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
+				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSpecialOfferPackage":
+				// saved hidden: a hot deal shows it only while it is not showing already
+				prefab.SetActive(false);
+				break;
+		}
+	}
+
+	static T Part<T>(GameObject parent, string name) where T : Component
+	{
+		return Engine.CreatePlaceholderChild(parent, name).AddComponent<T>();
+	}
+
+	static GameObject[] Parts(GameObject parent, string name, int count)
+	{
+		GameObject[] parts = new GameObject[count];
+		for (int i = 0; i < count; i++) parts[i] = Engine.CreatePlaceholderChild(parent, name + (i + 1));
+		return parts;
+	}
+
 	static T Add<T>() where T : Component
 	{
 		return Engine.CreateSceneObject(typeof(T).Name).AddComponent<T>();
-	}
-
-	// What the scene and prefabs would hold where the code needs more than blank placeholders: set on each
-	// component as the engine wires it, before its Awake.
-	static void Layout(Component c)
-	{
-		if (c is PanelShopCategory category)
-		{
-			// one script, a prefab per shop page: the page's product type from its name
-			category.productType = CommonDefine.ProductType.Cash;
-			foreach (var page in new[] { ("Chips", CommonDefine.ProductType.Chip), ("Powers", CommonDefine.ProductType.InGameItem), ("Tickets", CommonDefine.ProductType.Ticket),
-				("Diamond", CommonDefine.ProductType.Diamond), ("Stamina", CommonDefine.ProductType.Stamina) })
-			{
-				if (c.gameObject.name.StartsWith("PanelShop" + page.Item1)) category.productType = page.Item2;
-			}
-		}
-		else if (c is PanelShopBall shopBall)
-		{
-			// the ball tab is shown and hidden through a container of its own
-			shopBall.panelShopBallTapBall.transform.parent = c.transform.Find("BallTab");
-		}
-		else if (c is PanelPopupSpecialOfferPackage)
-		{
-			// saved hidden: a hot deal shows it only while it is not showing already
-			c.gameObject.SetActive(false);
-		}
-		else if (c is PanelShopPinSlot pinSlot)
-		{
-			// a cover per piece of the set, the direct-buy button and its price
-			pinSlot.spriteUnlocks = Array.ConvertAll(Children<Transform>(c, "Piece", 10), t => t.gameObject);
-			pinSlot.m_BtnBuyGrp = new[] { c.transform.Find("BtnBuy").gameObject };
-			pinSlot.m_LabelDirectBuyCost = Children<UILabel>(c, "DirectBuyCost", 1);
-		}
-		else if (c is PanelShopLaneSlot laneSlot)
-		{
-			laneSlot.spriteUnlocks = Array.ConvertAll(Children<Transform>(c, "Piece", 20), t => t.gameObject);
-			laneSlot.m_BtnBuyGrp = new[] { c.transform.Find("BtnBuy").gameObject };
-			laneSlot.m_LabelDirectBuyCost = Children<UILabel>(c, "DirectBuyCost", 1);
-		}
-		else if (c is PanelShopProductSlot productSlot)
-		{
-			// the amount on one line
-			productSlot.amountInfos = new[] { new PanelShopProductSlot.AmountInfo { digitNumber = 1, labelOneLineOfferAmount = Children<UILabel>(c, "Amount", 1)[0] } };
-		}
-	}
-
-	// Placeholder children name1..nameN of a scene object, each with a T.
-	static T[] Children<T>(Component parent, string name, int count) where T : Component
-	{
-		T[] children = new T[count];
-		for (int i = 0; i < count; i++) children[i] = parent.transform.Find(name + (i + 1)).gameObject.GetComponent<T>();
-		return children;
 	}
 
 	// Starts both stand-in servers on free ports of 127.0.0.1 and the game from its boot scene.
@@ -161,7 +176,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
-		Engine.Layout = Layout;
+		Engine.PrefabBuilder = BuildPrefab;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

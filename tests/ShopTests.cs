@@ -138,7 +138,6 @@ public class ShopTests
 		using (TestGame game = new TestGame(false))
 		{
 			string uid = game.ToMainMenu(a => { a.Level = 7; a.Chip = 50000; });
-			Localization.instance.currentLanguage = "English";
 			PanelShopBallSlot comet = OpenBallTab(game, CometBall);
 			Assert.Equal(2, PrefabManager.Instance.panelShopBall.panelShopBallTapBall.uiGrid.transform.childCount);
 			Assert.Equal("20,000", comet.labelPrice.text);
@@ -198,7 +197,6 @@ public class ShopTests
 		{
 			game.game.AddShopEvent(201, DateTime.Now.AddMinutes(-1), DateTime.Now.AddHours(2));
 			game.ToMainMenu(a => a.Chip = 500);
-			Localization.instance.currentLanguage = "English";
 			game.Run(2);
 
 			PanelPopupSpecialOfferPackage deal = PrefabManager.Instance.panelPopupSpecialOfferPackage;
