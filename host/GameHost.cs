@@ -112,7 +112,56 @@ public class GameHost
 				Engine.CreatePlaceholderChild(prefab, "Account").AddComponent<PanelSettingsAccount>();
 				Engine.CreatePlaceholderChild(prefab, "Info").AddComponent<PanelSettingsInfo>();
 				break;
+			case "UI/Shop/Prefabs/PanelShopCash":
+			case "UI/Shop/Prefabs/PanelShopChips":
+			case "UI/Shop/Prefabs/PanelShopPowers":
+			case "UI/Shop/Prefabs/PanelShopTickets":
+			case "UI/Shop/Prefabs/PanelShopDiamond":
+			case "UI/Shop/Prefabs/PanelShopStamina":
+				// one script, a prefab per page: the page's products; a row shows its amount on one line
+				PanelShopCategory page = prefab.AddComponent<PanelShopCategory>();
+				string[] pages = { "Cash", "Chips", "Powers", "Tickets", "Diamond", "Stamina" };
+				CommonDefine.ProductType[] types = { CommonDefine.ProductType.Cash, CommonDefine.ProductType.Chip, CommonDefine.ProductType.InGameItem,
+					CommonDefine.ProductType.Ticket, CommonDefine.ProductType.Diamond, CommonDefine.ProductType.Stamina };
+				page.productType = types[Array.FindIndex(pages, name => path.EndsWith(name))];
+				page.originalObject = Engine.CreatePlaceholderChild(prefab, "Product");
+				page.originalObject.AddComponent<PanelShopProductSlot>().amountInfos = new[] { new PanelShopProductSlot.AmountInfo { digitNumber = 1, labelOneLineOfferAmount = Part<UILabel>(page.originalObject, "Amount") } };
+				break;
+			case "UI/Shop/Prefabs/PanelShopBall":
+				// the ball tab inside a container it is shown and hidden through; the pin and lane rows: a cover per
+				// piece of the set, the direct-buy button and its price
+				PanelShopBall shop = prefab.AddComponent<PanelShopBall>();
+				shop.panelShopBallTapBall = Part<PanelShopBallTapBall>(Engine.CreatePlaceholderChild(prefab, "BallTab"), "Balls");
+				shop.panelShopBallTapPin = Part<PanelShopBallTapPin>(prefab, "Pins");
+				shop.panelShopBallTapPin.originalObject = Engine.CreatePlaceholderChild(shop.panelShopBallTapPin.gameObject, "Pin");
+				PanelShopPinSlot pin = shop.panelShopBallTapPin.originalObject.AddComponent<PanelShopPinSlot>();
+				pin.spriteUnlocks = Parts(pin.gameObject, "Piece", 10);
+				pin.m_BtnBuyGrp = Parts(pin.gameObject, "BtnBuy", 1);
+				pin.m_LabelDirectBuyCost = new[] { Part<UILabel>(pin.gameObject, "DirectBuyCost") };
+				shop.panelShopBallTapLane = Part<PanelShopBallTapLane>(prefab, "Lanes");
+				shop.panelShopBallTapLane.originalObject = Engine.CreatePlaceholderChild(shop.panelShopBallTapLane.gameObject, "Lane");
+				PanelShopLaneSlot lane = shop.panelShopBallTapLane.originalObject.AddComponent<PanelShopLaneSlot>();
+				lane.spriteUnlocks = Parts(lane.gameObject, "Piece", 20);
+				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
+				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSpecialOfferPackage":
+				// saved hidden: a hot deal shows it only while it is not showing already
+				prefab.SetActive(false);
+				break;
 		}
+	}
+
+	static T Part<T>(GameObject parent, string name) where T : Component
+	{
+		return Engine.CreatePlaceholderChild(parent, name).AddComponent<T>();
+	}
+
+	static GameObject[] Parts(GameObject parent, string name, int count)
+	{
+		GameObject[] parts = new GameObject[count];
+		for (int i = 0; i < count; i++) parts[i] = Engine.CreatePlaceholderChild(parent, name + (i + 1));
+		return parts;
 	}
 
 	static T Add<T>() where T : Component

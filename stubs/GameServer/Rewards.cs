@@ -57,10 +57,10 @@ namespace StandIn
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
 			CommonDefine.CollectType type = (CommonDefine.CollectType)btCollectType;
-			long coolTime = Config("Collecting_CoolTime");
-			long reward = Config(type == CommonDefine.CollectType.After_CoolTime ? "Collecting_Reward" : "Collecting_CoolTimeReset_Reward");
-			CommonDefine.CostType costType = (CommonDefine.CostType)Config("Collecting_CoolTimeReset_CostType");
-			long cost = Config("Collecting_CoolTimeReset_Cost");
+			long coolTime = Xts.Config("Collecting_CoolTime", 0);
+			long reward = Xts.Config(type == CommonDefine.CollectType.After_CoolTime ? "Collecting_Reward" : "Collecting_CoolTimeReset_Reward", 0);
+			CommonDefine.CostType costType = (CommonDefine.CostType)Xts.Config("Collecting_CoolTimeReset_CostType", 0);
+			long cost = Xts.Config("Collecting_CoolTimeReset_Cost", 0);
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
 			Account(player, a =>
 			{
@@ -102,7 +102,7 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			List<Dictionary<string, string>> rows = Xts.Rows("New_RefPeriodicReward.xts").FindAll(r => Int(r, "RewardType") == btPeriodicRewardType);
+			List<Dictionary<string, string>> rows = Xts.Rows("New_RefPeriodicReward.xts").FindAll(r => r.Int("RewardType") == btPeriodicRewardType);
 			Dictionary<string, string> row = null;
 			int sequence = 0, remainTime = 0;
 			Account(player, a =>
@@ -111,13 +111,13 @@ namespace StandIn
 				WebPeriodic given;
 				if (!a.PeriodicRewards.TryGetValue(btPeriodicRewardType, out given) || now >= given.CycleEnd)
 				{
-					given = new WebPeriodic { CycleEnd = now.AddHours(rows.Count > 0 ? Int(rows[0], "RewardCycle") : 0) };
+					given = new WebPeriodic { CycleEnd = now.AddHours(rows.Count > 0 ? rows[0].Int("RewardCycle") : 0) };
 				}
-				row = rows.Find(r => Int(r, "RewardSequence") == given.Count + 1);
+				row = rows.Find(r => r.Int("RewardSequence") == given.Count + 1);
 				if (row == null) return;
 				given.Count++;
 				a.PeriodicRewards[btPeriodicRewardType] = given;
-				Give(a, (CommonDefine.RewardCostType)Int(row, "RewardCostType"), Int(row, "RewardItemID"), Int(row, "RewardCost"));
+				Give(a, (CommonDefine.RewardCostType)row.Int("RewardCostType"), row.Int("RewardItemID"), row.Int("RewardCost"));
 				sequence = given.Count;
 				remainTime = (int)(given.CycleEnd - now).TotalSeconds;
 			});
@@ -126,22 +126,11 @@ namespace StandIn
 				m_proxy.NotifyPayPeriodicReward(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_PERIODIC_REWARD_ALREADY_RECEIVED_ALL_REWARD, btPeriodicRewardType, 0, 0, 0, 0, 0);
 				return true;
 			}
-			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)Int(row, "RewardCostType");
-			SendPurse(player, costType, Int(row, "RewardItemID"));
+			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)row.Int("RewardCostType");
+			SendPurse(player, costType, row.Int("RewardItemID"));
 			m_proxy.NotifyPayPeriodicReward(remote, RmiContext.SecureReliableSend, true, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, btPeriodicRewardType,
-				(byte)costType, Int(row, "RewardItemID"), Int(row, "RewardCost"), (byte)sequence, remainTime);
+				(byte)costType, row.Int("RewardItemID"), row.Int("RewardCost"), (byte)sequence, remainTime);
 			return true;
-		}
-
-		static int Int(Dictionary<string, string> row, string column)
-		{
-			return (int)Xts.Number(row, column);
-		}
-
-		// A value of New_RefShardConfig by its name.
-		static long Config(string name)
-		{
-			return Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", name), "Value");
 		}
 
 		// Adds a reward to the stored account (inside Web.WithAccount).
@@ -190,7 +179,7 @@ namespace StandIn
 			Account(player, a => completed.AddRange(a.CompleteAchievements));
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefAchievement.xts"))
 			{
-				int id = Int(row, "ID");
+				int id = row.Int("ID");
 				if (!completed.Contains(id) && !player.achievements.ContainsKey(id)) player.achievements.Add(id, 0);
 			}
 		}
@@ -208,18 +197,19 @@ namespace StandIn
 		{
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefAchievement.xts"))
 			{
-				int id = Int(row, "ID");
-				if (!player.achievements.ContainsKey(id) || Xts.Number(Xts.Row("New_RefAchievementDef.xts", "ID", row["DefineID"]), "TypeID", -1) != (int)kind) continue;
+				int id = row.Int("ID");
+				Dictionary<string, string> def = Xts.Rows("New_RefAchievementDef.xts").Find(d => d.Text("ID") == row.Text("DefineID"));
+				if (!player.achievements.ContainsKey(id) || def == null || def.Int("TypeID") != (int)kind) continue;
 				player.achievements[id] += count;
-				if (player.achievements[id] < Int(row, "TargetValue")) continue;
+				if (player.achievements[id] < row.Int("TargetValue")) continue;
 				player.achievements.Remove(id);
-				CommonDefine.RewardCostType reward = (CommonDefine.RewardCostType)Int(row, "RewardType");
+				CommonDefine.RewardCostType reward = (CommonDefine.RewardCostType)row.Int("RewardType");
 				Account(player, a =>
 				{
 					a.CompleteAchievements.Insert(0, id);
-					Give(a, reward, Int(row, "RewardItemID"), Int(row, "RewardAmount"));
+					Give(a, reward, row.Int("RewardItemID"), row.Int("RewardAmount"));
 				});
-				SendPurse(player, reward, Int(row, "RewardItemID"));
+				SendPurse(player, reward, row.Int("RewardItemID"));
 				m_proxy.NotifyAchievementComplete(player.host, RmiContext.SecureReliableSend, id);
 			}
 		}
@@ -391,15 +381,15 @@ namespace StandIn
 		int LeagueOf(Player player)
 		{
 			int level = LevelOf(player);
-			Dictionary<string, string> row = Xts.Rows("New_RefMyLeague.xts").Find(r => Int(r, "LvMin") <= level && level <= Int(r, "LvMax"));
-			return row == null ? 0 : Int(row, "ID");
+			Dictionary<string, string> row = Xts.Rows("New_RefMyLeague.xts").Find(r => r.Int("LvMin") <= level && level <= r.Int("LvMax"));
+			return row == null ? 0 : row.Int("ID");
 		}
 
 		// New_RefRankingConfig's SeasonRwdFreeSet value for the type.
 		static int FreeSetOf(RankingType type)
 		{
-			Dictionary<string, string> row = Xts.Rows("New_RefRankingConfig.xts").Find(r => r["ConfigName"].Contains("SeasonRwdFreeSet") && r["ConfigName"].Contains(type.ToString()));
-			return row == null ? -1 : Int(row, "Value");
+			Dictionary<string, string> row = Xts.Rows("New_RefRankingConfig.xts").Find(r => r.Text("ConfigName").Contains("SeasonRwdFreeSet") && r.Text("ConfigName").Contains(type.ToString()));
+			return row == null ? -1 : row.Int("Value");
 		}
 
 		// The New_RefRankingReward row of the type's free set (and the league, for League) whose ranks hold
@@ -407,11 +397,11 @@ namespace StandIn
 		static CReward RankReward(RankingType type, int league, int ranking)
 		{
 			int freeSet = FreeSetOf(type);
-			Dictionary<string, string> row = Xts.Rows("New_RefRankingReward.xts").Find(r => Int(r, "FreeSet") == freeSet
-				&& Int(r, "FreeParam1") == (type == RankingType.League ? league : 0) && Int(r, "ConditionValueByMin") <= ranking && ranking <= Int(r, "ConditionValueByMax"));
+			Dictionary<string, string> row = Xts.Rows("New_RefRankingReward.xts").Find(r => r.Int("FreeSet") == freeSet
+				&& r.Int("FreeParam1") == (type == RankingType.League ? league : 0) && r.Int("ConditionValueByMin") <= ranking && ranking <= r.Int("ConditionValueByMax"));
 			RewardType rewardType;
-			if (row == null || !Enum.TryParse(row["RewardType"], out rewardType)) return new CReward { Type = RewardType.None };
-			return new CReward { Type = rewardType, Key = Int(row, "RewardKey"), Value = Int(row, "RewardValue") };
+			if (row == null || !Enum.TryParse(row.Text("RewardType"), out rewardType)) return new CReward { Type = RewardType.None };
+			return new CReward { Type = rewardType, Key = row.Int("RewardKey"), Value = row.Int("RewardValue") };
 		}
 
 		static CommonDefine.RewardCostType CostTypeOf(RewardType type)

@@ -40,6 +40,8 @@ namespace StandIn
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
+		public Dictionary<int, int> Purchases = new Dictionary<int, int>();   // cash-shop product id -> times bought
+		public List<int> OneTimePurchases = new List<int>();                  // the one-time products bought
 		public Dictionary<int, string> Options = new Dictionary<int, string>();   // CommonDefine.ActorOptionType -> value, set through the game server
 		public List<int> CompleteAchievements = new List<int>();   // achievement ids, the latest first
 		public Dictionary<int, WebPeriodic> PeriodicRewards = new Dictionary<int, WebPeriodic>();   // CommonDefine.PeriodicRewardType -> this cycle's rewards
@@ -311,12 +313,15 @@ namespace StandIn
 			}
 			reply[BKPacketKey.arrPeriodicRewardInfo] = periodic;
 			reply[BKPacketKey.arrCompleteAchievementInfo] = account.CompleteAchievements.ConvertAll(id => new Dictionary<string, object> { { BKPacketKey.CompleteAchievementID, id } });
-			// rewards, invites, purchases and scheduled products: this stand-in keeps none
-			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrInvitedFbFriendsInfo,
-				BKPacketKey.arrOneTimePurchaseInfo, BKPacketKey.arrScheduledProductInfo, BKPacketKey.arrPaymentHistory })
+			// rewards, invites and scheduled products: this stand-in keeps none
+			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrScheduledProductInfo })
 			{
 				reply[key] = new List<object>();
 			}
+			reply[BKPacketKey.arrOneTimePurchaseInfo] = account.OneTimePurchases.ConvertAll(id => new Dictionary<string, object> { { "ProductID", id } });
+			List<Dictionary<string, object>> payments = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, int> p in account.Purchases) payments.Add(new Dictionary<string, object> { { "ProductID", p.Key }, { BKPacketKey.PaymentCnt, p.Value } });
+			reply[BKPacketKey.arrPaymentHistory] = payments;
 			reply[BKPacketKey.arrGiftBoxInfo] = GiftList(account);
 			List<Dictionary<string, object>> options = new List<Dictionary<string, object>>();
 			foreach (KeyValuePair<int, string> option in account.Options) options.Add(new Dictionary<string, object> { { BKPacketKey.OptionType, option.Key }, { BKPacketKey.OptionValue, option.Value } });
