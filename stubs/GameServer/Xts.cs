@@ -8,24 +8,53 @@ namespace StandIn
 {
 	public static class Xts
 	{
+		static readonly Dictionary<string, List<Dictionary<string, string>>> s_tables = new Dictionary<string, List<Dictionary<string, string>>>();
+
+		// The rows of a table (file name without folder); none when the file is missing.
 		public static List<Dictionary<string, string>> Rows(string file)
 		{
-			List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
-			foreach (XElement node in XDocument.Load(Path.Combine(WebServer.XtsFolder, file)).Root.Elements("Node"))
+			lock (s_tables)
 			{
-				Dictionary<string, string> row = new Dictionary<string, string>();
-				foreach (XElement column in node.Elements()) row[column.Name.LocalName] = column.Value.Trim();
-				rows.Add(row);
+				List<Dictionary<string, string>> rows;
+				if (s_tables.TryGetValue(file, out rows)) return rows;
+				rows = new List<Dictionary<string, string>>();
+				string path = Path.Combine(WebServer.XtsFolder, file);
+				if (File.Exists(path))
+				{
+					foreach (XElement node in XDocument.Load(path).Root.Elements("Node"))
+					{
+						Dictionary<string, string> row = new Dictionary<string, string>();
+						foreach (XElement column in node.Elements()) row[column.Name.LocalName] = column.Value.Trim();
+						rows.Add(row);
+					}
+				}
+				s_tables[file] = rows;
+				return rows;
 			}
-			return rows;
+		}
+
+		// The first row whose column holds the value, or null.
+		public static Dictionary<string, string> Row(string file, string column, object value)
+		{
+			foreach (Dictionary<string, string> row in Rows(file))
+			{
+				if (row.Text(column) == value.ToString()) return row;
+			}
+			return null;
 		}
 
 		// A column as a number; 0 when the row lacks it.
 		public static int Int(this Dictionary<string, string> row, string column)
 		{
-			string text;
-			int value;
-			return row.TryGetValue(column, out text) && int.TryParse(text, out value) ? value : 0;
+			return (int)Number(row, column);
+		}
+
+		// A row's number, or the fallback where the row or the column is missing.
+		public static long Number(Dictionary<string, string> row, string column, long fallback = 0)
+		{
+			string v;
+			long n;
+			return row != null && row.TryGetValue(column, out v) && long.TryParse(v, out n) ? n : fallback;
 		}
 
 		public static string Text(this Dictionary<string, string> row, string column)
@@ -37,11 +66,8 @@ namespace StandIn
 		// A value of New_RefShardConfig.xts by its ConfigName; fallback when the table lacks it.
 		public static int Config(string name, int fallback)
 		{
-			foreach (Dictionary<string, string> row in Rows("New_RefShardConfig.xts"))
-			{
-				if (row.Text("ConfigName") == name) return row.Int("Value");
-			}
-			return fallback;
+			Dictionary<string, string> row = Row("New_RefShardConfig.xts", "ConfigName", name);
+			return row == null ? fallback : row.Int("Value");
 		}
 	}
 }

@@ -241,7 +241,12 @@ namespace UnityEngine
 			go.m_components.Add(c);
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb != null && !go.m_isAsset) s_behaviours.Add(mb);
-			if (go.m_isAsset) return c;
+			if (go.m_isAsset)
+			{
+				// a prefab placeholder's script is wired as a scene one, so its instances are too
+				Wire(c);
+				return c;
+			}
 			if (s_loading)
 			{
 				s_pending.Add(c);
@@ -666,9 +671,32 @@ namespace UnityEngine
 					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) value = Activator.CreateInstance(ft);
 					else if (go.m_placeholder < PlaceholderDepth && (ft == typeof(GameObject) || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)))
 						value = SceneObjectOfType(ft) ?? (object)MakeChild(go, f.Name, ft);
+					else if (IsSerializableClass(ft)) value = Blank(ft, 0);
 					if (value != null) f.SetValue(c, value);
 				}
 			}
+		}
+
+		// Unity never leaves a field of a [Serializable] class null: it holds one with its defaults, its own empty
+		// arrays and lists, and its nested serializable fields filled the same way.
+		static bool IsSerializableClass(Type t)
+		{
+			return t.IsClass && !t.IsAbstract && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(t)
+				&& !typeof(Delegate).IsAssignableFrom(t) && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+		}
+
+		static object Blank(Type type, int depth)
+		{
+			object o = Activator.CreateInstance(type, true);
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!IsSerialized(f) || f.GetValue(o) != null) continue;
+				Type ft = f.FieldType;
+				if (ft.IsArray) f.SetValue(o, Array.CreateInstance(ft.GetElementType(), 0));
+				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(o, Activator.CreateInstance(ft));
+				else if (depth < PlaceholderDepth && IsSerializableClass(ft)) f.SetValue(o, Blank(ft, depth + 1));
+			}
+			return o;
 		}
 
 		static Object SceneObjectOfType(Type type)
