@@ -31,7 +31,7 @@ public sealed class TestGame : GameHost, IDisposable
 	}
 
 	// A returning player (a new web account, the free slot spin not due yet, then the account's changes) starts
-	// the game again and reaches the main menu; answers the uid.
+	// the game again and reaches the main menu, its panel in; answers the uid.
 	public string ToMainMenu(Action<StandIn.WebAccount> account = null)
 	{
 		string uid = web.CreateAccount();
@@ -40,7 +40,14 @@ public sealed class TestGame : GameHost, IDisposable
 		AccountManager.Instance.SetUID(uid);
 		Restart();
 		RunToPhase(CommonDefine.Phase.Mainmenu);
+		Assert.True(RunUntil(() => MainMenu._activeSelf && !MainMenu.IsInOrOutAnimationPlaying), "the main menu panel" + Errors());
 		return uid;
+	}
+
+	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
+	public static PanelMainMenu MainMenu
+	{
+		get { return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu; }
 	}
 
 	public static string Errors()
