@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using MelmeRen;
 using UnityEngine;
 using Xunit;
@@ -276,6 +277,27 @@ public class RewardTests
 			// Level 12 plays in the second league.
 			Assert.Equal(Localization.instance.Get("PanelPopupLeagueRank_LabelSilver"), profile.labelRankNumber.text);
 			Assert.Equal(1, profile.achievementUiGrid.transform.childCount);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void TheRivalsProfileShowsTheRivalsData()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			MatchTests.StartOneOnOne(game, 2);
+			PanelGameTopPlayer rivalSlot = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopPlayerRival;
+			BowlingPlayer rival = BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine);
+
+			Assert.True(UICamera.Click(rivalSlot.btnProfile));
+			PanelPopupFriendProfile profile = PopupUI.Instance.panelPopupFriendProfile;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
+			Assert.Equal(rival.Level.ToString(), profile.labelLevel.text);
+			Assert.Equal(Localization.instance.Get("PopupFriendProfile_GameID", rival.UID), profile.labelGameID.text);
+			Assert.NotEqual(AccountManager.Instance.UID, rival.UID);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
