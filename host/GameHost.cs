@@ -83,6 +83,73 @@ public class GameHost
 		Add<AudioManager>();
 	}
 
+	// What the scene and prefabs would hold where the code needs more than blank placeholders: set on each
+	// component as the engine wires it, before its Awake.
+	static void Layout(Component c)
+	{
+		if (c is PanelSlotMachineHandle lever)
+		{
+			// the lever's grip is touchable and travels 100 up from its start
+			lever.btnHandle.GetComponent<BoxCollider>();
+			lever.handleEndPos.localPosition = lever.handleStartPos.localPosition + new Vector3(0f, 100f, 0f);
+		}
+		else if (c is PanelSlotMachineSpinOption spinOption)
+		{
+			// the three ticket options, the first one checked
+			CommonDefine.SlotMachineTicketType[] types = { CommonDefine.SlotMachineTicketType.Ticket2, CommonDefine.SlotMachineTicketType.Ticket4, CommonDefine.SlotMachineTicketType.Ticket8 };
+			spinOption.buttonInfos = new PanelSlotMachineSpinOption.ButtonInfo[types.Length];
+			for (int i = 0; i < types.Length; i++)
+			{
+				spinOption.buttonInfos[i] = new PanelSlotMachineSpinOption.ButtonInfo { Index = i, ticketType = types[i],
+					panelSlotMachineSpinOptionButton = c.transform.Find(types[i].ToString()).gameObject.GetComponent<PanelSlotMachineSpinOptionButton>() };
+			}
+		}
+		else if (c is PanelSlotMachineTotalWinning winning)
+		{
+			// a win sound and its delay per result type (Normal, BigWin, MegaWin); each shows for 3 seconds
+			winning.winAudioClip = new AudioClip[3];
+			winning.winAudioClipDelay = new float[3];
+			winning.normalTime = winning.bigwinTime = winning.megawinTime = 3f;
+		}
+		else if (c is PanelHiLo hiLo)
+		{
+			// sixteen card slots, the reward labels of steps 4, 8, 12 and 16, and the three chip types whose
+			// checkboxes tell the panel of a change
+			hiLo.PosNumeber = Children<Transform>(c, "Number", 16);
+			hiLo.labelPrograssbarChips = Children<UILabel>(c, "Reward", 4);
+			PanelHiLoOptionButton[] buttons = Children<PanelHiLoOptionButton>(hiLo.panelHiLoOption, "Chips", 3);
+			hiLo.panelHiLoOption.buttonInfos = new PanelHiLoOption.ButtonInfo[buttons.Length];
+			for (int i = 0; i < buttons.Length; i++)
+			{
+				buttons[i].checkbox.eventReceiver = c.gameObject;
+				hiLo.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = buttons[i] };
+			}
+		}
+		else if (c is PanelMiniGamesMenu miniGames)
+		{
+			// a badge and its count per mini-game
+			miniGames.goBadges = new GameObject[(int)CommonDefine.MiniGameMode.MaxNum];
+			miniGames.labelBadges = Children<UILabel>(c, "Badge", miniGames.goBadges.Length);
+			for (int i = 0; i < miniGames.goBadges.Length; i++) miniGames.goBadges[i] = miniGames.labelBadges[i].gameObject;
+		}
+		else if (c is PanelRoulette roulette)
+		{
+			// a reward sound per prize type (Chip, Ticket, Item) and the four balls to be won
+			roulette.rewardAudioClips = new AudioClip[3];
+			UITexture[] balls = Children<UITexture>(c, "Ball", 4);
+			roulette.rewardBall = new PanelRoulette.RewardBallObject[balls.Length];
+			for (int i = 0; i < balls.Length; i++) roulette.rewardBall[i] = new PanelRoulette.RewardBallObject { texBall = balls[i], particleRoot = balls[i].gameObject };
+		}
+	}
+
+	// Placeholder children name1..nameN of a scene object, each with a T.
+	static T[] Children<T>(Component parent, string name, int count) where T : Component
+	{
+		T[] children = new T[count];
+		for (int i = 0; i < count; i++) children[i] = parent.transform.Find(name + (i + 1)).gameObject.GetComponent<T>();
+		return children;
+	}
+
 	static T Add<T>() where T : Component
 	{
 		return Engine.CreateSceneObject(typeof(T).Name).AddComponent<T>();
@@ -109,6 +176,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
+		Engine.Layout = Layout;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

@@ -13,6 +13,10 @@ namespace UnityEngine
 	{
 		// Builds the root objects of the named scene (the host's part); false when it knows no such scene.
 		public static Func<string, bool> SceneLoader;
+		// The host's part of the scene and prefab content that is not here, where the code needs more than a blank
+		// placeholder (an array's entries, a collider, a layout): called for each component on a scene or
+		// placeholder object once its empty fields are filled, before its Awake.
+		public static Action<Component> Layout;
 		// Seconds of game time per frame.
 		public static float FrameTime = 1f / 30f;
 		// How deep blank placeholders nest inside each other (so reference cycles end).
@@ -657,6 +661,7 @@ namespace UnityEngine
 					if (value != null) f.SetValue(c, value);
 				}
 			}
+			if (Layout != null) Layout(c);
 		}
 
 		static Object SceneObjectOfType(Type type)

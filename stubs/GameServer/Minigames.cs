@@ -1,0 +1,213 @@
+// Part of the stand-in game server: the mini-games (slot machine, roulette, Hi-Lo, Jackpot King). Each outcome
+// is drawn plainly from the tables of data/xts (the slot machine's icons and multiples, the roulette's rewards,
+// Hi-Lo's fees and rewards, the shard config's costs) and paid from and into the player's stored account
+// (WebAccount), then told to the client with the Notify* messages it expects.
+using System;
+using System.Collections.Generic;
+using BowlingKingCommon;
+using MelmeRen;
+using Nettention.Proud;
+
+namespace StandIn
+{
+	public partial class GameServer
+	{
+		// Draws every mini-game outcome; a test may seed it.
+		public Random MinigameDice = new Random();
+
+		public partial class Player
+		{
+			// Hi-Lo under way: its section (chip type), the steps won and the card shown last; section 0: none.
+			public int hiLowSection, hiLowStep, hiLowCard;
+		}
+
+		partial void RegisterMinigames()
+		{
+			m_stub.PlaySlotMachineReq = OnPlaySlotMachineReq;
+			m_stub.ReqeuestRouletteStart = OnRouletteStart;
+			m_stub.MiniGameHiLowStartReq = OnHiLowStart;
+			m_stub.MiniGameHiLowPlayReq = OnHiLowPlay;
+			m_stub.MiniGameHiLowEndReq = OnHiLowEnd;
+		}
+
+		// The account of the player on this connection, changed; false when nobody is logged in there.
+		bool ChangeAccount(HostID remote, out Player player, Action<WebAccount> change)
+		{
+			return m_online.TryGetValue(remote, out player) && Web != null && Web.WithAccount(player.uid, change);
+		}
+
+		// An index drawn with each weight's share of the total.
+		int Draw(IList<int> weights)
+		{
+			int total = 0;
+			foreach (int w in weights) total += w;
+			int pick = MinigameDice.Next(total);
+			for (int i = 0; i < weights.Count; i++)
+			{
+				pick -= weights[i];
+				if (pick < 0) return i;
+			}
+			return weights.Count - 1;
+		}
+
+		// A spin of the ticket type: the free spin when its time has come, else the type's ticket cost
+		// (New_RefSlotMachine_ExtraMultiple). The reels stop on one of the type's combinations
+		// (New_RefSlotMachine_Probability) and the multiple is drawn by its WinRatio; the prize is their product.
+		bool OnPlaySlotMachineReq(HostID remote, RmiContext rmiContext, byte btTicketType)
+		{
+			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => r.Int("TicketType") == btTicketType);
+			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => r.Int("TicketType") == btTicketType);
+			bool free = btTicketType == (byte)CommonDefine.SlotMachineTicketType.Free;
+			int error = (int)COMMON_ERROR_CODE.ERROR_SUCCESS, iconId = 0, prize = 0, multiple = 0;
+			long chip = 0;
+			int ticket = 0;
+			DateTime nextFree = DateTime.Now;
+			Player player;
+			bool known = ChangeAccount(remote, out player, a =>
+			{
+				nextFree = a.NextFreeSlotMachine;
+				if (bonus == null || icons.Count == 0) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_INVALID_TICKET_TYPE;
+				else if (free && DateTime.Now < a.NextFreeSlotMachine) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_CANNOT_PLAY_FREE_MINI_GAME;
+				else if (!free && a.Ticket < bonus.Int("TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
+				if (error != (int)COMMON_ERROR_CODE.ERROR_SUCCESS) return;
+
+				Dictionary<string, string> icon = icons[MinigameDice.Next(icons.Count)];
+				List<int> multiples = new List<int>(), ratios = new List<int>();
+				for (int i = 1; i <= 10; i++)
+				{
+					if (bonus.Int("WinRatio" + i) <= 0) continue;
+					multiples.Add(bonus.Int("Multiple" + i));
+					ratios.Add(bonus.Int("WinRatio" + i));
+				}
+				iconId = icon.Int("ID");
+				prize = icon.Int("BasePrize");
+				multiple = multiples.Count == 0 ? 1 : multiples[Draw(ratios)];
+				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(Xts.Config("CanPlayFreeSlotMachineTime", 14400));
+				else a.Ticket -= bonus.Int("TicketCount");
+				a.Chip += (long)prize * multiple;
+				chip = a.Chip;
+				ticket = a.Ticket;
+				nextFree = a.NextFreeSlotMachine;
+			});
+			if (!known) return true;
+			bool success = error == (int)COMMON_ERROR_CODE.ERROR_SUCCESS;
+			if (success && !free) m_proxy.NotifyChangeTicket(remote, RmiContext.SecureReliableSend, ticket);
+			if (success) m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+			m_proxy.PlaySlotMachineAck(remote, RmiContext.SecureReliableSend, success, error, btTicketType, iconId, prize, (byte)multiple, nextFree);
+			return true;
+		}
+
+		// One spin of the wheel for the shard config's cash cost: a reward of the section drawn from
+		// New_RefRouletteRewardInfo, added to the account.
+		bool OnRouletteStart(HostID remote, RmiContext rmiContext, int i32SectionID, int i32AutoCount)
+		{
+			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => r.Int("SectionID") == i32SectionID);
+			int cost = Xts.Config("Roulette_SubtractingTheCount", 5);
+			RouletteResultType result = RouletteResultType.Successed;
+			CReward reward = new CReward();
+			long cash = 0, chip = 0;
+			int ticket = 0, items = 0;
+			Player player;
+			bool known = ChangeAccount(remote, out player, a =>
+			{
+				if (rewards.Count == 0) result = RouletteResultType.NotFound_RewardInfo;
+				else if (a.Cash < cost) result = RouletteResultType.LackOfCount;
+				if (result != RouletteResultType.Successed) return;
+
+				Dictionary<string, string> row = rewards[MinigameDice.Next(rewards.Count)];
+				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row.Text("RewardType"));
+				reward.Key = row.Int("RewardKey");
+				reward.Value = row.Int("RewardValue");
+				a.Cash -= cost;
+				switch (reward.Type)
+				{
+					case RewardType.Chip: a.Chip += reward.Value; break;
+					case RewardType.Ticket: a.Ticket += reward.Value; break;
+					case RewardType.Item: a.Items[reward.Key] = (a.Items.ContainsKey(reward.Key) ? a.Items[reward.Key] : 0) + reward.Value; items = a.Items[reward.Key]; break;
+					case RewardType.Ball: if (!a.Balls.Exists(b => b.Id == reward.Key)) a.Balls.Add(new WebGear { Id = reward.Key }); break;
+				}
+				cash = a.Cash;
+				chip = a.Chip;
+				ticket = a.Ticket;
+			});
+			if (!known) return true;
+			if (result == RouletteResultType.Successed)
+			{
+				m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
+				if (reward.Type == RewardType.Chip) m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+				if (reward.Type == RewardType.Ticket) m_proxy.NotifyChangeTicket(remote, RmiContext.SecureReliableSend, ticket);
+				if (reward.Type == RewardType.Item) m_proxy.NotifyChangeConsumeItem(remote, RmiContext.SecureReliableSend, reward.Key, (short)items);
+			}
+			m_proxy.NotifyRoulette(remote, RmiContext.SecureReliableSend, result, new List<CReward> { reward });
+			return true;
+		}
+
+		// Hi-Lo's cards: 1 to 16, as the board's sixteen slots.
+		const int HiLowCards = 16;
+
+		// A new Hi-Lo game of the section (chip type) for its entry fee (New_RefHiLowEntryFee): the dealer's card.
+		bool OnHiLowStart(HostID remote, RmiContext rmiContext, byte btSectionID)
+		{
+			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => r.Int("SectionID") == btSectionID);
+			bool paid = false;
+			long chip = 0;
+			Player player;
+			if (!ChangeAccount(remote, out player, a =>
+			{
+				if (fee == null || a.Chip < fee.Int("EntryFee")) return;
+				a.Chip -= fee.Int("EntryFee");
+				chip = a.Chip;
+				paid = true;
+			})) return true;
+			if (!paid)
+			{
+				m_proxy.NotifySystemPopUp(remote, RmiContext.SecureReliableSend, "Hi-Lo", fee == null ? "No such table." : "Not enough chips for the entry fee.");
+				return true;
+			}
+			player.hiLowSection = btSectionID;
+			player.hiLowStep = 0;
+			player.hiLowCard = MinigameDice.Next(HiLowCards) + 1;
+			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+			m_proxy.MiniGameHiLowStartAck(remote, RmiContext.SecureReliableSend, new CNetHiLowDelearPlayInfo { btCurSectionID = btSectionID, btCurPlayStepNo = 0, i32DealerCardNo = player.hiLowCard });
+			return true;
+		}
+
+		// The gambler's card against the last one shown: higher wins on Hi, lower on Low, an equal card loses.
+		// A win is a step up and the new card to beat; a loss ends the game with nothing; the last step pays at once.
+		bool OnHiLowPlay(HostID remote, RmiContext rmiContext, byte btChoiceRule)
+		{
+			Player player;
+			if (!m_online.TryGetValue(remote, out player) || player.hiLowSection == 0) return true;
+			int card = MinigameDice.Next(HiLowCards) + 1;
+			bool win = btChoiceRule == (byte)eHiLowRule.Hi ? card > player.hiLowCard : card < player.hiLowCard;
+			player.hiLowCard = card;
+			if (win) player.hiLowStep++;
+			m_proxy.MiniGameHiLowPlayAck(remote, RmiContext.SecureReliableSend, new CNetHiLowGamblerPlayInfo { btCurSectionID = (byte)player.hiLowSection, btCurPlayStepNo = (byte)player.hiLowStep, i32GamblerCardNo = card, bGamblerWin = win });
+			if (!win) player.hiLowSection = 0;
+			else if (player.hiLowStep >= HiLowCards) OnHiLowEnd(remote, rmiContext);
+			return true;
+		}
+
+		// Cash-out: the reward of the highest step of New_RefHiLowReward the player has reached (none below the first).
+		bool OnHiLowEnd(HostID remote, RmiContext rmiContext)
+		{
+			Player player;
+			if (!m_online.TryGetValue(remote, out player) || player.hiLowSection == 0) return true;
+			int reward = 0, reached = 0;
+			foreach (Dictionary<string, string> row in Xts.Rows("New_RefHiLowReward.xts"))
+			{
+				if (row.Int("SectionID") == player.hiLowSection && row.Int("PlayStepNo") <= player.hiLowStep && row.Int("PlayStepNo") >= reached)
+				{
+					reached = row.Int("PlayStepNo");
+					reward = row.Int("RewardChip");
+				}
+			}
+			player.hiLowSection = 0;
+			long chip = 0;
+			ChangeAccount(remote, out player, a => { a.Chip += reward; chip = a.Chip; });
+			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+			m_proxy.NotifyMiniGameHiLowRewardAck(remote, RmiContext.SecureReliableSend, 0, 0, reward);
+			return true;
+		}
+	}
+}

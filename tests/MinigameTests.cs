@@ -1,0 +1,220 @@
+using System;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// Jobs 9-12, the mini-games, reached as a guest player reaches them: the free slot-machine spin at login, a
+// notice that redirects to a mini-game, the mini-games menu the mini-games' back buttons lead to.
+public class MinigameTests
+{
+	// A returning player with this account starts the game (the mini-games' outcomes drawn the same each run).
+	static string ReturningPlayer(TestGame game, Action<WebAccount> account)
+	{
+		game.game.MinigameDice = new System.Random(1);
+		string uid = game.web.CreateAccount();
+		game.web.WithAccount(uid, account);
+		AccountManager.Instance.SetUID(uid);
+		game.Restart();
+		return uid;
+	}
+
+	// A returning player (free spin not due) on a third visit, when notices show, taps the notice that
+	// redirects to a mini-game.
+	static string FollowNotice(TestGame game, CommonDefine.NoticeMove move, Action<WebAccount> account)
+	{
+		game.web.AddNotice((int)move, true);
+		PlayerPrefs.SetInt("ConnectCount", 2);
+		string uid = ReturningPlayer(game, a => { a.NextFreeSlotMachine = DateTime.Now.AddHours(1); account(a); });
+		Assert.True(game.RunUntil(() => TestGame.Phase == CommonDefine.Phase.Title && PanelPopupNotice.IsPopup), "the notice" + TestGame.Errors());
+		Assert.True(UICamera.Click(PrefabManager.Instance.panelPopupNotice.btnGo));
+		return uid;
+	}
+
+	// The stored account (live: read its values when they are needed).
+	static WebAccount Account(TestGame game, string uid)
+	{
+		WebAccount account = null;
+		game.web.WithAccount(uid, a => account = a);
+		return account;
+	}
+
+	// The player grabs the slot machine's lever and pulls it all the way along its travel.
+	static void PullLever(TestGame game)
+	{
+		PanelSlotMachineHandle lever = PrefabManager.Instance.panelSlotMachine.panelSlotMachineHandle;
+		Camera camera = PrefabManager.Instance.UI2DCamera;
+		Vector3 grip = camera.WorldToScreenPoint(lever.btnHandle.transform.position), end = camera.WorldToScreenPoint(lever.handleEndPos.position);
+		Input.SetTouch(grip, true);
+		game.Frame();
+		Input.SetTouch(end, true);
+		game.Frame();
+		Input.SetTouch(end, false);
+		game.Frame();
+	}
+
+	[Fact]
+	public void FreeSpinAtLoginPaysItsWinningsAndWaitsForTheNext()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = ReturningPlayer(game, a => a.NextFreeSlotMachine = DateTime.Now);
+			game.RunToPhase(CommonDefine.Phase.Minigame);
+			long chip = AccountManager.Instance.Chip;
+
+			PullLever(game);
+			PanelSlotMachineTotalWinning winning = PrefabManager.Instance.panelSlotMachine.panelSlotMachineTotalWinning;
+			Assert.True(game.RunUntil(() => winning.IsPlaying, 600), "the total winning shows" + TestGame.Errors());
+			Assert.True(game.RunUntil(() => !winning.IsPlaying, 600));
+
+			long won = SlotMachineInfoManager.Instance.LastTotalWinning;
+			Assert.True(won > 0);
+			Assert.Contains(Localization.instance.Get("Number", won), new[] { winning.labelChipNormal.text, winning.labelChipBigwin.text, winning.labelChipMegawin.text });
+			Assert.Equal(chip + won, AccountManager.Instance.Chip);
+			Assert.Equal(chip + won, Account(game, uid).Chip);
+			Assert.Equal(10, Account(game, uid).Ticket);
+			Assert.False(AccountManager.Instance.CanPlayFreeSlotMachine);
+			Assert.InRange((Account(game, uid).NextFreeSlotMachine - DateTime.Now).TotalHours, 3.9, 4.0);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void AutoSpinPlaysAsManySpinsAsTheTicketsPayFor()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.SlotMachine, a => a.Ticket = 5);
+			game.RunToPhase(CommonDefine.Phase.Minigame);
+			PanelSlotMachine slotMachine = PrefabManager.Instance.panelSlotMachine;
+			long chip = AccountManager.Instance.Chip;
+
+			// ten spins asked for; 5 tickets pay for two at the first option's 2 tickets
+			Assert.True(UICamera.Click(slotMachine.panelSlotMachineSpinOption.btnAutoSpin));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Ticket == 1 && slotMachine.panelSlotMachineSpinOption.gameObject.activeSelf, 3000), "two spins" + TestGame.Errors());
+
+			Assert.Equal(1, Account(game, uid).Ticket);
+			Assert.True(Account(game, uid).Chip > chip);
+			Assert.Equal(Account(game, uid).Chip, AccountManager.Instance.Chip);
+			Assert.NotEqual(PopupUI.Instance.panelPopupFail, UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void TooFewTicketsForASpinOpenTheNotEnoughTicketsPopup()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.SlotMachine, a => a.Ticket = 1);
+			game.RunToPhase(CommonDefine.Phase.Minigame);
+			long chip = AccountManager.Instance.Chip;
+
+			PullLever(game);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PopupUI.Instance.panelPopupFail, 100), "a popup" + TestGame.Errors());
+			Assert.True(PopupUI.Instance.panelPopupFail.objEnoughTickets.activeSelf);
+			Assert.False(PrefabManager.Instance.panelSlotMachine.panelSlotMachineTotalWinning.IsPlaying);
+			Assert.Equal(1, Account(game, uid).Ticket);
+			Assert.Equal(chip, Account(game, uid).Chip);
+		}
+	}
+
+	[Fact]
+	public void RouletteNoticeSpinsTheWheelForCashAndAddsThePrize()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => { });
+			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
+			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			WebAccount before = Account(game, uid);
+			long cash = before.Cash, chip = before.Chip;
+			int ticket = before.Ticket, sizeUps = before.Items[4];
+			Assert.Equal("5", roulette.labelSpinCost.text);
+
+			Assert.True(UICamera.Click(roulette.btnSpin));
+			Assert.True(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "the prize shows" + TestGame.Errors());
+
+			// the prize shown is the one added to the account, and the spin cost its price in cash
+			WebAccount after = Account(game, uid);
+			PanelRouletteResultReward prize = roulette.panelResultReward;
+			Assert.Equal(cash - 5, after.Cash);
+			Assert.Equal(after.Cash, AccountManager.Instance.Cash);
+			if (prize.goChip.activeSelf) Assert.Equal(Localization.instance.Get("Number", after.Chip - chip), prize.labelChip.text);
+			else if (prize.goTicket.activeSelf) Assert.Equal((after.Ticket - ticket).ToString(), prize.labelTicket.text);
+			else if (prize.goSizeup.activeSelf) Assert.Equal((after.Items[4] - sizeUps).ToString(), prize.labelSizeup.text);
+			else Assert.True(prize.goBall.activeSelf && after.Balls.Count == 2 && EquipmentManager.Instance.IsMyBall(after.Balls[1].Id));
+			Assert.Equal(after.Chip, AccountManager.Instance.Chip);
+			Assert.Equal(after.Ticket, AccountManager.Instance.Ticket);
+			game.Run(100);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void TooLittleCashForARouletteSpinLeavesTheWheelStill()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => a.Cash = 4);
+			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
+			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			Transform wheel = roulette.goPanelPiece.transform.GetChild(0);
+
+			Assert.True(UICamera.Click(roulette.btnSpin));
+			Assert.False(game.RunUntil(() => wheel.eulerAngles.z != 0f || roulette.goResultReward.activeSelf, 200), "the wheel turned");
+			Assert.Equal(4, Account(game, uid).Cash);
+			Assert.Equal(4, AccountManager.Instance.Cash);
+		}
+	}
+
+	[Fact]
+	public void HiLoNoticeDealsForTheEntryFeeAndCashesOutTheStepReward()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.HighLow, a => { });
+			game.RunToPhase(CommonDefine.Phase.MinigameHighLow);
+			PanelHiLo hiLo = PrefabManager.Instance.panelHiLo;
+			Assert.True(game.RunUntil(() => hiLo._activeSelf, 100));
+			long chip = AccountManager.Instance.Chip;
+
+			// each chip type's entry fee, and the first type's reward at steps 4, 8, 12 and 16
+			Assert.Equal(new[] { "100", "500", "1,000" }, Array.ConvertAll(hiLo.panelHiLoOption.buttonInfos, b => b.panelHiLoOptionButton.labelSelectChips.text));
+			Assert.Equal(CommonDefine.HiLoChipsType.Chips1, hiLo.panelHiLoOption.CurrentChipsType);
+			Assert.Equal(new[] { "200", "500", "1000", "2000" }, Array.ConvertAll(hiLo.labelPrograssbarChips, l => l.text));
+
+			// deal, then call each card against the one shown until cash-out is offered (at step 4), dealing again after a loss
+			int games = 0;
+			Assert.True(game.RunUntil(() =>
+			{
+				if (hiLo.btncashOut.activeInHierarchy) return true;
+				if (hiLo.btnselectHigh.activeInHierarchy)
+				{
+					UICamera.Click(int.Parse(hiLo.spriteResultNumber.spriteName.Substring("Number".Length)) <= 8 ? hiLo.btnselectHigh : hiLo.btnselectLow);
+				}
+				else if (hiLo.btnPlay.activeInHierarchy)
+				{
+					UICamera.Click(hiLo.btnPlay);
+					games++;
+				}
+				return false;
+			}, 40000), "cash-out offered" + TestGame.Errors());
+			Assert.Equal(chip - 100 * games, AccountManager.Instance.Chip);
+			Assert.Equal(0.25f, hiLo.spriteBarFill.fillAmount);
+
+			Assert.True(UICamera.Click(hiLo.btncashOut));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == chip - 100 * games + 200, 100), "the step 4 reward" + TestGame.Errors());
+			Assert.Equal(chip - 100 * games + 200, Account(game, uid).Chip);
+			Assert.True(hiLo.btnPlay.activeSelf);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+}
