@@ -30,6 +30,17 @@ namespace StandIn
 			m_stub.MiniGameHiLowEndReq = OnHiLowEnd;
 		}
 
+		static int Int(Dictionary<string, string> row, string column)
+		{
+			return (int)Xts.Number(row, column);
+		}
+
+		// A value of the shard config (New_RefShardConfig), the fallback where it has none.
+		static int Config(string name, int fallback)
+		{
+			return (int)Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", name), "Value", fallback);
+		}
+
 		// The account of the player on this connection, changed; false when nobody is logged in there.
 		bool ChangeAccount(HostID remote, out Player player, Action<WebAccount> change)
 		{
@@ -55,8 +66,8 @@ namespace StandIn
 		// (New_RefSlotMachine_Probability) and the multiple is drawn by its WinRatio; the prize is their product.
 		bool OnPlaySlotMachineReq(HostID remote, RmiContext rmiContext, byte btTicketType)
 		{
-			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => r.Int("TicketType") == btTicketType);
-			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => r.Int("TicketType") == btTicketType);
+			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => Int(r, "TicketType") == btTicketType);
+			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => Int(r, "TicketType") == btTicketType);
 			bool free = btTicketType == (byte)CommonDefine.SlotMachineTicketType.Free;
 			int error = (int)COMMON_ERROR_CODE.ERROR_SUCCESS, iconId = 0, prize = 0, multiple = 0;
 			long chip = 0;
@@ -68,22 +79,22 @@ namespace StandIn
 				nextFree = a.NextFreeSlotMachine;
 				if (bonus == null || icons.Count == 0) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_INVALID_TICKET_TYPE;
 				else if (free && DateTime.Now < a.NextFreeSlotMachine) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_CANNOT_PLAY_FREE_MINI_GAME;
-				else if (!free && a.Ticket < bonus.Int("TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
+				else if (!free && a.Ticket < Int(bonus, "TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
 				if (error != (int)COMMON_ERROR_CODE.ERROR_SUCCESS) return;
 
 				Dictionary<string, string> icon = icons[MinigameDice.Next(icons.Count)];
 				List<int> multiples = new List<int>(), ratios = new List<int>();
 				for (int i = 1; i <= 10; i++)
 				{
-					if (bonus.Int("WinRatio" + i) <= 0) continue;
-					multiples.Add(bonus.Int("Multiple" + i));
-					ratios.Add(bonus.Int("WinRatio" + i));
+					if (Int(bonus, "WinRatio" + i) <= 0) continue;
+					multiples.Add(Int(bonus, "Multiple" + i));
+					ratios.Add(Int(bonus, "WinRatio" + i));
 				}
-				iconId = icon.Int("ID");
-				prize = icon.Int("BasePrize");
+				iconId = Int(icon, "ID");
+				prize = Int(icon, "BasePrize");
 				multiple = multiples.Count == 0 ? 1 : multiples[Draw(ratios)];
-				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(Xts.Config("CanPlayFreeSlotMachineTime", 14400));
-				else a.Ticket -= bonus.Int("TicketCount");
+				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(Config("CanPlayFreeSlotMachineTime", 14400));
+				else a.Ticket -= Int(bonus, "TicketCount");
 				a.Chip += (long)prize * multiple;
 				chip = a.Chip;
 				ticket = a.Ticket;
@@ -101,8 +112,8 @@ namespace StandIn
 		// New_RefRouletteRewardInfo, added to the account.
 		bool OnRouletteStart(HostID remote, RmiContext rmiContext, int i32SectionID, int i32AutoCount)
 		{
-			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => r.Int("SectionID") == i32SectionID);
-			int cost = Xts.Config("Roulette_SubtractingTheCount", 5);
+			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => Int(r, "SectionID") == i32SectionID);
+			int cost = Config("Roulette_SubtractingTheCount", 5);
 			RouletteResultType result = RouletteResultType.Successed;
 			CReward reward = new CReward();
 			long cash = 0, chip = 0;
@@ -115,9 +126,9 @@ namespace StandIn
 				if (result != RouletteResultType.Successed) return;
 
 				Dictionary<string, string> row = rewards[MinigameDice.Next(rewards.Count)];
-				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row.Text("RewardType"));
-				reward.Key = row.Int("RewardKey");
-				reward.Value = row.Int("RewardValue");
+				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row["RewardType"]);
+				reward.Key = Int(row, "RewardKey");
+				reward.Value = Int(row, "RewardValue");
 				a.Cash -= cost;
 				switch (reward.Type)
 				{
@@ -148,14 +159,14 @@ namespace StandIn
 		// A new Hi-Lo game of the section (chip type) for its entry fee (New_RefHiLowEntryFee): the dealer's card.
 		bool OnHiLowStart(HostID remote, RmiContext rmiContext, byte btSectionID)
 		{
-			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => r.Int("SectionID") == btSectionID);
+			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => Int(r, "SectionID") == btSectionID);
 			bool paid = false;
 			long chip = 0;
 			Player player;
 			if (!ChangeAccount(remote, out player, a =>
 			{
-				if (fee == null || a.Chip < fee.Int("EntryFee")) return;
-				a.Chip -= fee.Int("EntryFee");
+				if (fee == null || a.Chip < Int(fee, "EntryFee")) return;
+				a.Chip -= Int(fee, "EntryFee");
 				chip = a.Chip;
 				paid = true;
 			})) return true;
@@ -196,10 +207,10 @@ namespace StandIn
 			int reward = 0, reached = 0;
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefHiLowReward.xts"))
 			{
-				if (row.Int("SectionID") == player.hiLowSection && row.Int("PlayStepNo") <= player.hiLowStep && row.Int("PlayStepNo") >= reached)
+				if (Int(row, "SectionID") == player.hiLowSection && Int(row, "PlayStepNo") <= player.hiLowStep && Int(row, "PlayStepNo") >= reached)
 				{
-					reached = row.Int("PlayStepNo");
-					reward = row.Int("RewardChip");
+					reached = Int(row, "PlayStepNo");
+					reward = Int(row, "RewardChip");
 				}
 			}
 			player.hiLowSection = 0;
