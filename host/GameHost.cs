@@ -39,6 +39,8 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
+		// The stage loader updates before the phases that wait for its loads (the project's script execution order).
+		Add<StageLoader>();
 		Add<PhaseManager>();
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
@@ -74,7 +76,6 @@ public class GameHost
 		Add<HotDealManager>();
 		Add<MissionManager>();
 		Add<QuestionBoxManager>();
-		Add<StageLoader>();
 		Add<DownloadAssetManager>();
 		Add<BowlingPlayerManager>();
 		Add<BowlingGameSystem>();

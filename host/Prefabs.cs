@@ -25,7 +25,11 @@ public static class Prefabs
 				}
 				return prefab;
 			case "Game/Prefabs/BowlingPins":
-				BuildPins(prefab, 10, 6);
+				BuildPins(prefab, 1f, 10, 6);
+				return prefab;
+			case "Game/Prefabs/BowlingPins100":
+				// Jackpot King's rack: a hundred small pins in the same triangle, a quarter of the spacing.
+				BuildPins(prefab, 0.25f, 100);
 				return prefab;
 			case "Game/Prefabs/BowlingBallController":
 				// The bowler's arm: the ball hangs from the controller's pivot and swings with it, resting on
@@ -38,6 +42,7 @@ public static class Prefabs
 				controller.ballNetworkObject = ball.AddComponent<BowlingNetworkObject>();
 				return prefab;
 			case "Game/Prefabs/BowlingRail":
+			case "Game/Prefabs/BowlingRail100":
 				// The lane's colliders: its bed (a trigger the ball enters as it rolls), a gutter on each side, the
 				// guards that close them, the pin deck's area and the pit's back wall.
 				BowlingRail rail = prefab.AddComponent<BowlingRail>();
@@ -53,6 +58,14 @@ public static class Prefabs
 				return prefab;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();
+				return prefab;
+			case "Game/Prefabs/BowlingCaster":
+				// The four tunes a strike or a spare plays one of.
+				prefab.AddComponent<BowlingCaster>().bgmStrikeandSpareAudioClip = new AudioClip[4];
+				return prefab;
+			case "UI/Game/Prefabs/PanelStrike":
+				// The banner per strike in a row (strike, double, turkey).
+				prefab.AddComponent<PanelStrike>().strikeTexts = new[] { Child(prefab, "Strike"), Child(prefab, "Double"), Child(prefab, "Turkey") };
 				return prefab;
 			case "UI/SlotMachine/Prefabs/PanelSlotMachine":
 				SlotMachine(prefab.AddComponent<PanelSlotMachine>());
@@ -71,6 +84,12 @@ public static class Prefabs
 			case "UI/HiLo/Prefabs/PanelHiLo":
 				HiLo(prefab.AddComponent<PanelHiLo>());
 				return prefab;
+			case "UI/SlotMachine/Prefabs/PanelJackpotKing":
+				// Saved inactive: the lobby is made before the season's dates arrive, and an active one would count
+				// the season as over on its first update.
+				prefab.AddComponent<PanelJackpotKing>();
+				prefab.SetActive(false);
+				return prefab;
 			case "UI/OutGame/Prefabs/PanelMiniGamesMenu":
 				// A badge with its count per mini-game.
 				PanelMiniGamesMenu miniGames = prefab.AddComponent<PanelMiniGamesMenu>();
@@ -82,9 +101,9 @@ public static class Prefabs
 	}
 
 	// The racks (the plain ten pins, then the smaller ones presets choose by their pin preset id), each pin
-	// standing on its spot of the lane (StandardLane.PinSpot) with its up marker above it; the ten pins are the
-	// network objects that record and replay a round.
-	static void BuildPins(GameObject prefab, params int[] racks)
+	// standing on its spot of the lane (StandardLane.PinSpot, the triangle scaled about the head pin) with its up
+	// marker above it; the first rack's pins are the network objects that record and replay a round.
+	static void BuildPins(GameObject prefab, float scale, params int[] racks)
 	{
 		BowlingPins pins = prefab.AddComponent<BowlingPins>();
 		pins.bowlingPinSet = new BowlingPinSet[racks.Length];
@@ -97,9 +116,9 @@ public static class Prefabs
 			{
 				GameObject go = Child(set.gameObject, "Pin" + (i + 1));
 				go.tag = "pin";
-				go.transform.localPosition = StandardLane.PinSpot(i);
+				go.transform.localPosition = Vector3.Scale(StandardLane.PinSpot(i) - StandardLane.PinSpot(0), new Vector3(scale, 1f, scale)) + StandardLane.PinSpot(0);
 				BoxCollider collider = go.AddComponent<BoxCollider>();
-				collider.size = new Vector3(0.12f, StandardLane.PinHeight, 0.12f);
+				collider.size = new Vector3(0.12f * scale, StandardLane.PinHeight, 0.12f * scale);
 				collider.center = new Vector3(0f, StandardLane.PinHeight / 2f, 0f);
 				go.AddComponent<Rigidbody>();
 				BowlingPin pin = go.AddComponent<BowlingPin>();

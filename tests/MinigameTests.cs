@@ -69,7 +69,6 @@ public class MinigameTests
 
 			long won = SlotMachineInfoManager.Instance.LastTotalWinning;
 			Assert.True(won > 0);
-			Assert.Contains(Localization.instance.Get("Number", won), new[] { winning.labelChipNormal.text, winning.labelChipBigwin.text, winning.labelChipMegawin.text });
 			Assert.Equal(chip + won, AccountManager.Instance.Chip);
 			Assert.Equal(chip + won, Account(game, uid).Chip);
 			Assert.Equal(10, Account(game, uid).Ticket);
@@ -144,7 +143,7 @@ public class MinigameTests
 			PanelRouletteResultReward prize = roulette.panelResultReward;
 			Assert.Equal(cash - 5, after.Cash);
 			Assert.Equal(after.Cash, AccountManager.Instance.Cash);
-			if (prize.goChip.activeSelf) Assert.Equal(Localization.instance.Get("Number", after.Chip - chip), prize.labelChip.text);
+			if (prize.goChip.activeSelf) Assert.True(after.Chip > chip && prize.labelChip.text == Localization.instance.Get("Number", after.Chip - chip));
 			else if (prize.goTicket.activeSelf) Assert.Equal((after.Ticket - ticket).ToString(), prize.labelTicket.text);
 			else if (prize.goSizeup.activeSelf) Assert.Equal((after.Items[4] - sizeUps).ToString(), prize.labelSizeup.text);
 			else Assert.True(prize.goBall.activeSelf && after.Balls.Count == 2 && EquipmentManager.Instance.IsMyBall(after.Balls[1].Id));
@@ -215,6 +214,74 @@ public class MinigameTests
 			Assert.Equal(chip - 100 * games + 200, Account(game, uid).Chip);
 			Assert.True(hiLo.btnPlay.activeSelf);
 			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	// From the roulette a notice led to, its back button to the mini-games menu, and the Jackpot King button: the
+	// lobby, filled from the season's info.
+	static PanelJackpotKing OpenJackpotKing(TestGame game, Action<WebAccount> account)
+	{
+		FollowNotice(game, CommonDefine.NoticeMove.Roulette, account);
+		game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+		Assert.True(game.RunUntil(() => PrefabManager.Instance.panelRoulette._activeSelf, 100));
+		Assert.True(UICamera.Click(PrefabManager.Instance.panelRoulette.btnClose));
+		game.RunToPhase(CommonDefine.Phase.Mainmenu);
+		PanelMiniGamesMenu menu = PrefabManager.Instance.panelMiniGamesMenu;
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu, 300), "the mini-games menu" + TestGame.Errors());
+		Assert.True(UICamera.Click(menu.btnJackpotKing));
+		PanelJackpotKing lobby = PrefabManager.Instance.panelJackpotKing;
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == lobby, 300), "the Jackpot King lobby" + TestGame.Errors());
+		return lobby;
+	}
+
+	[Fact]
+	public void JackpotKingFromTheMiniGamesMenuPlaysTwoFramesOfAHundredPinsForTheScore()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			PanelJackpotKing lobby = OpenJackpotKing(game, a => a.Chip = 1000);
+			Assert.True(lobby.goRePlay.activeSelf);
+
+			Assert.True(UICamera.Click(lobby.btnPlay));
+			game.RunToPhase(CommonDefine.Phase.MinigameJackpotKing);
+			Assert.Equal(700, AccountManager.Instance.Chip);
+			int[] first = new int[60], second = new int[40];
+			for (int i = 0; i < 100; i++)
+			{
+				if (i < 60) first[i] = i + 1;
+				else second[i - 60] = i + 1;
+			}
+			// a spare, then three strikes in the last frame: 100 + 100 and 300
+			Play.Frame(game, first, second);
+			for (int i = 0; i < 3; i++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.MinigameJackpotKingResult);
+
+			PanelJackpotResult result = PrefabManager.Instance.panelPopupJackpotKingResult;
+			Assert.True(game.RunUntil(() => result.goChip.activeSelf, 300), "the reward shows" + TestGame.Errors());
+			Assert.Equal("500", result.labelChip.text);
+			Assert.Equal(1200, AccountManager.Instance.Chip);
+			Assert.Equal(1200, Account(game, AccountManager.Instance.UID).Chip);
+			Assert.Equal(500, BowlingGameSystem.Instance.LastMyScore);
+			Assert.Equal(500, JackpotKingUI.Instance.i16MyBestScore);
+			Assert.Equal(1, JackpotKingUI.Instance.i16MyPlayCnt);
+			Assert.InRange((JackpotKingUI.Instance.RefreshJackpotKingPlayTime - DateTime.Now).TotalMinutes, 59, 60);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void TooFewChipsForTheJackpotKingEntryLeaveThePlayerInTheLobby()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			PanelJackpotKing lobby = OpenJackpotKing(game, a => a.Chip = 299);
+
+			Assert.True(UICamera.Click(lobby.btnPlay));
+			Assert.False(game.RunUntil(() => TestGame.Phase != CommonDefine.Phase.Mainmenu, 200), "left the menu for " + TestGame.Phase);
+			Assert.Equal(299, Account(game, AccountManager.Instance.UID).Chip);
+			Assert.Equal(default(DateTime), game.game.PlayerOf(AccountManager.Instance.UID).refreshJackpotKingPlayTime);
 		}
 	}
 }

@@ -19,7 +19,22 @@ namespace StandIn
 		{
 			// Hi-Lo under way: its section (chip type), the steps won and the card shown last; section 0: none.
 			public int hiLowSection, hiLowStep, hiLowCard;
+			// The Jackpot King game under way, scored by the game's own rules; null: none.
+			public BowlingScoreBoard jackpotGame;
+			public int jackpotPinCount;
 		}
+
+		// A Jackpot King entry of this season: best score, games played, when the best was first reached.
+		class JackpotRecord
+		{
+			public short best, plays;
+			public DateTime reached;
+		}
+
+		// The season (a week from Monday) the records and the pot belong to; the entry fees paid make the pot.
+		readonly Dictionary<string, JackpotRecord> m_jackpotRecords = new Dictionary<string, JackpotRecord>();
+		DateTime m_jackpotSeason;
+		long m_jackpotPot;
 
 		partial void RegisterMinigames()
 		{
@@ -28,27 +43,31 @@ namespace StandIn
 			m_stub.MiniGameHiLowStartReq = OnHiLowStart;
 			m_stub.MiniGameHiLowPlayReq = OnHiLowPlay;
 			m_stub.MiniGameHiLowEndReq = OnHiLowEnd;
+			m_stub.RequestJackpotKingSeasonInfoReq = OnJackpotKingSeasonInfo;
+			m_stub.RequestJackpotKingTopRankingReq = OnJackpotKingTopRanking;
+			m_stub.JoinJackpotKingGameReq = OnJoinJackpotKingGame;
+			m_stub.NotifyPlayJackpotKingGame = OnPlayJackpotKingGame;
 		}
 
-		static int Int(Dictionary<string, string> row, string column)
+		static int Cell(Dictionary<string, string> row, string column)
 		{
 			return (int)Xts.Number(row, column);
 		}
 
 		// A value of the shard config (New_RefShardConfig), the fallback where it has none.
-		static int Config(string name, int fallback)
+		static int ShardConfig(string name, int fallback)
 		{
 			return (int)Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", name), "Value", fallback);
 		}
 
 		// The account of the player on this connection, changed; false when nobody is logged in there.
-		bool ChangeAccount(HostID remote, out Player player, Action<WebAccount> change)
+		bool WithOnlineAccount(HostID remote, out Player player, Action<WebAccount> change)
 		{
 			return m_online.TryGetValue(remote, out player) && Web != null && Web.WithAccount(player.uid, change);
 		}
 
 		// An index drawn with each weight's share of the total.
-		int Draw(IList<int> weights)
+		int DrawWeighted(IList<int> weights)
 		{
 			int total = 0;
 			foreach (int w in weights) total += w;
@@ -66,35 +85,35 @@ namespace StandIn
 		// (New_RefSlotMachine_Probability) and the multiple is drawn by its WinRatio; the prize is their product.
 		bool OnPlaySlotMachineReq(HostID remote, RmiContext rmiContext, byte btTicketType)
 		{
-			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => Int(r, "TicketType") == btTicketType);
-			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => Int(r, "TicketType") == btTicketType);
+			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => Cell(r, "TicketType") == btTicketType);
+			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => Cell(r, "TicketType") == btTicketType);
 			bool free = btTicketType == (byte)CommonDefine.SlotMachineTicketType.Free;
 			int error = (int)COMMON_ERROR_CODE.ERROR_SUCCESS, iconId = 0, prize = 0, multiple = 0;
 			long chip = 0;
 			int ticket = 0;
 			DateTime nextFree = DateTime.Now;
 			Player player;
-			bool known = ChangeAccount(remote, out player, a =>
+			bool known = WithOnlineAccount(remote, out player, a =>
 			{
 				nextFree = a.NextFreeSlotMachine;
 				if (bonus == null || icons.Count == 0) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_INVALID_TICKET_TYPE;
 				else if (free && DateTime.Now < a.NextFreeSlotMachine) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_CANNOT_PLAY_FREE_MINI_GAME;
-				else if (!free && a.Ticket < Int(bonus, "TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
+				else if (!free && a.Ticket < Cell(bonus, "TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
 				if (error != (int)COMMON_ERROR_CODE.ERROR_SUCCESS) return;
 
 				Dictionary<string, string> icon = icons[MinigameDice.Next(icons.Count)];
 				List<int> multiples = new List<int>(), ratios = new List<int>();
 				for (int i = 1; i <= 10; i++)
 				{
-					if (Int(bonus, "WinRatio" + i) <= 0) continue;
-					multiples.Add(Int(bonus, "Multiple" + i));
-					ratios.Add(Int(bonus, "WinRatio" + i));
+					if (Cell(bonus, "WinRatio" + i) <= 0) continue;
+					multiples.Add(Cell(bonus, "Multiple" + i));
+					ratios.Add(Cell(bonus, "WinRatio" + i));
 				}
-				iconId = Int(icon, "ID");
-				prize = Int(icon, "BasePrize");
-				multiple = multiples.Count == 0 ? 1 : multiples[Draw(ratios)];
-				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(Config("CanPlayFreeSlotMachineTime", 14400));
-				else a.Ticket -= Int(bonus, "TicketCount");
+				iconId = Cell(icon, "ID");
+				prize = Cell(icon, "BasePrize");
+				multiple = multiples.Count == 0 ? 1 : multiples[DrawWeighted(ratios)];
+				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(ShardConfig("CanPlayFreeSlotMachineTime", 14400));
+				else a.Ticket -= Cell(bonus, "TicketCount");
 				a.Chip += (long)prize * multiple;
 				chip = a.Chip;
 				ticket = a.Ticket;
@@ -112,14 +131,14 @@ namespace StandIn
 		// New_RefRouletteRewardInfo, added to the account.
 		bool OnRouletteStart(HostID remote, RmiContext rmiContext, int i32SectionID, int i32AutoCount)
 		{
-			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => Int(r, "SectionID") == i32SectionID);
-			int cost = Config("Roulette_SubtractingTheCount", 5);
+			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => Cell(r, "SectionID") == i32SectionID);
+			int cost = ShardConfig("Roulette_SubtractingTheCount", 5);
 			RouletteResultType result = RouletteResultType.Successed;
 			CReward reward = new CReward();
 			long cash = 0, chip = 0;
 			int ticket = 0, items = 0;
 			Player player;
-			bool known = ChangeAccount(remote, out player, a =>
+			bool known = WithOnlineAccount(remote, out player, a =>
 			{
 				if (rewards.Count == 0) result = RouletteResultType.NotFound_RewardInfo;
 				else if (a.Cash < cost) result = RouletteResultType.LackOfCount;
@@ -127,8 +146,8 @@ namespace StandIn
 
 				Dictionary<string, string> row = rewards[MinigameDice.Next(rewards.Count)];
 				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row["RewardType"]);
-				reward.Key = Int(row, "RewardKey");
-				reward.Value = Int(row, "RewardValue");
+				reward.Key = Cell(row, "RewardKey");
+				reward.Value = Cell(row, "RewardValue");
 				a.Cash -= cost;
 				switch (reward.Type)
 				{
@@ -159,14 +178,14 @@ namespace StandIn
 		// A new Hi-Lo game of the section (chip type) for its entry fee (New_RefHiLowEntryFee): the dealer's card.
 		bool OnHiLowStart(HostID remote, RmiContext rmiContext, byte btSectionID)
 		{
-			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => Int(r, "SectionID") == btSectionID);
+			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => Cell(r, "SectionID") == btSectionID);
 			bool paid = false;
 			long chip = 0;
 			Player player;
-			if (!ChangeAccount(remote, out player, a =>
+			if (!WithOnlineAccount(remote, out player, a =>
 			{
-				if (fee == null || a.Chip < Int(fee, "EntryFee")) return;
-				a.Chip -= Int(fee, "EntryFee");
+				if (fee == null || a.Chip < Cell(fee, "EntryFee")) return;
+				a.Chip -= Cell(fee, "EntryFee");
 				chip = a.Chip;
 				paid = true;
 			})) return true;
@@ -207,17 +226,159 @@ namespace StandIn
 			int reward = 0, reached = 0;
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefHiLowReward.xts"))
 			{
-				if (Int(row, "SectionID") == player.hiLowSection && Int(row, "PlayStepNo") <= player.hiLowStep && Int(row, "PlayStepNo") >= reached)
+				if (Cell(row, "SectionID") == player.hiLowSection && Cell(row, "PlayStepNo") <= player.hiLowStep && Cell(row, "PlayStepNo") >= reached)
 				{
-					reached = Int(row, "PlayStepNo");
-					reward = Int(row, "RewardChip");
+					reached = Cell(row, "PlayStepNo");
+					reward = Cell(row, "RewardChip");
 				}
 			}
 			player.hiLowSection = 0;
 			long chip = 0;
-			ChangeAccount(remote, out player, a => { a.Chip += reward; chip = a.Chip; });
+			WithOnlineAccount(remote, out player, a => { a.Chip += reward; chip = a.Chip; });
 			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
 			m_proxy.NotifyMiniGameHiLowRewardAck(remote, RmiContext.SecureReliableSend, 0, 0, reward);
+			return true;
+		}
+
+		// This week's season; a new one starts with no records and an empty pot (the stand-in keeps no past seasons).
+		DateTime JackpotSeason()
+		{
+			DateTime start = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+			if (start != m_jackpotSeason)
+			{
+				m_jackpotSeason = start;
+				m_jackpotRecords.Clear();
+				m_jackpotPot = 0;
+			}
+			return start;
+		}
+
+		JackpotRecord RecordOf(Player player)
+		{
+			JackpotRecord record;
+			if (!m_jackpotRecords.TryGetValue(player.uid, out record)) m_jackpotRecords[player.uid] = record = new JackpotRecord();
+			return record;
+		}
+
+		// The season's best score, who reached it first, how many share it, and the pot.
+		CJackpotKingTopRankInfo JackpotTopRank()
+		{
+			JackpotSeason();
+			CJackpotKingTopRankInfo info = new CJackpotKingTopRankInfo { cTopRanker = new CJackpotKingEntityBaseInfo { strUID = "", strFacebookUID = "", strName = "", strCountryCode = "" }, i64TotalPrize = m_jackpotPot };
+			JackpotRecord top = null;
+			foreach (KeyValuePair<string, JackpotRecord> entry in m_jackpotRecords)
+			{
+				JackpotRecord record = entry.Value;
+				if (record.plays == 0 || (top != null && record.best < top.best)) continue;
+				if (top != null && record.best == top.best)
+				{
+					info.i32TotalTopRankerCnt++;
+					if (record.reached >= top.reached) continue;
+				}
+				else info.i32TotalTopRankerCnt = 1;
+				top = record;
+				Player ranker = PlayerOf(entry.Key);
+				short level = 1;
+				if (Web != null) Web.WithAccount(ranker.uid, a => level = (short)a.Level);
+				info.cTopRanker = new CJackpotKingEntityBaseInfo { i32PID = ranker.pid, strUID = ranker.uid, strFacebookUID = ranker.facebookUID, strName = ranker.name, i16Level = level, strCountryCode = ranker.countryCode };
+				info.i16BestScore = record.best;
+				info.i16PlayCnt = record.plays;
+			}
+			return info;
+		}
+
+		bool OnJackpotKingSeasonInfo(HostID remote, RmiContext rmiContext)
+		{
+			Player player;
+			if (!m_online.TryGetValue(remote, out player)) return true;
+			DateTime start = JackpotSeason();
+			JackpotRecord mine = RecordOf(player);
+			m_proxy.RequestJackpotKingSeasonInfoAck(remote, RmiContext.SecureReliableSend, start, start.AddDays(7), JackpotTopRank(), new CJackpotKingSeasonHistory(), mine.best, mine.plays);
+			return true;
+		}
+
+		bool OnJackpotKingTopRanking(HostID remote, RmiContext rmiContext)
+		{
+			m_proxy.RequestJackpotKingTopRankingAck(remote, RmiContext.SecureReliableSend, JackpotTopRank());
+			return true;
+		}
+
+		// An entry for the shard config's fee, once the last entry's replay time has passed: the Jackpot King stage
+		// (JackpotKingStageID of the shard config) with its trick shot on every frame.
+		bool OnJoinJackpotKingGame(HostID remote, RmiContext rmiContext, bool bFreeForVideoAD)
+		{
+			Player player;
+			if (!m_online.TryGetValue(remote, out player)) return true;
+			int fee = ShardConfig("JackpotKingEntryFee", 300);
+			Dictionary<string, string> stage = Xts.Rows("New_RefStage.xts").Find(r => Cell(r, "ID") == ShardConfig("JackpotKingStageID", 0));
+			Dictionary<string, string> preset = stage == null ? null : Xts.Rows("New_RefTrickShotPreset.xts").Find(r => Cell(r, "ID") == Cell(stage, "TrickshotID"));
+			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
+			bool paid = false;
+			long chip = 0;
+			if (stage == null || preset == null) error = COMMON_ERROR_CODE.ERROR_JACK_POT_KING_UNKNOWN;
+			else if (DateTime.Now < player.refreshJackpotKingPlayTime) error = COMMON_ERROR_CODE.ERROR_JACK_POT_KING_REMAIN_REFRESH_PLAY_TIME;
+			else if (!WithOnlineAccount(remote, out player, a =>
+			{
+				if (a.Chip < fee) return;
+				a.Chip -= fee;
+				chip = a.Chip;
+				paid = true;
+			}) || !paid) error = COMMON_ERROR_CODE.ERROR_JACK_POT_KING_NOT_ENOUGH_ENTRY_FEE;
+			Dictionary<byte, int> presets = new Dictionary<byte, int>();
+			if (error != COMMON_ERROR_CODE.ERROR_SUCCESS)
+			{
+				m_proxy.JoinJackpotKingGameAck(remote, RmiContext.SecureReliableSend, (int)error, 0, presets, player.refreshJackpotKingPlayTime);
+				return true;
+			}
+			JackpotSeason();
+			m_jackpotPot += fee;
+			player.refreshJackpotKingPlayTime = DateTime.Now.AddSeconds(ShardConfig("JackpotKingRefreshPlayTime", 3600));
+			player.jackpotGame = new BowlingScoreBoard();
+			player.jackpotGame.InitGame(Cell(stage, "FrameCnt"));
+			player.jackpotPinCount = Cell(preset, "PinCount");
+			player.jackpotGame.PlayFrame(player.jackpotPinCount);
+			for (int frame = 1; frame <= Cell(stage, "FrameCnt"); frame++) presets[(byte)frame] = Cell(preset, "ID");
+			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+			m_proxy.JoinJackpotKingGameAck(remote, RmiContext.SecureReliableSend, (int)error, Cell(stage, "ID"), presets, player.refreshJackpotKingPlayTime);
+			return true;
+		}
+
+		// A throw's fallen pins, as the client counted them, scored by bowling's rules; after the last frame the score
+		// is the game's result, paid one chip a point, and the season's record takes it when it is the player's best.
+		bool OnPlayJackpotKingGame(HostID remote, RmiContext rmiContext, byte btFallPinCnt)
+		{
+			Player player;
+			if (!m_online.TryGetValue(remote, out player)) return true;
+			BowlingScoreBoard game = player.jackpotGame;
+			if (game == null)
+			{
+				m_proxy.NotifyNextPlayJackpotKingGame(remote, RmiContext.SecureReliableSend, (int)COMMON_ERROR_CODE.ERROR_JACK_POT_KING_NOT_BEING_GAME, 0, 0);
+				return true;
+			}
+			game.EndRound(Math.Min((int)btFallPinCnt, player.jackpotPinCount), false, false);
+			if (!game.IsFrameComplete || !game.IsMaxFrame)
+			{
+				if (game.IsFrameComplete) game.PlayFrame(player.jackpotPinCount);
+				m_proxy.NotifyNextPlayJackpotKingGame(remote, RmiContext.SecureReliableSend, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, (byte)game.CurrentFrame, (byte)game.CurrentRound);
+				return true;
+			}
+			player.jackpotGame = null;
+			game.EndGame();
+			short score = (short)game.TotalScore;
+			long chip = 0;
+			WithOnlineAccount(remote, out player, a => { a.Chip += score; chip = a.Chip; });
+			JackpotSeason();
+			JackpotRecord record = RecordOf(player);
+			record.plays++;
+			if (record.plays == 1 || score > record.best)
+			{
+				record.best = score;
+				record.reached = DateTime.Now;
+			}
+			m_proxy.NotifyNextPlayJackpotKingGame(remote, RmiContext.SecureReliableSend, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, (byte)game.CurrentFrame, (byte)game.CurrentRound);
+			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
+			m_proxy.NotifyEndJackpotKingGame(remote, RmiContext.SecureReliableSend, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, score, score);
+			m_proxy.NotifyJackpotKingEntityRecord(remote, RmiContext.SecureReliableSend, record.best, record.plays);
 			return true;
 		}
 	}
