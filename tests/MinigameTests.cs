@@ -89,9 +89,15 @@ public class MinigameTests
 			PanelSlotMachine slotMachine = PrefabManager.Instance.panelSlotMachine;
 			long chip = AccountManager.Instance.Chip;
 
-			// ten spins asked for; 5 tickets pay for two at the first option's 2 tickets
+			// ten spins asked for; 5 tickets pay for two at the first option's 2 tickets, each showing its winnings
 			Assert.True(UICamera.Click(slotMachine.panelSlotMachineSpinOption.btnAutoSpin));
-			Assert.True(game.RunUntil(() => AccountManager.Instance.Ticket == 1 && slotMachine.panelSlotMachineSpinOption.gameObject.activeSelf, 3000), "two spins" + TestGame.Errors());
+			PanelSlotMachineTotalWinning winning = slotMachine.panelSlotMachineTotalWinning;
+			for (int spin = 0; spin < 2; spin++)
+			{
+				Assert.True(game.RunUntil(() => winning.IsPlaying, 600), "spin " + (spin + 1) + TestGame.Errors());
+				Assert.True(game.RunUntil(() => !winning.IsPlaying, 600));
+			}
+			Assert.False(game.RunUntil(() => winning.IsPlaying, 300), "a third spin");
 
 			Assert.Equal(1, Account(game, uid).Ticket);
 			Assert.True(Account(game, uid).Chip > chip);
