@@ -1,20 +1,20 @@
 // The host's part for prefabs: the few whose structure the code relies on (which component a panel has, the
 // slot a list clones, the pins of a rack...), built as the prefab would have them. Every other prefab path
 // loads as a blank placeholder. Each is an asset (made once, then cloned by Instantiate).
+using System;
 using StandIn;
 using UnityEngine;
 
 public static class Prefabs
 {
-	public static GameObject Build(string path)
+	public static void Build(string path, GameObject prefab)
 	{
-		GameObject prefab = Engine.CreatePlaceholder(System.IO.Path.GetFileName(path), true);
 		switch (path)
 		{
 			case "UI/OutGame/Prefabs/PanelStageSelect":
 				// The stage cards the panel clones.
 				prefab.AddComponent<PanelStageSelect>().originalObject.AddComponent<PanelStageSelectStageSlot>();
-				return prefab;
+				break;
 			case "UI/Game/Prefabs/PanelGameT":
 				// The one-on-one top bar, with its two skill icons.
 				PanelGameTop top = prefab.AddComponent<PanelGameTop>();
@@ -23,14 +23,14 @@ public static class Prefabs
 					top.ImageSkillIcon[i] = Child(prefab, "SkillIcon" + i).AddComponent<UISprite>();
 					top.m_ObjSkillPos[i] = Child(prefab, "SkillPos" + i);
 				}
-				return prefab;
+				break;
 			case "Game/Prefabs/BowlingPins":
 				BuildPins(prefab, 1f, 10, 6);
-				return prefab;
+				break;
 			case "Game/Prefabs/BowlingPins100":
 				// Jackpot King's rack: a hundred small pins in the same triangle, a quarter of the spacing.
 				BuildPins(prefab, 0.25f, 100);
-				return prefab;
+				break;
 			case "Game/Prefabs/BowlingBallController":
 				// The bowler's arm: the ball hangs from the controller's pivot and swings with it, resting on
 				// the lane at the foul line when the arm is down.
@@ -40,7 +40,7 @@ public static class Prefabs
 				ball.AddComponent<Rigidbody>();
 				controller.m_bowlingBall = ball.AddComponent<BowlingBall>();
 				controller.ballNetworkObject = ball.AddComponent<BowlingNetworkObject>();
-				return prefab;
+				break;
 			case "Game/Prefabs/BowlingRail":
 			case "Game/Prefabs/BowlingRail100":
 				// The lane's colliders: its bed (a trigger the ball enters as it rolls), a gutter on each side, the
@@ -55,49 +55,81 @@ public static class Prefabs
 				rail.gutterDefence = new[] { Collider(prefab, "GutterGuard", "Untagged", false, new Vector3(0f, 0.1f, StandardLane.HeadPin / 2f), new Vector3(1.45f, 0.2f, -StandardLane.HeadPin)).gameObject };
 				Collider(prefab, "PinArea", "pinarea", true, new Vector3(0f, 0.2f, StandardLane.HeadPin - 0.45f), new Vector3(1.05f, 0.4f, 1.1f));
 				Collider(prefab, "Pit", "Untagged", false, new Vector3(0f, 0.5f, StandardLane.Pit), new Vector3(2f, 1f, 0.1f));
-				return prefab;
+				break;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();
-				return prefab;
+				break;
+			case "UI/Shop/Prefabs/PanelSettings":
+				prefab.AddComponent<PanelSetting>();
+				Child(prefab, "GameOptions").AddComponent<PanelSettingsGameOptions>();
+				Child(prefab, "Account").AddComponent<PanelSettingsAccount>();
+				Child(prefab, "Info").AddComponent<PanelSettingsInfo>();
+				break;
+			case "UI/Shop/Prefabs/PanelShopCash":
+			case "UI/Shop/Prefabs/PanelShopChips":
+			case "UI/Shop/Prefabs/PanelShopPowers":
+			case "UI/Shop/Prefabs/PanelShopTickets":
+			case "UI/Shop/Prefabs/PanelShopDiamond":
+			case "UI/Shop/Prefabs/PanelShopStamina":
+				// one script, a prefab per page: the page's products; a row shows its amount on one line
+				PanelShopCategory page = prefab.AddComponent<PanelShopCategory>();
+				string[] pages = { "Cash", "Chips", "Powers", "Tickets", "Diamond", "Stamina" };
+				CommonDefine.ProductType[] types = { CommonDefine.ProductType.Cash, CommonDefine.ProductType.Chip, CommonDefine.ProductType.InGameItem,
+					CommonDefine.ProductType.Ticket, CommonDefine.ProductType.Diamond, CommonDefine.ProductType.Stamina };
+				page.productType = types[Array.FindIndex(pages, name => path.EndsWith(name))];
+				page.originalObject.AddComponent<PanelShopProductSlot>().amountInfos = new[] { new PanelShopProductSlot.AmountInfo { digitNumber = 1, labelOneLineOfferAmount = Part<UILabel>(page.originalObject, "Amount") } };
+				break;
+			case "UI/Shop/Prefabs/PanelShopBall":
+				// the ball tab inside a container it is shown and hidden through; the pin and lane rows: a cover per
+				// piece of the set, the direct-buy button and its price
+				PanelShopBall shop = prefab.AddComponent<PanelShopBall>();
+				shop.panelShopBallTapBall.transform.parent = Child(prefab, "BallTab").transform;
+				PanelShopPinSlot pin = shop.panelShopBallTapPin.originalObject.AddComponent<PanelShopPinSlot>();
+				pin.spriteUnlocks = Parts(pin.gameObject, "Piece", 10);
+				pin.m_BtnBuyGrp = Parts(pin.gameObject, "BtnBuy", 1);
+				pin.m_LabelDirectBuyCost = new[] { Part<UILabel>(pin.gameObject, "DirectBuyCost") };
+				PanelShopLaneSlot lane = shop.panelShopBallTapLane.originalObject.AddComponent<PanelShopLaneSlot>();
+				lane.spriteUnlocks = Parts(lane.gameObject, "Piece", 20);
+				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
+				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSpecialOfferPackage":
+				// saved hidden: a hot deal shows it only while it is not showing already
+				prefab.SetActive(false);
+				break;
 			case "Game/Prefabs/BowlingCaster":
 				// The four tunes a strike or a spare plays one of.
 				prefab.AddComponent<BowlingCaster>().bgmStrikeandSpareAudioClip = new AudioClip[4];
-				return prefab;
+				break;
 			case "UI/Game/Prefabs/PanelStrike":
 				// The banner per strike in a row (strike, double, turkey).
 				prefab.AddComponent<PanelStrike>().strikeTexts = new[] { Child(prefab, "Strike"), Child(prefab, "Double"), Child(prefab, "Turkey") };
-				return prefab;
+				break;
 			case "UI/SlotMachine/Prefabs/PanelSlotMachine":
 				SlotMachine(prefab.AddComponent<PanelSlotMachine>());
-				return prefab;
+				break;
 			case "UI/Roulette/Prefabs/PanelRoulette":
 				// A reward sound per prize type (Chip, Ticket, Item), and the four balls to be won.
 				PanelRoulette roulette = prefab.AddComponent<PanelRoulette>();
 				roulette.rewardAudioClips = new AudioClip[3];
-				roulette.rewardBall = new PanelRoulette.RewardBallObject[4];
-				for (int i = 0; i < roulette.rewardBall.Length; i++)
-				{
-					UITexture texture = Child(prefab, "Ball" + (i + 1)).AddComponent<UITexture>();
-					roulette.rewardBall[i] = new PanelRoulette.RewardBallObject { texBall = texture, particleRoot = texture.gameObject };
-				}
-				return prefab;
+				roulette.rewardBall = Array.ConvertAll(Parts(prefab, "Ball", 4), ball => new PanelRoulette.RewardBallObject { texBall = ball.AddComponent<UITexture>(), particleRoot = ball });
+				break;
 			case "UI/HiLo/Prefabs/PanelHiLo":
 				HiLo(prefab.AddComponent<PanelHiLo>());
-				return prefab;
+				break;
 			case "UI/SlotMachine/Prefabs/PanelJackpotKing":
-				// Saved inactive: the lobby is made before the season's dates arrive, and an active one would count
-				// the season as over on its first update.
+				// Saved hidden: the lobby is made before the season's dates arrive, and a shown one would count the
+				// season as over on its first update.
 				prefab.AddComponent<PanelJackpotKing>();
 				prefab.SetActive(false);
-				return prefab;
+				break;
 			case "UI/OutGame/Prefabs/PanelMiniGamesMenu":
 				// A badge with its count per mini-game.
 				PanelMiniGamesMenu miniGames = prefab.AddComponent<PanelMiniGamesMenu>();
-				miniGames.labelBadges = Children<UILabel>(prefab, "Badge", (int)CommonDefine.MiniGameMode.MaxNum);
-				miniGames.goBadges = System.Array.ConvertAll(miniGames.labelBadges, label => label.gameObject);
-				return prefab;
+				miniGames.goBadges = Parts(prefab, "Badge", (int)CommonDefine.MiniGameMode.MaxNum);
+				miniGames.labelBadges = Array.ConvertAll(miniGames.goBadges, badge => badge.AddComponent<UILabel>());
+				break;
 		}
-		return null;
 	}
 
 	// The racks (the plain ten pins, then the smaller ones presets choose by their pin preset id), each pin
@@ -143,7 +175,7 @@ public static class Prefabs
 		for (int i = 0; i < types.Length; i++)
 		{
 			options.buttonInfos[i] = new PanelSlotMachineSpinOption.ButtonInfo { Index = i, ticketType = types[i],
-				panelSlotMachineSpinOptionButton = Child(options.gameObject, types[i].ToString()).AddComponent<PanelSlotMachineSpinOptionButton>() };
+				panelSlotMachineSpinOptionButton = Part<PanelSlotMachineSpinOptionButton>(options.gameObject, types[i].ToString()) };
 		}
 		PanelSlotMachineTotalWinning winning = panel.panelSlotMachineTotalWinning;
 		winning.winAudioClip = new AudioClip[3];
@@ -155,23 +187,16 @@ public static class Prefabs
 	// tell the panel of a change.
 	static void HiLo(PanelHiLo panel)
 	{
-		panel.PosNumeber = System.Array.ConvertAll(Children<UISprite>(panel.gameObject, "Number", 16), number => number.transform);
-		panel.labelPrograssbarChips = Children<UILabel>(panel.gameObject, "Reward", 4);
-		PanelHiLoOptionButton[] buttons = Children<PanelHiLoOptionButton>(panel.panelHiLoOption.gameObject, "Chips", 3);
+		panel.PosNumeber = Array.ConvertAll(Parts(panel.gameObject, "Number", 16), number => number.transform);
+		panel.labelPrograssbarChips = Array.ConvertAll(Parts(panel.gameObject, "Reward", 4), reward => reward.AddComponent<UILabel>());
+		GameObject[] buttons = Parts(panel.panelHiLoOption.gameObject, "Chips", 3);
 		panel.panelHiLoOption.buttonInfos = new PanelHiLoOption.ButtonInfo[buttons.Length];
 		for (int i = 0; i < buttons.Length; i++)
 		{
-			buttons[i].checkbox.eventReceiver = panel.gameObject;
-			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = buttons[i] };
+			PanelHiLoOptionButton button = buttons[i].AddComponent<PanelHiLoOptionButton>();
+			button.checkbox.eventReceiver = panel.gameObject;
+			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = button };
 		}
-	}
-
-	// Children name1..nameN of a prefab object, each with a T.
-	static T[] Children<T>(GameObject parent, string name, int count) where T : Component
-	{
-		T[] children = new T[count];
-		for (int i = 0; i < count; i++) children[i] = Child(parent, name + (i + 1)).AddComponent<T>();
-		return children;
 	}
 
 	static BoxCollider Collider(GameObject prefab, string name, string tag, bool trigger, Vector3 center, Vector3 size)
@@ -188,8 +213,19 @@ public static class Prefabs
 	// A child of a prefab, itself part of the asset.
 	static GameObject Child(GameObject parent, string name)
 	{
-		GameObject child = Engine.CreatePlaceholder(name, true);
-		child.transform.parent = parent.transform;
-		return child;
+		return Engine.CreatePlaceholderChild(parent, name);
 	}
+
+	static T Part<T>(GameObject parent, string name) where T : Component
+	{
+		return Child(parent, name).AddComponent<T>();
+	}
+
+	static GameObject[] Parts(GameObject parent, string name, int count)
+	{
+		GameObject[] parts = new GameObject[count];
+		for (int i = 0; i < count; i++) parts[i] = Child(parent, name + (i + 1));
+		return parts;
+	}
+
 }

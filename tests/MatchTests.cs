@@ -24,7 +24,7 @@ public class MatchTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.ReturningPlayerAtMainMenu(a => a.Chip = 3000);
+			string uid = game.ToMainMenu(a => a.Chip = 3000);
 			StartOneOnOne(game, 2);
 			Assert.True(Rival.IsAutoPlayer);
 			Assert.Equal(2500, AccountManager.Instance.Chip);

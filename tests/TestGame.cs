@@ -30,15 +30,17 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
-	// A returning player (a new web account, changed as the test needs) started at the main menu, its panel in.
-	public string ReturningPlayerAtMainMenu(Action<StandIn.WebAccount> change = null)
+	// A returning player (a new web account, the free slot spin not due yet, then the account's changes) starts
+	// the game again and reaches the main menu, its panel in; answers the uid.
+	public string ToMainMenu(Action<StandIn.WebAccount> account = null)
 	{
 		string uid = web.CreateAccount();
-		web.WithAccount(uid, a => { a.NextFreeSlotMachine = DateTime.Now.AddHours(1); if (change != null) change(a); });
+		web.WithAccount(uid, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
+		if (account != null) web.WithAccount(uid, account);
 		AccountManager.Instance.SetUID(uid);
 		Restart();
 		RunToPhase(CommonDefine.Phase.Mainmenu);
-		Assert.True(RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == MainMenu), "the main menu panel" + Errors());
+		Assert.True(RunUntil(() => MainMenu._activeSelf && !MainMenu.IsInOrOutAnimationPlaying), "the main menu panel" + Errors());
 		return uid;
 	}
 

@@ -49,17 +49,6 @@ namespace StandIn
 			m_stub.NotifyPlayJackpotKingGame = OnPlayJackpotKingGame;
 		}
 
-		static int Cell(Dictionary<string, string> row, string column)
-		{
-			return (int)Xts.Number(row, column);
-		}
-
-		// A value of the shard config (New_RefShardConfig), the fallback where it has none.
-		static int ShardConfig(string name, int fallback)
-		{
-			return (int)Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", name), "Value", fallback);
-		}
-
 		// The account of the player on this connection, changed; false when nobody is logged in there.
 		bool WithOnlineAccount(HostID remote, out Player player, Action<WebAccount> change)
 		{
@@ -85,8 +74,8 @@ namespace StandIn
 		// (New_RefSlotMachine_Probability) and the multiple is drawn by its WinRatio; the prize is their product.
 		bool OnPlaySlotMachineReq(HostID remote, RmiContext rmiContext, byte btTicketType)
 		{
-			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => Cell(r, "TicketType") == btTicketType);
-			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => Cell(r, "TicketType") == btTicketType);
+			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => r.Int("TicketType") == btTicketType);
+			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => r.Int("TicketType") == btTicketType);
 			bool free = btTicketType == (byte)CommonDefine.SlotMachineTicketType.Free;
 			int error = (int)COMMON_ERROR_CODE.ERROR_SUCCESS, iconId = 0, prize = 0, multiple = 0;
 			long chip = 0;
@@ -98,22 +87,22 @@ namespace StandIn
 				nextFree = a.NextFreeSlotMachine;
 				if (bonus == null || icons.Count == 0) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_INVALID_TICKET_TYPE;
 				else if (free && DateTime.Now < a.NextFreeSlotMachine) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_CANNOT_PLAY_FREE_MINI_GAME;
-				else if (!free && a.Ticket < Cell(bonus, "TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
+				else if (!free && a.Ticket < bonus.Int("TicketCount")) error = (int)COMMON_ERROR_CODE.ERROR_MINI_GAME_LACKOF_TICKETCOUNT;
 				if (error != (int)COMMON_ERROR_CODE.ERROR_SUCCESS) return;
 
 				Dictionary<string, string> icon = icons[MinigameDice.Next(icons.Count)];
 				List<int> multiples = new List<int>(), ratios = new List<int>();
 				for (int i = 1; i <= 10; i++)
 				{
-					if (Cell(bonus, "WinRatio" + i) <= 0) continue;
-					multiples.Add(Cell(bonus, "Multiple" + i));
-					ratios.Add(Cell(bonus, "WinRatio" + i));
+					if (bonus.Int("WinRatio" + i) <= 0) continue;
+					multiples.Add(bonus.Int("Multiple" + i));
+					ratios.Add(bonus.Int("WinRatio" + i));
 				}
-				iconId = Cell(icon, "ID");
-				prize = Cell(icon, "BasePrize");
+				iconId = icon.Int("ID");
+				prize = icon.Int("BasePrize");
 				multiple = multiples.Count == 0 ? 1 : multiples[DrawWeighted(ratios)];
-				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(ShardConfig("CanPlayFreeSlotMachineTime", 14400));
-				else a.Ticket -= Cell(bonus, "TicketCount");
+				if (free) a.NextFreeSlotMachine = DateTime.Now.AddSeconds(Xts.Config("CanPlayFreeSlotMachineTime", 14400));
+				else a.Ticket -= bonus.Int("TicketCount");
 				a.Chip += (long)prize * multiple;
 				chip = a.Chip;
 				ticket = a.Ticket;
@@ -131,8 +120,8 @@ namespace StandIn
 		// New_RefRouletteRewardInfo, added to the account.
 		bool OnRouletteStart(HostID remote, RmiContext rmiContext, int i32SectionID, int i32AutoCount)
 		{
-			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => Cell(r, "SectionID") == i32SectionID);
-			int cost = ShardConfig("Roulette_SubtractingTheCount", 5);
+			List<Dictionary<string, string>> rewards = Xts.Rows("New_RefRouletteRewardInfo.xts").FindAll(r => r.Int("SectionID") == i32SectionID);
+			int cost = Xts.Config("Roulette_SubtractingTheCount", 5);
 			RouletteResultType result = RouletteResultType.Successed;
 			CReward reward = new CReward();
 			long cash = 0, chip = 0;
@@ -145,9 +134,9 @@ namespace StandIn
 				if (result != RouletteResultType.Successed) return;
 
 				Dictionary<string, string> row = rewards[MinigameDice.Next(rewards.Count)];
-				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row["RewardType"]);
-				reward.Key = Cell(row, "RewardKey");
-				reward.Value = Cell(row, "RewardValue");
+				reward.Type = (RewardType)Enum.Parse(typeof(RewardType), row.Text("RewardType"));
+				reward.Key = row.Int("RewardKey");
+				reward.Value = row.Int("RewardValue");
 				a.Cash -= cost;
 				switch (reward.Type)
 				{
@@ -178,14 +167,14 @@ namespace StandIn
 		// A new Hi-Lo game of the section (chip type) for its entry fee (New_RefHiLowEntryFee): the dealer's card.
 		bool OnHiLowStart(HostID remote, RmiContext rmiContext, byte btSectionID)
 		{
-			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => Cell(r, "SectionID") == btSectionID);
+			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => r.Int("SectionID") == btSectionID);
 			bool paid = false;
 			long chip = 0;
 			Player player;
 			if (!WithOnlineAccount(remote, out player, a =>
 			{
-				if (fee == null || a.Chip < Cell(fee, "EntryFee")) return;
-				a.Chip -= Cell(fee, "EntryFee");
+				if (fee == null || a.Chip < fee.Int("EntryFee")) return;
+				a.Chip -= fee.Int("EntryFee");
 				chip = a.Chip;
 				paid = true;
 			})) return true;
@@ -226,10 +215,10 @@ namespace StandIn
 			int reward = 0, reached = 0;
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefHiLowReward.xts"))
 			{
-				if (Cell(row, "SectionID") == player.hiLowSection && Cell(row, "PlayStepNo") <= player.hiLowStep && Cell(row, "PlayStepNo") >= reached)
+				if (row.Int("SectionID") == player.hiLowSection && row.Int("PlayStepNo") <= player.hiLowStep && row.Int("PlayStepNo") >= reached)
 				{
-					reached = Cell(row, "PlayStepNo");
-					reward = Cell(row, "RewardChip");
+					reached = row.Int("PlayStepNo");
+					reward = row.Int("RewardChip");
 				}
 			}
 			player.hiLowSection = 0;
@@ -309,9 +298,9 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			int fee = ShardConfig("JackpotKingEntryFee", 300);
-			Dictionary<string, string> stage = Xts.Rows("New_RefStage.xts").Find(r => Cell(r, "ID") == ShardConfig("JackpotKingStageID", 0));
-			Dictionary<string, string> preset = stage == null ? null : Xts.Rows("New_RefTrickShotPreset.xts").Find(r => Cell(r, "ID") == Cell(stage, "TrickshotID"));
+			int fee = Xts.Config("JackpotKingEntryFee", 300);
+			Dictionary<string, string> stage = Xts.Rows("New_RefStage.xts").Find(r => r.Int("ID") == Xts.Config("JackpotKingStageID", 0));
+			Dictionary<string, string> preset = stage == null ? null : Xts.Rows("New_RefTrickShotPreset.xts").Find(r => r.Int("ID") == stage.Int("TrickshotID"));
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
 			bool paid = false;
 			long chip = 0;
@@ -332,14 +321,14 @@ namespace StandIn
 			}
 			JackpotSeason();
 			m_jackpotPot += fee;
-			player.refreshJackpotKingPlayTime = DateTime.Now.AddSeconds(ShardConfig("JackpotKingRefreshPlayTime", 3600));
+			player.refreshJackpotKingPlayTime = DateTime.Now.AddSeconds(Xts.Config("JackpotKingRefreshPlayTime", 3600));
 			player.jackpotGame = new BowlingScoreBoard();
-			player.jackpotGame.InitGame(Cell(stage, "FrameCnt"));
-			player.jackpotPinCount = Cell(preset, "PinCount");
+			player.jackpotGame.InitGame(stage.Int("FrameCnt"));
+			player.jackpotPinCount = preset.Int("PinCount");
 			player.jackpotGame.PlayFrame(player.jackpotPinCount);
-			for (int frame = 1; frame <= Cell(stage, "FrameCnt"); frame++) presets[(byte)frame] = Cell(preset, "ID");
+			for (int frame = 1; frame <= stage.Int("FrameCnt"); frame++) presets[(byte)frame] = preset.Int("ID");
 			m_proxy.NotifyChangeChip(remote, RmiContext.SecureReliableSend, chip);
-			m_proxy.JoinJackpotKingGameAck(remote, RmiContext.SecureReliableSend, (int)error, Cell(stage, "ID"), presets, player.refreshJackpotKingPlayTime);
+			m_proxy.JoinJackpotKingGameAck(remote, RmiContext.SecureReliableSend, (int)error, stage.Int("ID"), presets, player.refreshJackpotKingPlayTime);
 			return true;
 		}
 
