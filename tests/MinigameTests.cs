@@ -69,6 +69,7 @@ public class MinigameTests
 
 			long won = SlotMachineInfoManager.Instance.LastTotalWinning;
 			Assert.True(won > 0);
+			Assert.Contains(won.ToString("N0"), new[] { winning.labelChipNormal.text, winning.labelChipBigwin.text, winning.labelChipMegawin.text });
 			Assert.Equal(chip + won, AccountManager.Instance.Chip);
 			Assert.Equal(chip + won, Account(game, uid).Chip);
 			Assert.Equal(10, Account(game, uid).Ticket);
@@ -149,7 +150,7 @@ public class MinigameTests
 			PanelRouletteResultReward prize = roulette.panelResultReward;
 			Assert.Equal(cash - 5, after.Cash);
 			Assert.Equal(after.Cash, AccountManager.Instance.Cash);
-			if (prize.goChip.activeSelf) Assert.True(after.Chip > chip && prize.labelChip.text == Localization.instance.Get("Number", after.Chip - chip));
+			if (prize.goChip.activeSelf) Assert.Equal((after.Chip - chip).ToString("N0"), prize.labelChip.text);
 			else if (prize.goTicket.activeSelf) Assert.Equal((after.Ticket - ticket).ToString(), prize.labelTicket.text);
 			else if (prize.goSizeup.activeSelf) Assert.Equal((after.Items[4] - sizeUps).ToString(), prize.labelSizeup.text);
 			else Assert.True(prize.goBall.activeSelf && after.Balls.Count == 2 && EquipmentManager.Instance.IsMyBall(after.Balls[1].Id));
@@ -247,6 +248,8 @@ public class MinigameTests
 		using (TestGame game = new TestGame(false))
 		{
 			PanelJackpotKing lobby = OpenJackpotKing(game, a => a.Chip = 1000);
+			Assert.Equal("300", lobby.m_labelChip.text);
+			Assert.Equal("0", lobby.m_labelTotalChip.text);
 			Assert.True(lobby.goRePlay.activeSelf);
 
 			Assert.True(UICamera.Click(lobby.btnPlay));
@@ -265,6 +268,7 @@ public class MinigameTests
 
 			PanelJackpotResult result = PrefabManager.Instance.panelPopupJackpotKingResult;
 			Assert.True(game.RunUntil(() => result.goChip.activeSelf, 300), "the reward shows" + TestGame.Errors());
+			Assert.Equal("500", result.labelScore.text);
 			Assert.Equal("500", result.labelChip.text);
 			Assert.Equal(1200, AccountManager.Instance.Chip);
 			Assert.Equal(1200, Account(game, AccountManager.Instance.UID).Chip);
