@@ -20,6 +20,9 @@ public class GameHost
 		{
 			case "Boot":
 				Engine.CreateSceneObject("TitleStart").AddComponent<TitleStart>();
+				// Picks the language at the start and is kept (DontDestroyOnLoad); its language tables by name.
+				NGUILocalizationManager localization = Engine.CreateSceneObject("NGUILocalizationManager").AddComponent<NGUILocalizationManager>();
+				localization.arrLanguage = new TextAsset[] { Resources.Load<TextAsset>("English"), Resources.Load<TextAsset>("French") };
 				return true;
 			case "Bowling":
 				BuildBowling();
@@ -39,7 +42,10 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
-		Add<PhaseManager>();
+		// The stage loader updates before the phases that wait for its loads (the project's script execution order).
+		Add<StageLoader>();
+		// The scene's music per phase: the main menu plays its out-game music (a clip with no data, looping).
+		Add<PhaseManager>().phaseInfo = new PhaseManager.PhaseInfo[] { new PhaseManager.PhaseInfo { phase = CommonDefine.Phase.Mainmenu, bgmAudioClip = new AudioClip { name = "Mainmenu" } } };
 		Add<PhaseInitialize>();
 		Add<PhaseCI>();
 		Add<PhaseTitle>();
@@ -75,7 +81,6 @@ public class GameHost
 		Add<HotDealManager>();
 		Add<MissionManager>();
 		Add<QuestionBoxManager>();
-		Add<StageLoader>();
 		Add<DownloadAssetManager>();
 		Add<BowlingPlayerManager>();
 		Add<BowlingGameSystem>();
@@ -110,7 +115,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
-		Engine.PrefabLoader = Prefabs.Build;
+		Engine.PrefabBuilder = Prefabs.Build;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

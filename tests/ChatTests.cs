@@ -10,7 +10,7 @@ public class ChatTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			game.ReturningPlayerAtMainMenu();
+			game.ToMainMenu();
 			MatchTests.StartOneOnOne(game, 2);
 			PanelGameTopPlayer me = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopPlayerMy;
 

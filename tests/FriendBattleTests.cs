@@ -10,7 +10,7 @@ public class FriendBattleTests
 		string kim = friend = game.web.CreateAccount();
 		game.web.WithAccount(kim, a => { a.NickName = "Kim"; a.Level = 4; });
 		game.game.PlayerOf(kim);
-		return game.ReturningPlayerAtMainMenu(a => game.game.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
+		return game.ToMainMenu(a => game.game.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
 	}
 
 	static BowlingPlayer Rival { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine); } }

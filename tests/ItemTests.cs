@@ -10,7 +10,7 @@ public class ItemTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.ReturningPlayerAtMainMenu(a => a.Level = 5);
+			string uid = game.ToMainMenu(a => a.Level = 5);
 			MatchTests.StartOneOnOne(game, 2);
 			Play.WaitMyTurn(game);
 			PanelGameTopItemBtn[] items = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopItemBtn;

@@ -25,7 +25,7 @@ public class MatchTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.ReturningPlayerAtMainMenu(a => a.Chip = 3000);
+			string uid = game.ToMainMenu(a => a.Chip = 3000);
 			StartOneOnOne(game, 2);
 			Assert.True(Rival.IsAutoPlayer);
 			Assert.Equal(2500, AccountManager.Instance.Chip);
@@ -52,7 +52,7 @@ public class MatchTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			game.ReturningPlayerAtMainMenu();
+			game.ToMainMenu();
 			StartOneOnOne(game, 2);
 			Play.Throw(game, 1, 2, 3);
 			Play.WaitMyTurn(game);
@@ -83,7 +83,7 @@ public class MatchTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			game.ReturningPlayerAtMainMenu(a => a.Level = 5);
+			game.ToMainMenu(a => a.Level = 5);
 			StartOneOnOne(game, 2);
 			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);
@@ -106,7 +106,7 @@ public class MatchTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.ReturningPlayerAtMainMenu(a => { a.Chip = 30000; a.Level = 5; });
+			string uid = game.ToMainMenu(a => { a.Chip = 30000; a.Level = 5; });
 			StartOneOnOne(game, 3);
 			for (int throws = 0; throws < 14; throws++) Play.Gutter(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);

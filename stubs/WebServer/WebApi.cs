@@ -40,6 +40,18 @@ namespace StandIn
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
+		public Dictionary<int, int> Purchases = new Dictionary<int, int>();   // cash-shop product id -> times bought
+		public List<int> OneTimePurchases = new List<int>();                  // the one-time products bought
+		public Dictionary<int, string> Options = new Dictionary<int, string>();   // CommonDefine.ActorOptionType -> value, set through the game server
+		public List<int> CompleteAchievements = new List<int>();   // achievement ids, the latest first
+		public Dictionary<int, WebPeriodic> PeriodicRewards = new Dictionary<int, WebPeriodic>();   // CommonDefine.PeriodicRewardType -> this cycle's rewards
+	}
+
+	// The periodic rewards of one type given in the current cycle (New_RefPeriodicReward's RewardCycle hours).
+	public sealed class WebPeriodic
+	{
+		public int Count;
+		public DateTime CycleEnd;
 	}
 
 	public sealed partial class WebServer
@@ -60,6 +72,7 @@ namespace StandIn
 		readonly Dictionary<string, WebAccount> m_accounts = new Dictionary<string, WebAccount>();
 		readonly List<(int Move, bool ForceView)> m_notices = new List<(int, bool)>();
 		readonly List<(string Key, DateTime Begin, DateTime End, string Stores)> m_promotions = new List<(string, DateTime, DateTime, string)>();
+		(int Type, int ViewId)? m_mainEvent;
 		readonly Dictionary<string, Func<JsonElement, Dictionary<string, object>>> m_handlers;
 		readonly Random m_random = new Random();
 		int m_nextPostId;
@@ -103,6 +116,13 @@ namespace StandIn
 		public void AddNotice(int move, bool forceView)
 		{
 			lock (m_lock) m_notices.Add((move, forceView));
+		}
+
+		// The main event popup Login announces (type: BowlingKingWebCommon.EPOPUP_TYPE; viewId: the shop product it
+		// shows), with its own image URL.
+		public void SetMainEvent(int type, int viewId)
+		{
+			lock (m_lock) m_mainEvent = (type, viewId);
 		}
 
 		// A cross promotion PromotionInfos hands out; stores is a comma list (android,ios,facebook,amazon).
@@ -286,13 +306,30 @@ namespace StandIn
 			List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
 			foreach (KeyValuePair<int, int> item in account.Items) items.Add(new Dictionary<string, object> { { BKPacketKey.ItemID, item.Key }, { BKPacketKey.ItemCount, item.Value } });
 			reply[BKPacketKey.arrConsumeItemInvInfo] = items;
-			// rewards, periodic rewards, achievements, invites, purchases and scheduled products: this stand-in keeps none
-			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrPeriodicRewardInfo, BKPacketKey.arrCompleteAchievementInfo,
-				BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrOneTimePurchaseInfo, BKPacketKey.arrScheduledProductInfo, BKPacketKey.arrPaymentHistory })
+			List<Dictionary<string, object>> periodic = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, WebPeriodic> p in account.PeriodicRewards)
+			{
+				periodic.Add(new Dictionary<string, object> { { BKPacketKey.PeriodicRewardType, p.Key }, { BKPacketKey.PeriodicRewardSeq, now < p.Value.CycleEnd ? p.Value.Count : 0 } });
+			}
+			reply[BKPacketKey.arrPeriodicRewardInfo] = periodic;
+			reply[BKPacketKey.arrCompleteAchievementInfo] = account.CompleteAchievements.ConvertAll(id => new Dictionary<string, object> { { BKPacketKey.CompleteAchievementID, id } });
+			// rewards, invites and scheduled products: this stand-in keeps none
+			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrScheduledProductInfo })
 			{
 				reply[key] = new List<object>();
 			}
+			reply[BKPacketKey.arrOneTimePurchaseInfo] = account.OneTimePurchases.ConvertAll(id => new Dictionary<string, object> { { "ProductID", id } });
+			List<Dictionary<string, object>> payments = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, int> p in account.Purchases) payments.Add(new Dictionary<string, object> { { "ProductID", p.Key }, { BKPacketKey.PaymentCnt, p.Value } });
+			reply[BKPacketKey.arrPaymentHistory] = payments;
 			reply[BKPacketKey.arrGiftBoxInfo] = GiftList(account);
+			List<Dictionary<string, object>> options = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, string> option in account.Options) options.Add(new Dictionary<string, object> { { BKPacketKey.OptionType, option.Key }, { BKPacketKey.OptionValue, option.Value } });
+			reply[BKPacketKey.arrOptionInfo] = options;
+			if (m_mainEvent != null)
+			{
+				reply[BKPacketKey.PopUpADInfo] = new Dictionary<string, object> { { BKPacketKey.PopUpType, m_mainEvent.Value.Type }, { BKPacketKey.ViewID, m_mainEvent.Value.ViewId }, { BKPacketKey.PopUpImageURL, BaseUrl + "/image/mainevent.png" } };
+			}
 
 			reply[BKPacketKey.GameServerIP] = GameServerHost;
 			reply[BKPacketKey.GameServerPort] = GameServerPort;
