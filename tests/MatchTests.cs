@@ -134,4 +134,28 @@ public class MatchTests
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
+
+	[Fact]
+	public void LeavingAMatchUnderWayForfeitsIt()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu(a => a.Level = 5);
+			StartOneOnOne(game, 2);
+			Play.Throw(game, 1, 2);
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtn.btnBack));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelPopupPause, 100), "the pause popup");
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelPopupPause.btnLeaveGame));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelPopupPauseWarning, 100), "the warning");
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelPopupPauseWarning.btnLeaveGame));
+			game.RunToPhase(CommonDefine.Phase.GameResult, 300);
+
+			Assert.True(BowlingGameSystem.Instance.IsLastLose);
+			Assert.Equal(2500, AccountManager.Instance.Chip);
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.panelResult.btnFindRegame.activeInHierarchy, 300), "a new match offered");
+			Assert.False(PrefabManager.Instance.panelResult.btnRematch.activeSelf);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
 }

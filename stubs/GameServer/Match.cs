@@ -50,7 +50,7 @@ namespace StandIn
 			public readonly Dictionary<byte, int> presets = new Dictionary<byte, int>();
 			public BowlingScoreBoard playerBoard, opponentBoard;
 			public bool[] opponentPins;
-			public bool started, over, rematch;
+			public bool started, over;
 			public int turn, opponentFalls;  // the pid whose throw is awaited; the opponent's last count
 			public float clock, opponentDue = -1f;
 			public Random random;
@@ -478,7 +478,7 @@ namespace StandIn
 				{
 					strOpponentUID = friend.uid, i32OpponentPID = friend.pid, strOpponentNickName = friend.name, strOpponentFBUID = friend.facebookUID,
 					strOpponentCountryCode = friend.countryCode, i32StageID = stageId,
-					i32RemainSec = (int)Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "FriendBattleWaittingPeriod"), "Value", 30),
+					i32RemainSec = Xts.Config("FriendBattleWaittingPeriod", 30),
 					strServerIP = Address, nPort = Port,
 				});
 			}
@@ -508,11 +508,20 @@ namespace StandIn
 			return true;
 		}
 
-		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left.
+		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left. Leaving
+		// a game under way forfeits it: the opponent wins (the fee stays paid).
 		bool OnLeaveLane(HostID remote, RmiContext rmiContext, int nPID)
 		{
 			Player player = Online(remote);
-			if (player == null || player.lane == null) return true;
+			Lane lane = player == null ? null : player.lane;
+			if (lane == null) return true;
+			if (lane.started && !lane.over)
+			{
+				lane.over = true;
+				lane.started = false;
+				m_proxy.NotifyGameResult(remote, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_Leave, lane.opponent == null ? 0 : lane.opponent.pid,
+					lane.entryFee, (byte)lane.mode, new CPCWeeklyChallengeStatistics_CS { i32StageID = lane.stageId }, new CPCFriendBattleStatistics_CS(), new CPCNormalBattleStatistics_CS());
+			}
 			player.lane = null;
 			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);
 			return true;
@@ -559,7 +568,7 @@ namespace StandIn
 			Lane lane = player == null ? null : player.lane;
 			if (player == null) return true;
 			const int rewind = (int)CommonDefine.InGameItem.Rewind;
-			long cost = Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "RollbackFrameCostAmount"), "Value");
+			long cost = Xts.Config("RollbackFrameCostAmount", 0);
 			BowlingScoreBoard board = lane == null ? null : lane.playerBoard;
 			int frame = board == null ? 0 : board.CurrentFrame - 1, remain = -1;
 			long cash = -1;
