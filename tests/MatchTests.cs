@@ -158,4 +158,31 @@ public class MatchTests
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
+
+	[Fact]
+	public void TheOpponentsRecordedRoundPlaysOnTheLaneBeforeItCounts()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			StartOneOnOne(game, 2);
+			Play.Strike(game);
+			Assert.True(game.RunUntil(() => Play.Current == Rival, 30), "the rival's turn");
+			int toppled = 0;
+			float furthest = 0f;
+			Assert.True(game.RunUntil(() =>
+			{
+				if (Rival.CurrentRound > 0) return true;
+				toppled = Play.Rack.Count(p => p.IsEnable && Vector3.Angle(Vector3.up, p.transform.up) > p.fallAngle);
+				furthest = Mathf.Min(furthest, PrefabManager.Instance.bowlingBall.transform.position.z);
+				return false;
+			}, 600), "the rival's result");
+
+			Assert.True(furthest < StandIn.StandardLane.HeadPin, "the rival's ball rolled past the pins");
+			Assert.True(toppled > 0);
+			Assert.Equal(Rival.ScoreBoard.CurrentFrameInfo.LastPinFallCount, toppled);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
 }

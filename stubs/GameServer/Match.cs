@@ -274,7 +274,8 @@ namespace StandIn
 			OpponentRound(lane.opponentPins, fallen, out ball, out pins, out time);
 			foreach (int pin in fallen) lane.opponentPins[pin] = false;
 			m_proxy.NotifyBinaryRoundPath(lane.player.host, RmiContext.SecureReliableSend, lane.opponent.pid, false, ball, pins);
-			lane.opponentDue = lane.clock + time;
+			// The client's time is up to one ping interval past the last ping.
+			lane.opponentDue = lane.clock + PingInterval + time;
 			lane.opponentFalls = falls;
 		}
 
@@ -286,10 +287,11 @@ namespace StandIn
 		{
 			List<BowlingPlayRecorder.BallPathData> balls = new List<BowlingPlayRecorder.BallPathData>();
 			List<BowlingPlayRecorder.PinPathData> pinData = new List<BowlingPlayRecorder.PinPathData>();
-			float end = -StandardLane.Pit / BallSpeed;
+			// The ball rolls to the pit and rests there for the two samples a replay keeps in hand.
+			float end = -StandardLane.Pit / BallSpeed + 2 * Step;
 			for (float t = 0f; t <= end + Step / 2; t += Step)
 			{
-				float z = -BallSpeed * t;
+				float z = Math.Max(-BallSpeed * t, StandardLane.Pit);
 				balls.Add(new BowlingPlayRecorder.BallPathData { time = t, posy = StandardLane.BallY, posz = z, rotx = (t * 360f) % 360f });
 				BowlingPlayRecorder.PinPathData sample = new BowlingPlayRecorder.PinPathData
 				{
