@@ -1,6 +1,9 @@
 // Stand-in for the Facebook SDK for Unity (FB, FB.Canvas, FBResult, FBScreen, Facebook.FacebookDelegate,
 // Facebook.HttpMethod and the FacebookPlugin namespaces). There is no Facebook here: Init calls back;
-// Login, API, AppRequest and Feed answer that the player did not sign in (Error set, Text "{}").
+// Login, API, AppRequest and Feed answer that the player did not sign in (Error set, Text "{}"). The game runs
+// as a canvas page, whose page signs the player in and then calls FacebookManager.WebLogin; only a test playing
+// the page sets that session (FB.PageUserId). With it, AppRequest sends the request to the friends it names
+// (with none named, the friend selector is closed unsent); the rest answer as before.
 // FB.Canvas.Pay is billing: it answers unpaid (Error null, status "failed") unless a test sets
 // FB.Canvas.AnswerPaid. Every answer arrives on the next frame, as the SDK's do.
 using System;
@@ -56,10 +59,17 @@ public static class FB
 {
 	const string notSignedIn = "not signed in: there is no Facebook sign-in here";
 
-	/// <summary>Nobody is signed in, so there is no user id.</summary>
+	/// <summary>
+	/// The Facebook id the canvas page signed in with; null (the default): nobody is signed in. Only a test
+	/// playing the page sets it.
+	/// </summary>
+	public static string PageUserId = null;
+
+	static int s_lastRequestId = 0;
+
 	public static string UserId
 	{
-		get { return string.Empty; }
+		get { return PageUserId ?? string.Empty; }
 	}
 
 	public static void Init(Action onInitComplete, Action<bool> onHideUnity)
@@ -83,7 +93,20 @@ public static class FB
 
 	public static void AppRequest(string message, string[] to, List<object> filters, string[] excludeIds, int? maxRecipients, string data, string title, Facebook.FacebookDelegate callback)
 	{
-		AnswerNotSignedIn(callback);
+		if (PageUserId == null)
+		{
+			AnswerNotSignedIn(callback);
+			return;
+		}
+		Dictionary<string, object> answer = new Dictionary<string, object>();
+		if (to == null || to.Length == 0) answer["cancelled"] = true;
+		else
+		{
+			answer["request"] = (++s_lastRequestId).ToString();
+			answer["to"] = new List<object>(to);
+		}
+		string text = MiniJSON.Json.Serialize(answer);
+		NextFrame.Run(() => callback(new FBResult(text, null)));
 	}
 
 	public static void Feed(string toId, string link, string linkName, string linkCaption, string linkDescription, string picture, string mediaSource, string actionName, string actionLink, string reference, Dictionary<string, string[]> properties, Facebook.FacebookDelegate callback)

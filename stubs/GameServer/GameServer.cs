@@ -131,6 +131,7 @@ namespace StandIn
 			{
 				m_online.Remove(client);
 				player.host = HostID.HostID_None;
+				TellFriendsOnline(player, false);
 			}
 		}
 
@@ -148,7 +149,9 @@ namespace StandIn
 			}
 			player.host = remote;
 			player.lastLoginTime = DateTime.Now;
+			if (Web != null) Web.WithAccount(strUserName, a => { player.name = a.NickName; player.facebookUID = a.FacebookId; });
 			m_online[remote] = player;
+			TellFriendsOnline(player, true);
 
 			CActorInfo actor = new CActorInfo
 			{
@@ -178,7 +181,8 @@ namespace StandIn
 			return true;
 		}
 
-		// The player's in-game friends, then those of the listed Facebook ids who play here.
+		// The player's in-game friends, then those of the listed Facebook ids who play here (not those who
+		// blocked the player), then which of them are online.
 		bool OnRequestFriendsInfo(HostID remote, RmiContext rmiContext, List<string> listFacebookFriends)
 		{
 			Player player;
@@ -186,24 +190,26 @@ namespace StandIn
 			{
 				return true;
 			}
+			player.facebookFriends = new HashSet<string>(listFacebookFriends);
 			List<CFriendInfo> friends = new List<CFriendInfo>();
 			HashSet<string> listed = new HashSet<string> { player.uid };
 			foreach (KeyValuePair<string, Friendship> friend in player.friends)
 			{
 				Player other;
-				if (m_players.TryGetValue(friend.Key, out other) && listed.Add(other.uid))
+				if (m_players.TryGetValue(friend.Key, out other) && !BlockedBy(other, player) && listed.Add(other.uid))
 				{
 					friends.Add(FriendInfo(other, eFriendType.eFriendType_InGameFriend, friend.Value.accepted, friend.Value.blocked));
 				}
 			}
 			foreach (Player other in m_players.Values)
 			{
-				if (!string.IsNullOrEmpty(other.facebookUID) && listFacebookFriends.Contains(other.facebookUID) && listed.Add(other.uid))
+				if (!string.IsNullOrEmpty(other.facebookUID) && listFacebookFriends.Contains(other.facebookUID) && !BlockedBy(other, player) && listed.Add(other.uid))
 				{
 					friends.Add(FriendInfo(other, eFriendType.eFriendType_FacebookFriend, true, false));
 				}
 			}
 			m_proxy.SendFriendsInfo(remote, RmiContext.SecureReliableSend, friends);
+			SendOnlineFriends(player);
 			return true;
 		}
 

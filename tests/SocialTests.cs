@@ -1,0 +1,248 @@
+using System;
+using MelmeRen;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+// Jobs 16-18: friends, gifts, Facebook. The player is signed in by the canvas page (CanvasPage); Bella, Ace and
+// Carl are the game server's automatic players (Facebook ids "fb-" + name).
+public class SocialTests
+{
+	static PanelPlayWithFriends OpenFriends(TestGame game)
+	{
+		PhaseMainmenu menu = (PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu));
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu.panelMainMenu));
+		Assert.True(UICamera.Click(menu.panelMainMenu.btnPlayWithFriends));
+		return PlayWithFriendsUI.Instance.panelMain;
+	}
+
+	// The grid's child of that name (Transform.Find would give a placeholder a blank one), once it is there.
+	static Transform Child(UIGrid grid, string name)
+	{
+		foreach (Transform child in grid.transform)
+		{
+			if (child.name == name) return child;
+		}
+		return null;
+	}
+
+	static T Slot<T>(TestGame game, UIGrid grid, string name) where T : Component
+	{
+		Assert.True(game.RunUntil(() => Child(grid, name) != null, 300), "no slot " + name + TestGame.Errors());
+		return Child(grid, name).GetComponent<T>();
+	}
+
+	// The stamina gift popup, as the buttons that ask for it call it (PanelMySingleInfo's, the stamina-needed
+	// popup's, a weekly challenge friend's): in this build they sit on the weekly challenge map or are hidden.
+	static PanelPopupFriendStamina OpenStaminaGifts(TestGame game)
+	{
+		SelroTo.Instance.GiftBoxInfoReq(false, true);
+		PanelPopupFriendStamina popup = PopupUI.Instance.panelPopupFriendStamina;
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == popup, 300), "stamina popup" + TestGame.Errors());
+		return popup;
+	}
+
+	[Fact]
+	public void FriendsScreenListsFriendsOnlineAndAddsAPlayerFoundBySearch()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			CanvasPage.Start(game, CanvasPage.Account(game, "fb-ann", "Ann"), "fb-Bella,Bella");
+			PanelPlayWithFriends friends = OpenFriends(game);
+
+			PanelPlayWithFriendsFriendListSlot bella = Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect1Bella");
+			Assert.Equal("Bella", bella.lblUsername.text);
+			Assert.True(bella.goWiFiOn.activeSelf);
+
+			Assert.True(UICamera.Click(friends.btnSearchNew));
+			PanelPopupSearchNew search = PopupUI.Instance.panelPopupSearchNew;
+			Assert.True(UICamera.Click(search.inputSearch.gameObject));
+			search.inputSearch.text = "ac";
+			Input.PressKey(KeyCode.Return);
+			Assert.True(UICamera.Click(Slot<PanelPopupSearchNewPlayerSlot>(game, search.searchUseruiGrid, "Ace").btnAddFriends));
+
+			Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect1Ace");
+			Assert.True(PopupUI.Instance.panelPopupFail.objAddFriendRequest.activeSelf);
+			Assert.Equal(2, FriendManager.Instance.FriendInfos.FindAll(f => f.isAccept).Count);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
+	[Fact]
+	public void AnsweringAFriendRequestAddsTheFriendOrDropsTheRequest()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			// Carl and Ace have asked to be friends.
+			game.game.PlayerOf(uid).friends["Carl"] = new GameServer.Friendship();
+			game.game.PlayerOf(uid).friends["Ace"] = new GameServer.Friendship();
+			CanvasPage.Start(game, uid);
+			PanelPlayWithFriends friends = OpenFriends(game);
+			PanelPopupFail popup = PopupUI.Instance.panelPopupFail;
+
+			Assert.True(UICamera.Click(Slot<PanelPlayWithFriendsAddFriendsSlot>(game, friends.addFriendsUiGrid, "Carl").btnAddFriends));
+			Assert.True(UICamera.Click(popup.btnAccept));
+			Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect1Carl");
+			Assert.True(UICamera.Click(Slot<PanelPlayWithFriendsAddFriendsSlot>(game, friends.addFriendsUiGrid, "Ace").btnAddFriends));
+			Assert.True(UICamera.Click(popup.btnDecline));
+			Assert.True(game.RunUntil(() => friends.addFriendsUiGrid.transform.childCount == 0, 300));
+
+			Assert.Null(FriendManager.Instance.GetFriendInfo("Ace"));
+			Assert.True(FriendManager.Instance.GetFriendInfo("Carl").isAccept);
+			Assert.Null(Child(friends.friendListUiGrid, "Block1Connect1Ace"));
+			Assert.False(friends.addFriendTable.activeSelf);
+		}
+	}
+
+	[Fact]
+	public void ABlockedFriendDropsOutOfTheBlockedPlayersList()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string ann = CanvasPage.Account(game, "fb-ann", "Ann"), ben = CanvasPage.Account(game, "fb-ben", "Ben");
+			game.game.PlayerOf(ann).friends[ben] = new GameServer.Friendship { accepted = true };
+			game.game.PlayerOf(ben).friends[ann] = new GameServer.Friendship { accepted = true };
+			CanvasPage.Start(game, ann);
+			PanelPlayWithFriends friends = OpenFriends(game);
+			Assert.True(UICamera.Click(friends.btnEdit));
+			Assert.True(UICamera.Click(Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect2" + ben).btnDelete));
+			// Blocked, Ben stays in Ann's list with only the unblock button.
+			Assert.True(Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block2Connect2" + ben).btnNotAllow.activeSelf);
+
+			CanvasPage.Start(game, ben);
+			friends = OpenFriends(game);
+			game.Run(10);
+			Assert.Equal(0, friends.friendListUiGrid.transform.childCount);
+			Assert.Null(FriendManager.Instance.GetFriendInfo(ann));
+		}
+	}
+
+	[Fact]
+	public void GiftsSendAndAskAFriendForStaminaAndTakeWhatArrives()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			game.web.WithAccount(uid, a => a.Stamina = 2);
+			CanvasPage.Start(game, uid, "fb-Bella,Bella");
+			PanelPopupFriendStamina popup = OpenStaminaGifts(game);
+			PanelPlayerStaminaSlot bella = popup.uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
+			Assert.Equal("Bella", bella.m_LbName.text);
+
+			Assert.True(UICamera.Click(bella.btnSendStamina));
+			Assert.True(game.RunUntil(() => bella.btnSendStaminaOff.activeSelf, 300));
+			Assert.False(GiftBoxManager.Instance.CanSendStamina("Bella"));
+			// Bella answers the ask by sending stamina.
+			Assert.True(UICamera.Click(bella.btnRequestStamina));
+			Assert.True(game.RunUntil(() => GiftBoxManager.Instance.DicMyGiftBox.Count == 1, 300));
+			Assert.True(bella.btnRequestStaminaOff.activeSelf);
+
+			// The gift list, as the bottom bar's gift box button (hidden in this build) asks for it.
+			SelroTo.Instance.GiftBoxInfoReq(true, true);
+			PanelPopupGiftList list = PopupUI.Instance.panelPopupGiftList;
+			PanelGiftSlot gift = Slot<PanelGiftSlot>(game, list.m_PanelInfoBox.uiGrid, "000");
+			Assert.Equal("Bella", gift.m_LabelName.text);
+			Assert.True(UICamera.Click(gift.btnOpen));
+
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Stamina == 3, 300), "stamina " + AccountManager.Instance.Stamina + TestGame.Errors());
+			int stored = 0;
+			game.web.WithAccount(uid, a => stored = a.Stamina);
+			Assert.Equal(3, stored);
+			Assert.Empty(GiftBoxManager.Instance.DicMyGiftBox);
+			Assert.Equal(0, list.m_PanelInfoBox.uiGrid.transform.childCount);
+			Assert.Equal(PopupUI.Instance.panelPopupGiftbox, UIPopupPanelManager.CurrentMainPopupPanel);
+		}
+	}
+
+	[Fact]
+	public void AGiftCannotBeSentAgainInsideItsCooldown()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string ann = CanvasPage.Account(game, "fb-ann", "Ann"), ben = CanvasPage.Account(game, "fb-ben", "Ben");
+			game.game.PlayerOf(ben);   // Ben has played here
+			CanvasPage.Start(game, ann, "fb-ben,Ben");
+			PanelPlayerStaminaSlot slot = OpenStaminaGifts(game).uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
+			Assert.True(UICamera.Click(slot.btnSendStamina));
+			Assert.True(game.RunUntil(() => game.game.PlayerOf(ben).giftBox.Count == 1, 300));
+
+			// The next start learns the cooldown from the server: the send button stays off.
+			CanvasPage.Start(game, ann, "fb-ben,Ben");
+			slot = OpenStaminaGifts(game).uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
+			Assert.True(slot.btnSendStaminaOff.activeSelf);
+			Assert.False(slot.btnSendStamina.activeSelf);
+
+			// Sent again all the same (another device), the server refuses it.
+			SelroTo.Instance.GiftBoxSendReq(ben, RewardType.Stamina);
+			PanelPopupFail fail = PopupUI.Instance.panelPopupFail;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == fail, 300));
+			Assert.Equal("ERROR_GIFT_BOX_CANT_SEND_EXIST_SEND_GIFT_HISTORY", fail.labelServerMessageMessage.text);
+			Assert.Single(game.game.PlayerOf(ben).giftBox);
+		}
+	}
+
+	[Fact]
+	public void FacebookButtonsAnswerNotSignedInUntilThePageSignsThePlayerIn()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.web.CreateAccount();
+			game.web.WithAccount(uid, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
+			AccountManager.Instance.SetUID(uid);
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			PanelPopupFriendStamina popup = OpenStaminaGifts(game);
+			Assert.True(UICamera.Click(popup.btnFacebookLogin));
+			game.Run(5);
+			Assert.False(UIPopupPanelManager.IsActiveInputDefence);
+			Assert.True(popup.btnFacebookLogin.activeSelf);
+			Assert.False(AccountManager.Instance.IsFacebookLogin);
+
+			// The next start, the page signs the player in: the account is joined to the Facebook id.
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Title);
+			CanvasPage.SignIn("fb-new", "Nia");
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			Assert.Equal(uid, AccountManager.Instance.UID);
+			Assert.Equal("fb-new", AccountManager.Instance.FacebookID);
+			string facebookId = null;
+			game.web.WithAccount(uid, a => facebookId = a.FacebookId);
+			Assert.Equal("fb-new", facebookId);
+			PhaseMainmenu menu = (PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu.panelMainMenu));
+			Assert.True(menu.panelMainMenu.btnPlayWithFriends.activeSelf);
+		}
+	}
+
+	[Fact]
+	public void FacebookSignInSwitchesToTheAccountTheWebServerNames()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string owner = CanvasPage.Account(game, "fb-kim", "Kim");
+			string guest = game.web.CreateAccount();
+			game.web.WithAccount(guest, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
+			AccountManager.Instance.SetUID(guest);
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Title);
+			CanvasPage.SignIn("fb-kim", "Kim");
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+
+			Assert.Equal(owner, AccountManager.Instance.UID);
+			Assert.Equal("fb-kim", AccountManager.Instance.FacebookID);
+			Assert.True(AccountManager.Instance.IsFacebookAccount);
+			string guestFacebook = null;
+			game.web.WithAccount(guest, a => guestFacebook = a.FacebookId);
+			Assert.Equal("", guestFacebook);
+			Assert.Equal(SelroTo.NetState.Login, SelroTo.Instance.CurrentNetState);
+		}
+	}
+}
