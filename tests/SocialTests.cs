@@ -65,7 +65,7 @@ public class SocialTests
 			Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect1Ace");
 			Assert.True(PopupUI.Instance.panelPopupFail.objAddFriendRequest.activeSelf);
 			Assert.Equal(2, FriendManager.Instance.FriendInfos.FindAll(f => f.isAccept).Count);
-			Assert.Empty(Engine.Exceptions);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
 
@@ -139,7 +139,7 @@ public class SocialTests
 			Assert.False(GiftBoxManager.Instance.CanSendStamina("Bella"));
 			// Bella answers the ask by sending stamina.
 			Assert.True(UICamera.Click(bella.btnRequestStamina));
-			Assert.True(game.RunUntil(() => GiftBoxManager.Instance.DicMyGiftBox.Count == 1, 300));
+			Assert.True(game.RunUntil(() => GiftBoxManager.Instance.DicMyGiftBox.Count == 1, 300), "asked" + TestGame.Errors());
 			Assert.True(bella.btnRequestStaminaOff.activeSelf);
 
 			// The gift list, as the bottom bar's gift box button (hidden in this build) asks for it.
@@ -149,13 +149,14 @@ public class SocialTests
 			Assert.Equal("Bella", gift.m_LabelName.text);
 			Assert.True(UICamera.Click(gift.btnOpen));
 
-			Assert.True(game.RunUntil(() => AccountManager.Instance.Stamina == 3, 300), "stamina " + AccountManager.Instance.Stamina + TestGame.Errors());
+			Assert.True(game.RunUntil(() => GiftBoxManager.Instance.DicMyGiftBox.Count == 0, 300), "taken" + TestGame.Errors());
+			Assert.Equal(3, AccountManager.Instance.Stamina);
 			int stored = 0;
 			game.web.WithAccount(uid, a => stored = a.Stamina);
 			Assert.Equal(3, stored);
-			Assert.Empty(GiftBoxManager.Instance.DicMyGiftBox);
 			Assert.Equal(0, list.m_PanelInfoBox.uiGrid.transform.childCount);
 			Assert.Equal(PopupUI.Instance.panelPopupGiftbox, UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
 
@@ -193,11 +194,7 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.web.CreateAccount();
-			game.web.WithAccount(uid, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
-			AccountManager.Instance.SetUID(uid);
-			game.Restart();
-			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			string uid = game.ToMainMenu();
 			PanelPopupFriendStamina popup = OpenStaminaGifts(game);
 			Assert.True(UICamera.Click(popup.btnFacebookLogin));
 			game.Run(5);
@@ -218,6 +215,7 @@ public class SocialTests
 			PhaseMainmenu menu = (PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu));
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu.panelMainMenu));
 			Assert.True(menu.panelMainMenu.btnPlayWithFriends.activeSelf);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
 

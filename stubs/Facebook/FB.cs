@@ -67,9 +67,10 @@ public static class FB
 
 	static int s_lastRequestId = 0;
 
+	/// <summary>The SDK itself signs nobody in, so there is no user id.</summary>
 	public static string UserId
 	{
-		get { return PageUserId ?? string.Empty; }
+		get { return string.Empty; }
 	}
 
 	public static void Init(Action onInitComplete, Action<bool> onHideUnity)

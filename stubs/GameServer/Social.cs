@@ -25,7 +25,7 @@ namespace StandIn
 			public readonly Dictionary<(string, RewardType), DateTime> giftAsked = new Dictionary<(string, RewardType), DateTime>();
 		}
 
-		public static readonly string[] AutomaticPlayers = { "Ace", "Bella", "Carl" };
+		static readonly string[] AutomaticPlayers = { "Ace", "Bella", "Carl" };
 		const int GiftChips = 100;   // a chip gift, as the web server's GiftBoxSend
 		long m_lastGiftIdx;
 
@@ -166,6 +166,7 @@ namespace StandIn
 			bool ok = me.friends.TryGetValue(strFriendUID, out friendship) && !friendship.accepted && m_players.ContainsKey(strFriendUID);
 			if (ok) Accept(me, m_players[strFriendUID]);
 			m_proxy.AcceptInviteInGameFriendAck(remote, rmiContext, strFriendUID, ok, ok ? 0 : (int)COMMON_ERROR_CODE.ERROR_FRIEND_NOT_MY_FRIEND);
+			if (ok) SendOnlineFriends(me);
 			return true;
 		}
 
@@ -267,14 +268,11 @@ namespace StandIn
 			else if (until != default(DateTime)) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_PESTER_EXIST_PESTER_GIFT_HISTORY : COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_SEND_EXIST_SEND_GIFT_HISTORY;
 			else if (new List<(string, RewardType)>(history.Keys).FindAll(k => k.Item2 == rewardType).Count >= ShardNumber("DailyMaxSend")) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_PESTER_STAMINA_CNT : COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_SEND_STAMINA_CNT;
 			bool ok = error == COMMON_ERROR_CODE.ERROR_SUCCESS;
-			if (ok)
-			{
-				history[(strUID, rewardType)] = until = DateTime.Now.AddHours(hours);
-				Give(me, other, rewardType, ask);
-			}
+			if (ok) history[(strUID, rewardType)] = until = DateTime.Now.AddHours(hours);
 			CGiftBoxHistory entry = new CGiftBoxHistory { strFriendUID = strUID, rewardType = rewardType, dtExpireDate = until };
 			if (ask) m_proxy.GiftBoxPesterAck(remote, RmiContext.SecureReliableSend, ok, ok ? 0 : (int)error, entry);
 			else m_proxy.GiftBoxSendAck(remote, RmiContext.SecureReliableSend, ok, ok ? 0 : (int)error, entry);
+			if (ok) Give(me, other, rewardType, ask);
 			return true;
 		}
 
