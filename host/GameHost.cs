@@ -87,20 +87,6 @@ public class GameHost
 		Add<AudioManager>();
 	}
 
-	// The parts of the prefabs that a job reaches (every other prefab loads blank).
-	public static void BuildPrefab(string path, GameObject prefab)
-	{
-		switch (path)
-		{
-			case "UI/Shop/Prefabs/PanelSettings":
-				prefab.AddComponent<PanelSetting>();
-				Engine.CreatePlaceholderChild(prefab, "GameOptions").AddComponent<PanelSettingsGameOptions>();
-				Engine.CreatePlaceholderChild(prefab, "Account").AddComponent<PanelSettingsAccount>();
-				Engine.CreatePlaceholderChild(prefab, "Info").AddComponent<PanelSettingsInfo>();
-				break;
-		}
-	}
-
 	static T Add<T>() where T : Component
 	{
 		return Engine.CreateSceneObject(typeof(T).Name).AddComponent<T>();
@@ -127,7 +113,7 @@ public class GameHost
 		game.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
-		Engine.PrefabBuilder = BuildPrefab;
+		Engine.PrefabBuilder = Prefabs.Build;
 	}
 
 	// The player closes the game and starts it again; the servers keep running.

@@ -30,16 +30,24 @@ public sealed class TestGame : GameHost, IDisposable
 		Assert.True(RunUntil(() => Phase == phase, maxFrames), "expected phase " + phase + ", still in " + Phase + Errors());
 	}
 
-	// A returning player (a new web account, the free slot spin not due yet) starts the game again and reaches
-	// the main menu; answers the uid.
-	public string ToMainMenu()
+	// A returning player (a new web account, the free slot spin not due yet, then the account's changes) starts
+	// the game again and reaches the main menu, its panel in; answers the uid.
+	public string ToMainMenu(Action<StandIn.WebAccount> account = null)
 	{
 		string uid = web.CreateAccount();
 		web.WithAccount(uid, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
+		if (account != null) web.WithAccount(uid, account);
 		AccountManager.Instance.SetUID(uid);
 		Restart();
 		RunToPhase(CommonDefine.Phase.Mainmenu);
+		Assert.True(RunUntil(() => MainMenu._activeSelf && !MainMenu.IsInOrOutAnimationPlaying), "the main menu panel" + Errors());
 		return uid;
+	}
+
+	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
+	public static PanelMainMenu MainMenu
+	{
+		get { return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu; }
 	}
 
 	public static string Errors()

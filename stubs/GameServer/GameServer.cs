@@ -209,7 +209,7 @@ namespace StandIn
 				}
 			}
 			m_proxy.SendFriendsInfo(remote, RmiContext.SecureReliableSend, friends);
-			SendOnlineFriends(player);
+			TellOnlineFriends(player);
 			return true;
 		}
 

@@ -49,18 +49,6 @@ namespace StandIn
 			m_stub.NotifyFacebookLogin = OnFacebookLogin;
 		}
 
-		static string ShardConfig(string name)
-		{
-			Dictionary<string, string> row = Xts.Rows("New_RefShardConfig.xts").Find(r => r.TryGetValue("ConfigName", out string n) && n == name);
-			return row == null ? "" : row["Value"];
-		}
-
-		static int ShardNumber(string name)
-		{
-			int value;
-			return int.TryParse(ShardConfig(name), out value) ? value : 0;
-		}
-
 		static bool BlockedBy(Player blocker, Player other)
 		{
 			Friendship friendship;
@@ -88,9 +76,19 @@ namespace StandIn
 			Dictionary<string, int> online = new Dictionary<string, int>();
 			foreach (Player other in m_players.Values)
 			{
-				if (IsOnline(other) && AreFriends(me, other)) online[other.uid] = other.automatic ? ShardNumber("BeginnerStageID") : 0;
+				if (IsOnline(other) && AreFriends(me, other)) online[other.uid] = other.automatic ? Xts.Config("BeginnerStageID", 0) : 0;
 			}
 			m_proxy.NotifyOnlineFriends(me.host, RmiContext.SecureReliableSend, online);
+		}
+
+		// Tells the player which friends are online, one by one (as their coming would be told; the list of
+		// online friends with their stages answers the stage select's RequestOnlineFriendStageInfo).
+		void TellOnlineFriends(Player me)
+		{
+			foreach (Player other in m_players.Values)
+			{
+				if (IsOnline(other) && AreFriends(me, other)) m_proxy.NotifyChangeFriendOnlineState(me.host, RmiContext.SecureReliableSend, other.uid, 1);
+			}
 		}
 
 		// Tells the player's online friends that the player came or went.
@@ -166,7 +164,7 @@ namespace StandIn
 			bool ok = me.friends.TryGetValue(strFriendUID, out friendship) && !friendship.accepted && m_players.ContainsKey(strFriendUID);
 			if (ok) Accept(me, m_players[strFriendUID]);
 			m_proxy.AcceptInviteInGameFriendAck(remote, rmiContext, strFriendUID, ok, ok ? 0 : (int)COMMON_ERROR_CODE.ERROR_FRIEND_NOT_MY_FRIEND);
-			if (ok) SendOnlineFriends(me);
+			if (ok && IsOnline(m_players[strFriendUID])) m_proxy.NotifyChangeFriendOnlineState(remote, rmiContext, strFriendUID, 1);
 			return true;
 		}
 
@@ -240,7 +238,7 @@ namespace StandIn
 			{
 				i64GiftIdx = ++m_lastGiftIdx, strSenderUID = from.uid, bIsPester = ask, rewardType = rewardType,
 				i32ItemCnt = rewardType == RewardType.Chip ? GiftChips : 1, strMessage = from.name,
-				bCanExpired = true, dtExpireDate = DateTime.Now.AddHours(ShardNumber("GiftChipExpireHours")),
+				bCanExpired = true, dtExpireDate = DateTime.Now.AddHours(Xts.Config("GiftChipExpireHours", 0)),
 			};
 			if (to.automatic)
 			{
@@ -259,14 +257,14 @@ namespace StandIn
 			if (!m_online.TryGetValue(remote, out me)) return true;
 			DropExpired(me);
 			Dictionary<(string, RewardType), DateTime> history = ask ? me.giftAsked : me.giftSent;
-			int hours = ShardNumber(rewardType == RewardType.Stamina ? "StaminaGiftPeriodpHours" : "ChipGiftPeriodpHours");
+			int hours = Xts.Config(rewardType == RewardType.Stamina ? "StaminaGiftPeriodpHours" : "ChipGiftPeriodpHours", 0);
 			DateTime until;
 			history.TryGetValue((strUID, rewardType), out until);
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
 			if (rewardType != RewardType.Stamina && rewardType != RewardType.Chip) error = COMMON_ERROR_CODE.ERROR_GIFT_BOX_UNKNOWN;
 			else if (!m_players.TryGetValue(strUID, out other) || !AreFriends(me, other)) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_PESTER_GIFT_NOT_FRIEND : COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_SEND_GIFT_NOT_FRIEND;
 			else if (until != default(DateTime)) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_PESTER_EXIST_PESTER_GIFT_HISTORY : COMMON_ERROR_CODE.ERROR_GIFT_BOX_CANT_SEND_EXIST_SEND_GIFT_HISTORY;
-			else if (new List<(string, RewardType)>(history.Keys).FindAll(k => k.Item2 == rewardType).Count >= ShardNumber("DailyMaxSend")) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_PESTER_STAMINA_CNT : COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_SEND_STAMINA_CNT;
+			else if (new List<(string, RewardType)>(history.Keys).FindAll(k => k.Item2 == rewardType).Count >= Xts.Config("DailyMaxSend", 0)) error = ask ? COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_PESTER_STAMINA_CNT : COMMON_ERROR_CODE.ERROR_GIFT_BOX_EXCEED_DAILY_SEND_STAMINA_CNT;
 			bool ok = error == COMMON_ERROR_CODE.ERROR_SUCCESS;
 			if (ok) history[(strUID, rewardType)] = until = DateTime.Now.AddHours(hours);
 			CGiftBoxHistory entry = new CGiftBoxHistory { strFriendUID = strUID, rewardType = rewardType, dtExpireDate = until };
@@ -291,7 +289,7 @@ namespace StandIn
 			}
 			else if (gift != null)
 			{
-				int max = ShardNumber("MaxStamina");
+				int max = Xts.Config("MaxStamina", 0);
 				long chip = 0;
 				int stamina = 0;
 				DateTime nextStamina = DateTime.Now;

@@ -189,7 +189,8 @@ namespace UnityEngine
 	}
 
 	// Reads the project's Resources/ folder: text files are TextAssets, images blank Texture2Ds; a path
-	// the folder lacks loads as a blank placeholder GameObject (a prefab that is not here).
+	// the folder lacks loads as a blank placeholder GameObject (a prefab that is not here), given what the
+	// host says the prefab holds (Engine.PrefabBuilder).
 	public static class Resources
 	{
 		static string s_folder;
