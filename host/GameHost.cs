@@ -42,6 +42,8 @@ public class GameHost
 		anchor.layer = uiRoot.layer;
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.Center;
 
+		// The stage loader updates before the phases that wait for its loads (the project's script execution order).
+		Add<StageLoader>();
 		// The scene's music per phase: the main menu plays its out-game music (a clip with no data, looping).
 		Add<PhaseManager>().phaseInfo = new PhaseManager.PhaseInfo[] { new PhaseManager.PhaseInfo { phase = CommonDefine.Phase.Mainmenu, bgmAudioClip = new AudioClip { name = "Mainmenu" } } };
 		Add<PhaseInitialize>();
@@ -78,7 +80,6 @@ public class GameHost
 		Add<HotDealManager>();
 		Add<MissionManager>();
 		Add<QuestionBoxManager>();
-		Add<StageLoader>();
 		Add<DownloadAssetManager>();
 		Add<BowlingPlayerManager>();
 		Add<BowlingGameSystem>();
