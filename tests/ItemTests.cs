@@ -37,4 +37,29 @@ public class ItemTests
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
+
+	[Fact]
+	public void WithoutTheItemItIsBoughtForCashAtTheInGameShopsPrice()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => { a.Items[(int)CommonDefine.InGameItem.SizeUp] = 0; a.Cash = 20; });
+			MatchTests.StartOneOnOne(game, 2);
+			Play.WaitMyTurn(game);
+			PanelGameTopItemBtn sizeUp = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopItemBtn.First(i => i.itemType == CommonDefine.InGameItem.SizeUp);
+
+			Assert.True(UICamera.Click(sizeUp.btnUse));
+			Assert.True(sizeUp.panelGameTopPopupBuying.gameObject.activeSelf);
+			Assert.True(UICamera.Click(sizeUp.panelGameTopPopupBuying.btnBuy));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Cash == 17, 100), "the price paid" + TestGame.Errors());
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.bowlingBall.transform.localScale.x == BowlingDefine.sizeupBallScale, 100), "the ball sized up");
+			game.web.WithAccount(uid, a =>
+			{
+				Assert.Equal(17, a.Cash);
+				Assert.Equal(0, a.Items[(int)CommonDefine.InGameItem.SizeUp]);
+			});
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
 }
