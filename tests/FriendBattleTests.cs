@@ -37,7 +37,7 @@ public class FriendBattleTests
 			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);
 			Assert.True(BowlingGameSystem.Instance.IsLastWin);
-			Assert.Equal(3000 - 500 + 900, AccountManager.Instance.Chip);
+			Assert.Equal(3000 - 500 + 900 + 300, AccountManager.Instance.Chip);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

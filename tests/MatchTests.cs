@@ -39,7 +39,8 @@ public class MatchTests
 			bool won = Me.ScoreBoard.TotalScore > Rival.ScoreBoard.TotalScore;
 			Assert.Equal(won, BowlingGameSystem.Instance.IsLastWin);
 			Assert.Equal(won, PrefabManager.Instance.panelWin.gameObject.activeSelf);
-			long chip = 2500 + (won ? 900 : 0);
+			// A first win also completes the first-win achievement (300 chips).
+			long chip = 2500 + (won ? 900 + 300 : 0);
 			Assert.Equal(chip, AccountManager.Instance.Chip);
 			game.web.WithAccount(uid, a => Assert.Equal(chip, a.Chip));
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
@@ -87,13 +88,13 @@ public class MatchTests
 			StartOneOnOne(game, 2);
 			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);
-			Assert.Equal(3400, AccountManager.Instance.Chip);
+			Assert.Equal(3700, AccountManager.Instance.Chip);
 			PanelResult result = PrefabManager.Instance.panelResult;
 			Assert.True(game.RunUntil(() => result.IsStopAnimation && result.btnRematch.activeInHierarchy), "the rematch button" + TestGame.Errors());
 
 			Assert.True(UICamera.Click(result.btnRematch));
 			game.RunToPhase(CommonDefine.Phase.Game);
-			Assert.Equal(2900, AccountManager.Instance.Chip);
+			Assert.Equal(3200, AccountManager.Instance.Chip);
 			Assert.Equal(1, Me.CurrentFrame);
 			Assert.Equal(0, Me.ScoreBoard.TotalScore);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());

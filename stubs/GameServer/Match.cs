@@ -372,12 +372,14 @@ namespace StandIn
 			if (won)
 			{
 				ChangeChip(player, lane.prize);
+				RewardPiece(player.uid, lane.stageId);
 			}
 			else if (winner == 0)
 			{
 				ChangeChip(player, lane.entryFee);
 			}
 			GainExp(player, mine);
+			Achieve(player, won ? eAchievementdef.eAchievementdef_Win : eAchievementdef.eAchievementdef_Defeat, 1);
 			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
 				challenge,
 				new CPCFriendBattleStatistics_CS { i32PlayCnt = player.friendGames, i32WinCnt = player.friendWins, i32StageID = lane.stageId },
