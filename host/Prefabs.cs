@@ -88,6 +88,26 @@ public static class Prefabs
 				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
 				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
 				break;
+			case "UI/OutGame/Prefabs/PanelSingleMap":
+				// The weekly challenge map: its stages, each with a reward box whose touch clip opens the reward;
+				// the player's picture on it.
+				PanelSingleMap map = prefab.AddComponent<PanelSingleMap>();
+				for (int i = 0; i < map.m_arrStage.Length; i++)
+				{
+					SingleStage stage = map.m_arrStage[i] = Child(prefab, "Stage" + (i + 1)).AddComponent<SingleStage>();
+					Child(stage.m_ObjLandMark, "Ani").AddComponent<UISprite>();
+					stage.m_ObjRewardBox.AddComponent<Animation>().AddClip(new AnimationClip { length = 1f }, "SingleRewardTouch");
+				}
+				Part<UITexture>(map.m_tfOrgMyProfile.gameObject, "Picture");
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSingleReward":
+				prefab.AddComponent<PanelPopupSingleReward>().m_AniReward.clip = new AnimationClip { length = 1f };
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSingleClear":
+			case "UI/OutGame/Prefabs/PanelPopupSingleFailed":
+				// saved hidden: the result phase shows one of them
+				prefab.SetActive(false);
+				break;
 			case "UI/OutGame/Prefabs/PanelPopupSpecialOfferPackage":
 				// saved hidden: a hot deal shows it only while it is not showing already
 				prefab.SetActive(false);
