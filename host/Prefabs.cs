@@ -25,7 +25,11 @@ public static class Prefabs
 				}
 				break;
 			case "Game/Prefabs/BowlingPins":
-				BuildPins(prefab, 10, 6);
+				BuildPins(prefab, 1f, 10, 6);
+				break;
+			case "Game/Prefabs/BowlingPins100":
+				// Jackpot King's rack: a hundred small pins in the same triangle, a quarter of the spacing.
+				BuildPins(prefab, 0.25f, 100);
 				break;
 			case "Game/Prefabs/BowlingBallController":
 				// The bowler's arm: the ball hangs from the controller's pivot and swings with it, resting on
@@ -38,6 +42,7 @@ public static class Prefabs
 				controller.ballNetworkObject = ball.AddComponent<BowlingNetworkObject>();
 				break;
 			case "Game/Prefabs/BowlingRail":
+			case "Game/Prefabs/BowlingRail100":
 				// The lane's colliders: its bed (a trigger the ball enters as it rolls), a gutter on each side, the
 				// guards that close them, the pin deck's area and the pit's back wall.
 				BowlingRail rail = prefab.AddComponent<BowlingRail>();
@@ -112,13 +117,45 @@ public static class Prefabs
 				// saved hidden: a hot deal shows it only while it is not showing already
 				prefab.SetActive(false);
 				break;
+			case "Game/Prefabs/BowlingCaster":
+				// The four tunes a strike or a spare plays one of.
+				prefab.AddComponent<BowlingCaster>().bgmStrikeandSpareAudioClip = new AudioClip[4];
+				break;
+			case "UI/Game/Prefabs/PanelStrike":
+				// The banner per strike in a row (strike, double, turkey).
+				prefab.AddComponent<PanelStrike>().strikeTexts = new[] { Child(prefab, "Strike"), Child(prefab, "Double"), Child(prefab, "Turkey") };
+				break;
+			case "UI/SlotMachine/Prefabs/PanelSlotMachine":
+				SlotMachine(prefab.AddComponent<PanelSlotMachine>());
+				break;
+			case "UI/Roulette/Prefabs/PanelRoulette":
+				// A reward sound per prize type (Chip, Ticket, Item), and the four balls to be won.
+				PanelRoulette roulette = prefab.AddComponent<PanelRoulette>();
+				roulette.rewardAudioClips = new AudioClip[3];
+				roulette.rewardBall = Array.ConvertAll(Parts(prefab, "Ball", 4), ball => new PanelRoulette.RewardBallObject { texBall = ball.AddComponent<UITexture>(), particleRoot = ball });
+				break;
+			case "UI/HiLo/Prefabs/PanelHiLo":
+				HiLo(prefab.AddComponent<PanelHiLo>());
+				break;
+			case "UI/SlotMachine/Prefabs/PanelJackpotKing":
+				// Saved hidden: the lobby is made before the season's dates arrive, and a shown one would count the
+				// season as over on its first update.
+				prefab.AddComponent<PanelJackpotKing>();
+				prefab.SetActive(false);
+				break;
+			case "UI/OutGame/Prefabs/PanelMiniGamesMenu":
+				// A badge with its count per mini-game.
+				PanelMiniGamesMenu miniGames = prefab.AddComponent<PanelMiniGamesMenu>();
+				miniGames.goBadges = Parts(prefab, "Badge", (int)CommonDefine.MiniGameMode.MaxNum);
+				miniGames.labelBadges = Array.ConvertAll(miniGames.goBadges, badge => badge.AddComponent<UILabel>());
+				break;
 		}
 	}
 
 	// The racks (the plain ten pins, then the smaller ones presets choose by their pin preset id), each pin
-	// standing on its spot of the lane (StandardLane.PinSpot) with its up marker above it; the ten pins are the
-	// network objects that record and replay a round.
-	static void BuildPins(GameObject prefab, params int[] racks)
+	// standing on its spot of the lane (StandardLane.PinSpot, the triangle scaled about the head pin) with its up
+	// marker above it; the first rack's pins are the network objects that record and replay a round.
+	static void BuildPins(GameObject prefab, float scale, params int[] racks)
 	{
 		BowlingPins pins = prefab.AddComponent<BowlingPins>();
 		pins.bowlingPinSet = new BowlingPinSet[racks.Length];
@@ -131,9 +168,9 @@ public static class Prefabs
 			{
 				GameObject go = Child(set.gameObject, "Pin" + (i + 1));
 				go.tag = "pin";
-				go.transform.localPosition = StandardLane.PinSpot(i);
+				go.transform.localPosition = Vector3.Scale(StandardLane.PinSpot(i) - StandardLane.PinSpot(0), new Vector3(scale, 1f, scale)) + StandardLane.PinSpot(0);
 				BoxCollider collider = go.AddComponent<BoxCollider>();
-				collider.size = new Vector3(0.12f, StandardLane.PinHeight, 0.12f);
+				collider.size = new Vector3(0.12f * scale, StandardLane.PinHeight, 0.12f * scale);
 				collider.center = new Vector3(0f, StandardLane.PinHeight / 2f, 0f);
 				go.AddComponent<Rigidbody>();
 				BowlingPin pin = go.AddComponent<BowlingPin>();
@@ -143,6 +180,43 @@ public static class Prefabs
 			}
 		}
 		pins.bowlingNetworkObjects.pinNetworkObjects = network.ToArray();
+	}
+
+	// The lever, touchable and travelling 100 up from its start; the three ticket options; a win sound, its delay
+	// and 3 seconds' showing per result type (Normal, BigWin, MegaWin).
+	static void SlotMachine(PanelSlotMachine panel)
+	{
+		PanelSlotMachineHandle lever = panel.panelSlotMachineHandle;
+		lever.btnHandle.AddComponent<BoxCollider>();
+		lever.handleEndPos.localPosition = lever.handleStartPos.localPosition + new Vector3(0f, 100f, 0f);
+		CommonDefine.SlotMachineTicketType[] types = { CommonDefine.SlotMachineTicketType.Ticket2, CommonDefine.SlotMachineTicketType.Ticket4, CommonDefine.SlotMachineTicketType.Ticket8 };
+		PanelSlotMachineSpinOption options = panel.panelSlotMachineSpinOption;
+		options.buttonInfos = new PanelSlotMachineSpinOption.ButtonInfo[types.Length];
+		for (int i = 0; i < types.Length; i++)
+		{
+			options.buttonInfos[i] = new PanelSlotMachineSpinOption.ButtonInfo { Index = i, ticketType = types[i],
+				panelSlotMachineSpinOptionButton = Part<PanelSlotMachineSpinOptionButton>(options.gameObject, types[i].ToString()) };
+		}
+		PanelSlotMachineTotalWinning winning = panel.panelSlotMachineTotalWinning;
+		winning.winAudioClip = new AudioClip[3];
+		winning.winAudioClipDelay = new float[3];
+		winning.normalTime = winning.bigwinTime = winning.megawinTime = 3f;
+	}
+
+	// Sixteen card slots, the reward labels of steps 4, 8, 12 and 16, and the three chip types, whose checkboxes
+	// tell the panel of a change.
+	static void HiLo(PanelHiLo panel)
+	{
+		panel.PosNumeber = Array.ConvertAll(Parts(panel.gameObject, "Number", 16), number => number.transform);
+		panel.labelPrograssbarChips = Array.ConvertAll(Parts(panel.gameObject, "Reward", 4), reward => reward.AddComponent<UILabel>());
+		GameObject[] buttons = Parts(panel.panelHiLoOption.gameObject, "Chips", 3);
+		panel.panelHiLoOption.buttonInfos = new PanelHiLoOption.ButtonInfo[buttons.Length];
+		for (int i = 0; i < buttons.Length; i++)
+		{
+			PanelHiLoOptionButton button = buttons[i].AddComponent<PanelHiLoOptionButton>();
+			button.checkbox.eventReceiver = panel.gameObject;
+			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = button };
+		}
 	}
 
 	static BoxCollider Collider(GameObject prefab, string name, string tag, bool trigger, Vector3 center, Vector3 size)
