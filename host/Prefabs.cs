@@ -44,8 +44,15 @@ public static class Prefabs
 			case "Game/Prefabs/BowlingRail":
 			case "Game/Prefabs/BowlingRail100":
 				// The lane's colliders: its bed (a trigger the ball enters as it rolls), a gutter on each side, the
-				// guards that close them, the pin deck's area and the pit's back wall.
+				// guards that close them, the pin deck's area and the pit's back wall; and three spots along it
+				// where the trick shot presets put their hurdles.
 				BowlingRail rail = prefab.AddComponent<BowlingRail>();
+				rail.HurdlePos = new Transform[3];
+				for (int i = 0; i < rail.HurdlePos.Length; i++)
+				{
+					rail.HurdlePos[i] = Child(prefab, "HurdlePos" + i).transform;
+					rail.HurdlePos[i].localPosition = new Vector3(0f, 0f, StandardLane.HeadPin * (i + 1) / 5f);
+				}
 				Collider(prefab, "Lane", "Untagged", true, new Vector3(0f, 0f, StandardLane.HeadPin / 2f), new Vector3(1.05f, 0.02f, -StandardLane.HeadPin));
 				rail.gutterObjects = new[]
 				{

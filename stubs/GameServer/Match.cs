@@ -1,9 +1,11 @@
 // Stand-in for the game server's matches (part of the plain game server stand-in): one-on-one lanes against an
 // automatic opponent, friend battles against an automatic friend, in-game items, rewind and quick chat. Each
-// lane keeps both players' score boards (the project's own BowlingScoreBoard) and answers from them: the
+// lane keeps its players' score boards (the project's own BowlingScoreBoard) and answers from them: the
 // player's SendScore is his throw; the opponent's throw is a recorded round in BowlingPlayRecorder's own
 // encoding. The opponent's result goes out when its round has played on the client: the server keeps the
-// client's pace by its UserPingReq, which PhaseGame sends every 2 seconds of game time.
+// client's pace by its UserPingReq, which PhaseGame sends every 2 seconds of game time. A lane of a single
+// game (JoinLaneReq of game type 1, the weekly challenge) has no opponent: the player plays his frames alone;
+// JoinChallenge and EndChallenge are the weekly challenge's part (Single.cs).
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
@@ -43,6 +45,9 @@ namespace StandIn
 			public Player player;
 			public Opponent opponent;
 			public readonly Dictionary<byte, int> presets = new Dictionary<byte, int>();
+			// A single game's question boxes (frame -> box item) and mission.
+			public readonly Dictionary<byte, int> questionBoxes = new Dictionary<byte, int>();
+			public int missionId;
 			public BowlingScoreBoard playerBoard, opponentBoard;
 			public bool[] opponentPins;
 			public bool started, over, rematch;
@@ -89,16 +94,32 @@ namespace StandIn
 		{
 			Player player = Online(remote);
 			if (player == null) return true;
-			Opponent opponent = new Opponent { pid = ++m_lastPID };
+			Action<bool, int> answer = (ok, error) => m_proxy.JoinLaneAck(remote, RmiContext.SecureReliableSend, ok, error);
+			if (btGameType == 1)
+			{
+				OpenLane(player, eGameMode.WeeklyChallenge, nStageID, null, answer, i32ChallengeID);
+				return true;
+			}
+			Random random = new Random(m_lastPID);
+			Opponent opponent = new Opponent { pid = ++m_lastPID, level = Math.Max(1, player.level + random.Next(-1, 2)) };
 			opponent.uid = "auto-" + opponent.pid;
 			opponent.name = "Bowler " + opponent.pid;
-			OpenLane(player, eGameMode.NormalBattle, nStageID, opponent, (ok, error) => m_proxy.JoinLaneAck(remote, RmiContext.SecureReliableSend, ok, error));
+			opponent.chip = Xts.Number(Xts.Row(StageTable, "ID", nStageID), "EntryFee") * (2 + random.Next(5));
+			OpenLane(player, eGameMode.NormalBattle, nStageID, opponent, answer);
 			return true;
 		}
 
-		// Seats the player and the automatic opponent on a new lane of the stage and asks both to get ready;
-		// answer tells the client whether it could join (not without the entry fee).
-		void OpenLane(Player player, eGameMode mode, int stageId, Opponent opponent, Action<bool, int> answer)
+		// The weekly challenge's part of a single game's lane: the challenge's presets, what it costs; error
+		// non-zero refuses the lane.
+		partial void JoinChallenge(Player player, Lane lane, int challengeId, ref int error);
+		// ... and of its end: the challenge's statistics (and rewards).
+		partial void EndChallenge(Lane lane, CPCWeeklyChallengeStatistics_CS statistics);
+		// ... and of each of the player's throws there (its mission).
+		partial void ChallengeThrow(Lane lane);
+
+		// Seats the player (and the automatic opponent, if any) on a new lane of the stage and asks them to get
+		// ready; answer tells the client whether it could join (not without the entry fee).
+		void OpenLane(Player player, eGameMode mode, int stageId, Opponent opponent, Action<bool, int> answer, int challengeId = 0)
 		{
 			Dictionary<string, string> stage = Xts.Row(StageTable, "ID", stageId);
 			long chip = Chip(player);
@@ -113,8 +134,6 @@ namespace StandIn
 				maxFrame = (int)Xts.Number(stage, "FrameCnt", 10), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
 			};
 			lane.random = new Random((int)lane.number);
-			opponent.level = Math.Max(1, player.level + lane.random.Next(-1, 2));
-			opponent.chip = lane.entryFee * (2 + lane.random.Next(5));
 			// Stages with trick shots take a preset of the table for each frame; the rest the plain rack.
 			List<int> trickShots = new List<int>();
 			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
@@ -125,6 +144,13 @@ namespace StandIn
 			{
 				lane.presets[(byte)frame] = Xts.Number(stage, "TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(frame - 1) % trickShots.Count];
 			}
+			int error = 0;
+			if (opponent == null) JoinChallenge(player, lane, challengeId, ref error);
+			if (error != 0)
+			{
+				answer(false, error);
+				return;
+			}
 			player.lane = lane;
 			answer(true, 0);
 			AskReady(lane);
@@ -132,7 +158,8 @@ namespace StandIn
 
 		void AskReady(Lane lane)
 		{
-			Opponent o = lane.opponent;
+			// A single game names the player himself, whom the client does not seat twice.
+			Opponent o = lane.opponent ?? new Opponent { pid = lane.player.pid, uid = lane.player.uid, name = lane.player.name };
 			CActorInfo_Opponent info = new CActorInfo_Opponent
 			{
 				m_i32PID = o.pid, m_strUID = o.uid, m_strFacebookUID = o.facebookUID, m_strNickName = o.name, m_i32Level = o.level,
@@ -141,7 +168,7 @@ namespace StandIn
 			m_proxy.ReadyToStartReq(lane.player.host, RmiContext.SecureReliableSend, info, new CEquipBallInfo { m_i32BallID = o.ballId },
 				new CEquipPinInfo { m_i32ID = o.pinId, m_strCollection = string.Empty, m_bIsActive = true },
 				new CEquipLaneInfo { m_i32ID = o.laneId, m_strCollection = string.Empty, m_bIsActive = true },
-				0, new List<int>(), lane.presets, new Dictionary<byte, int>(), 0, 0);
+				0, new List<int>(), lane.presets, lane.questionBoxes, lane.missionId, 0);
 		}
 
 		// The player is ready: both pay the entry fee and the game starts, the player throwing first.
@@ -154,10 +181,13 @@ namespace StandIn
 			lane.over = false;
 			lane.playerBoard = new BowlingScoreBoard();
 			lane.playerBoard.InitGame(lane.maxFrame);
-			lane.opponentBoard = new BowlingScoreBoard();
-			lane.opponentBoard.InitGame(lane.maxFrame);
-			lane.opponent.chip = Math.Max(0, lane.opponent.chip - lane.entryFee);
-			ChangeChip(player, -lane.entryFee);
+			if (lane.opponent != null)
+			{
+				lane.opponentBoard = new BowlingScoreBoard();
+				lane.opponentBoard.InitGame(lane.maxFrame);
+				lane.opponent.chip = Math.Max(0, lane.opponent.chip - lane.entryFee);
+			}
+			if (lane.entryFee != 0) ChangeChip(player, -lane.entryFee);
 			lane.turn = player.pid;
 			lane.playerBoard.PlayFrame(PinCount(lane, 1));
 			m_proxy.NotifyStartGame(remote, RmiContext.SecureReliableSend, lane.number, 1, lane.entryFee, lane.prize);
@@ -178,6 +208,7 @@ namespace StandIn
 			Lane lane = player == null ? null : player.lane;
 			if (lane == null || !lane.started || lane.over || lane.turn != player.pid) return true;
 			lane.playerBoard.EndRound(btPinFallCount, bIsGutter, false);
+			if (lane.opponent == null) ChallengeThrow(lane);
 			m_proxy.NotifyPlayResult(remote, RmiContext.SecureReliableSend, player.pid, btTurnType, btScore, btPinFallCount, listPinState, bIsGutter);
 			NextTurn(lane, lane.playerBoard);
 			return true;
@@ -194,7 +225,7 @@ namespace StandIn
 				return;
 			}
 			BowlingScoreBoard other = mine ? lane.opponentBoard : lane.playerBoard;
-			if (other.CurrentFrame < board.CurrentFrame)
+			if (other != null && other.CurrentFrame < board.CurrentFrame)
 			{
 				other.PlayFrame(PinCount(lane, other.CurrentFrame + 1));
 				Turn(lane, !mine);
@@ -314,6 +345,15 @@ namespace StandIn
 			lane.started = false;
 			lane.turn = 0;
 			Player player = lane.player;
+			CPCWeeklyChallengeStatistics_CS challenge = new CPCWeeklyChallengeStatistics_CS { i32StageID = lane.stageId };
+			if (lane.opponent == null)
+			{
+				EndChallenge(lane, challenge);
+				GainExp(player, lane.playerBoard.TotalScore);
+				m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, player.pid, 0, (byte)lane.mode,
+					challenge, new CPCFriendBattleStatistics_CS(), new CPCNormalBattleStatistics_CS());
+				return;
+			}
 			int mine = lane.playerBoard.TotalScore, theirs = lane.opponentBoard.TotalScore;
 			int winner = mine > theirs ? player.pid : mine < theirs ? lane.opponent.pid : 0;
 			player.gamesPlayed++;
@@ -330,7 +370,7 @@ namespace StandIn
 			}
 			GainExp(player, mine);
 			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
-				new CPCWeeklyChallengeStatistics_CS(),
+				challenge,
 				new CPCFriendBattleStatistics_CS { i32PlayCnt = lane.mode == eGameMode.FriendBattle ? player.gamesPlayed : 0, i32WinCnt = player.gamesWon, i32StageID = lane.stageId },
 				new CPCNormalBattleStatistics_CS { i32TotalPlayCnt = player.gamesPlayed, i32TotalWinCnt = player.gamesWon, i32PlayCntWithAI = player.gamesWithAI, i32WinCntToAI = player.winsToAI, i32StageID = lane.stageId });
 		}
@@ -376,7 +416,7 @@ namespace StandIn
 		{
 			Player player = Online(remote);
 			Lane lane = player == null ? null : player.lane;
-			if (lane == null || !lane.over || Chip(player) < lane.entryFee)
+			if (lane == null || !lane.over || lane.opponent == null || Chip(player) < lane.entryFee)
 			{
 				m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, nPID, false, (int)COMMON_ERROR_CODE.ERROR_REBATTLE_IS_NOT_REBATTLE_TIME, false);
 				return true;
