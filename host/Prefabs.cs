@@ -36,6 +36,7 @@ public static class Prefabs
 				// the lane at the foul line when the arm is down.
 				BowlingBallController controller = prefab.AddComponent<BowlingBallController>();
 				GameObject ball = Child(prefab, "Ball");
+				ball.tag = "ball";
 				ball.transform.localPosition = new Vector3(0f, StandardLane.BallY - 1.4f, 0f);
 				ball.AddComponent<Rigidbody>();
 				controller.m_bowlingBall = ball.AddComponent<BowlingBall>();

@@ -44,7 +44,8 @@ namespace StandIn
 			};
 		}
 
-		static DateTime WeekOf(DateTime time)
+		// The Monday a time's week began.
+		public static DateTime WeekOf(DateTime time)
 		{
 			return time.Date.AddDays(-(((int)time.DayOfWeek + 6) % 7));
 		}
