@@ -125,6 +125,21 @@ public static class Prefabs
 				// saved hidden: a hot deal shows it only while it is not showing already
 				prefab.SetActive(false);
 				break;
+			case "UI/Common/Prefabs/PanelAchievementT":
+				// saved hidden: AchievementUI shows the banner only while it is not showing; it leaves by itself
+				// after its in animation
+				prefab.SetActive(false);
+				prefab.AddComponent<PanelAchievement>().isAutomaticallyOut = true;
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupHooray":
+			case "UI/OutGame/Prefabs/PanelPopupFail":
+				// saved hidden: the reward popup and the message popup are shown only while they are not showing
+				prefab.SetActive(false);
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupRewardCenter":
+				// the collect button's clip for each of its CollectButtonAnim states
+				prefab.AddComponent<PanelPopupRewardCenter>().animationNames = new[] { "RisingChipsCollect", "RisingChips5000", "RisingChipsTimer", "RisingChipJustTime" };
+				break;
 			case "Game/Prefabs/BowlingCaster":
 				// The four tunes a strike or a spare plays one of.
 				prefab.AddComponent<BowlingCaster>().bgmStrikeandSpareAudioClip = new AudioClip[4];

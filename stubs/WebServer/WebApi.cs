@@ -43,6 +43,15 @@ namespace StandIn
 		public Dictionary<int, int> Purchases = new Dictionary<int, int>();   // cash-shop product id -> times bought
 		public List<int> OneTimePurchases = new List<int>();                  // the one-time products bought
 		public Dictionary<int, string> Options = new Dictionary<int, string>();   // CommonDefine.ActorOptionType -> value, set through the game server
+		public List<int> CompleteAchievements = new List<int>();   // achievement ids, the latest first
+		public Dictionary<int, WebPeriodic> PeriodicRewards = new Dictionary<int, WebPeriodic>();   // CommonDefine.PeriodicRewardType -> this cycle's rewards
+	}
+
+	// The periodic rewards of one type given in the current cycle (New_RefPeriodicReward's RewardCycle hours).
+	public sealed class WebPeriodic
+	{
+		public int Count;
+		public DateTime CycleEnd;
 	}
 
 	public sealed partial class WebServer
@@ -297,9 +306,15 @@ namespace StandIn
 			List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
 			foreach (KeyValuePair<int, int> item in account.Items) items.Add(new Dictionary<string, object> { { BKPacketKey.ItemID, item.Key }, { BKPacketKey.ItemCount, item.Value } });
 			reply[BKPacketKey.arrConsumeItemInvInfo] = items;
-			// rewards, periodic rewards, achievements, invites and scheduled products: this stand-in keeps none
-			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrPeriodicRewardInfo, BKPacketKey.arrCompleteAchievementInfo,
-				BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrScheduledProductInfo })
+			List<Dictionary<string, object>> periodic = new List<Dictionary<string, object>>();
+			foreach (KeyValuePair<int, WebPeriodic> p in account.PeriodicRewards)
+			{
+				periodic.Add(new Dictionary<string, object> { { BKPacketKey.PeriodicRewardType, p.Key }, { BKPacketKey.PeriodicRewardSeq, now < p.Value.CycleEnd ? p.Value.Count : 0 } });
+			}
+			reply[BKPacketKey.arrPeriodicRewardInfo] = periodic;
+			reply[BKPacketKey.arrCompleteAchievementInfo] = account.CompleteAchievements.ConvertAll(id => new Dictionary<string, object> { { BKPacketKey.CompleteAchievementID, id } });
+			// rewards, invites and scheduled products: this stand-in keeps none
+			foreach (string key in new[] { BKPacketKey.arrRewardInfo, BKPacketKey.arrInvitedFbFriendsInfo, BKPacketKey.arrScheduledProductInfo })
 			{
 				reply[key] = new List<object>();
 			}
