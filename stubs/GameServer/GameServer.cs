@@ -180,6 +180,7 @@ namespace StandIn
 			}
 			m_proxy.RequestLoginAck(remote, RmiContext.SecureReliableSend, true, actor, achievements, DateTime.Now);
 			SendRankings(player);
+			SendChallenges(player);
 			return true;
 		}
 

@@ -3,9 +3,9 @@
 // is played on the single stages of New_RefStage (Type 1) in turn, with the trick shot presets of
 // New_RefTrickShotPreset from the n-th on, a question box of New_RefQuestionBoxItem on a stage that has them,
 // and the n-th mission of New_RefMission; it is cleared at its New_RefWCClearScore, in order, once a week, and
-// its reward box pays New_RefWCReward. A challenge game costs one stamina of the web account, which recovers
-// one every StaminaRecoveryTime minutes up to MaxStamina. The game's mission is counted on the player's score
-// board after each throw; each mission cleared that day pays the next New_RefMission_Reward.
+// its reward box pays New_RefWCReward. A challenge game costs one stamina of the web account. The game's
+// mission is counted on the player's score board after each throw; each mission cleared that day pays the next
+// New_RefMission_Reward.
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
@@ -33,15 +33,6 @@ namespace StandIn
 		{
 			m_stub.WeeklyChallengeRewardReq = OnWeeklyChallengeRewardReq;
 			m_stub.NotifyPickupQuestionBox = OnPickupQuestionBox;
-			// The week's challenges, the player's progress and stamina follow the login's answer.
-			BowlingKingC2GS.Stub.RequestLoginDelegate login = m_stub.RequestLogin;
-			m_stub.RequestLogin = (remote, context, uid, token) =>
-			{
-				login(remote, context, uid, token);
-				Player player = Online(remote);
-				if (player != null) SendChallenges(player);
-				return true;
-			};
 		}
 
 		// The Monday a time's week began.
@@ -90,35 +81,30 @@ namespace StandIn
 			return player.challenges;
 		}
 
+		// At login: the week's challenges and the player's progress.
 		void SendChallenges(Player player)
 		{
 			long remain = (long)(WeekOf(DateTime.Now).AddDays(7) - DateTime.Now).TotalSeconds;
 			m_proxy.NotifyWeeklyChallengeInfo(player.host, RmiContext.SecureReliableSend, remain, Challenges());
 			m_proxy.NotifyWeeklyChallengeState(player.host, RmiContext.SecureReliableSend, Progress(player));
-			SpendStamina(player, 0);
 		}
 
-		// Spends stamina from the web account (after its recovery) and tells the client what is left; false when
-		// there is not enough.
-		bool SpendStamina(Player player, int cost)
+		// One stamina of the web account for a challenge game; the client is told what is left and when the next
+		// comes back (StaminaRecoveryTime minutes after it drops below MaxStamina). False when there is none.
+		bool SpendStamina(Player player)
 		{
-			int max = Xts.Config("MaxStamina", 5), stamina = 0;
-			TimeSpan period = TimeSpan.FromMinutes(Xts.Config("StaminaRecoveryTime", 30));
+			int stamina = -1;
 			DateTime now = DateTime.Now, next = now;
-			bool spent = Web != null && Web.WithAccount(player.uid, a =>
+			Account(player, a =>
 			{
-				for (; a.Stamina < max && a.NextStamina <= now; a.NextStamina += period) a.Stamina++;
-				if (a.Stamina < cost) cost = -1;
-				else
-				{
-					if (a.Stamina >= max && a.Stamina - cost < max) a.NextStamina = now + period;
-					a.Stamina -= cost;
-				}
-				stamina = a.Stamina;
+				if (a.Stamina <= 0) return;
+				if (a.Stamina >= Xts.Config("MaxStamina", 5)) a.NextStamina = now.AddMinutes(Xts.Config("StaminaRecoveryTime", 30));
+				stamina = --a.Stamina;
 				next = a.NextStamina;
-			}) && cost >= 0;
-			m_proxy.NotifyChangeStaminaAck(player.host, RmiContext.SecureReliableSend, stamina, stamina >= max ? 0 : (long)Math.Max(0, (next - now).TotalSeconds));
-			return spent;
+			});
+			if (stamina < 0) return false;
+			m_proxy.NotifyChangeStaminaAck(player.host, RmiContext.SecureReliableSend, stamina, (long)Math.Max(0, (next - now).TotalSeconds));
+			return true;
 		}
 
 		// The next challenge of the week only, for one stamina; its presets, question box and mission on the lane.
@@ -130,7 +116,7 @@ namespace StandIn
 				error = (int)COMMON_ERROR_CODE.ERROR_JOIN_LANE_LOCKED_STAGE;
 				return;
 			}
-			if (!SpendStamina(player, 1))
+			if (!SpendStamina(player))
 			{
 				error = (int)COMMON_ERROR_CODE.ERROR_JOIN_LANE_NOT_ENOUGH_ENTRY_FEE;
 				return;
@@ -205,12 +191,12 @@ namespace StandIn
 				player.missionProgress = progress;
 				m_proxy.NotifyMissionProgress(player.host, RmiContext.SecureReliableSend, lane.missionId, progress, clear);
 			}
-			if (!clear || Web == null) return;
+			if (!clear) return;
 			player.missionDone = true;
 			int cleared = 0;
-			Web.WithAccount(player.uid, a => cleared = ++a.MissionClearCnt);
+			Account(player, a => cleared = ++a.MissionClearCnt);
 			Dictionary<string, string> reward = Xts.Row("New_RefMission_Reward.xts", "Sequence", cleared);
-			if (reward != null) Give(player, (CommonDefine.RewardCostType)reward.Int("RewardType"), reward.Int("ItemID"), reward.Int("Amount"));
+			if (reward != null) Award(player, (CommonDefine.RewardCostType)reward.Int("RewardType"), reward.Int("ItemID"), reward.Int("Amount"));
 		}
 
 		// The reward box of a cleared challenge, once: New_RefWCReward's rewards into the account.
@@ -228,10 +214,7 @@ namespace StandIn
 					RewardType type;
 					if (!Enum.TryParse(row.Text("RewardType"), out type)) continue;
 					rewards.Add(new CReward { Type = type, Key = row.Int("RewardKey"), Value = row.Int("RewardValue") });
-					CommonDefine.RewardCostType cost = type == RewardType.Cash ? CommonDefine.RewardCostType.Gold : type == RewardType.Chip ? CommonDefine.RewardCostType.Chip
-						: type == RewardType.Ticket ? CommonDefine.RewardCostType.Ticket : type == RewardType.Item ? CommonDefine.RewardCostType.ConsumeItem
-						: type == RewardType.Ball ? CommonDefine.RewardCostType.Ball : CommonDefine.RewardCostType.Invalid;
-					Give(player, cost, row.Int("RewardKey"), row.Int("RewardValue"));
+					Award(player, CostTypeOf(type), row.Int("RewardKey"), row.Int("RewardValue"));
 				}
 			}
 			m_proxy.NotifyWeeklyChallengeReward(remote, RmiContext.SecureReliableSend, rewards);
@@ -251,27 +234,14 @@ namespace StandIn
 			}
 			CommonDefine.RewardCostType[] costs = { CommonDefine.RewardCostType.Gold, CommonDefine.RewardCostType.Chip, CommonDefine.RewardCostType.Ticket, CommonDefine.RewardCostType.ConsumeItem };
 			int type = box.Int("Type");
-			if (type >= 0 && type < costs.Length) Give(player, costs[type], box.Int("ItemID"), Xts.Number(box, "Amount"));
+			if (type >= 0 && type < costs.Length) Award(player, costs[type], box.Int("ItemID"), Xts.Number(box, "Amount"));
 			return true;
 		}
 
-		// A reward into the web account; the client is told its purse.
-		void Give(Player player, CommonDefine.RewardCostType type, int itemId, long amount)
+		// A reward into the web account; the client is told what it changed.
+		void Award(Player player, CommonDefine.RewardCostType type, int itemId, long amount)
 		{
-			if (Web == null) return;
-			Web.WithAccount(player.uid, a =>
-			{
-				switch (type)
-				{
-					case CommonDefine.RewardCostType.Gold: a.Cash += amount; break;
-					case CommonDefine.RewardCostType.Chip: a.Chip += amount; break;
-					case CommonDefine.RewardCostType.Ticket: a.Ticket += (int)amount; break;
-					case CommonDefine.RewardCostType.Diamond: a.Diamond += (int)amount; break;
-					case CommonDefine.RewardCostType.ConsumeItem: a.Items[itemId] = (a.Items.ContainsKey(itemId) ? a.Items[itemId] : 0) + (int)amount; break;
-					case CommonDefine.RewardCostType.Ball: if (!a.Balls.Exists(b => b.Id == itemId)) a.Balls.Add(new WebGear { Id = itemId }); break;
-				}
-			});
-			SendPurse(player.host, player.uid);
+			if (Account(player, a => Give(a, type, itemId, amount))) SendPurse(player, type, itemId);
 		}
 	}
 }
