@@ -101,6 +101,17 @@ public static class Prefabs
 				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
 				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
 				break;
+			case "UI/Game/Prefabs/PanelSingleGameT":
+				// The single game's top bar and its two item buttons (the bar lets a single game use its first two).
+				PanelGameTopSingle single = prefab.AddComponent<PanelGameTopSingle>();
+				CommonDefine.InGameItem[] singleItems = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.Rewind };
+				single.panelGameTopItemBtn = new PanelGameTopItemBtn[singleItems.Length];
+				for (int i = 0; i < singleItems.Length; i++)
+				{
+					single.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(single.itemButtonGroup, "Item" + singleItems[i]);
+					single.panelGameTopItemBtn[i].itemType = singleItems[i];
+				}
+				break;
 			case "UI/OutGame/Prefabs/PanelSingleMap":
 				// The weekly challenge map: its stages, each with a reward box whose touch clip opens the reward;
 				// the player's picture on it.

@@ -179,6 +179,33 @@ public class SingleTests
 		}
 	}
 
+	// The top bar's rewind (one of the player's rewind items) plays the last frame again: its score goes.
+	[Fact]
+	public void RewindPlaysTheLastFrameAgain()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu();
+			StartChallenge(game, OpenMap(game), 1);
+			Play.Frame(game, new[] { 1, 2, 3 }, new[] { 4 });
+			Play.Frame(game, new[] { 1, 2, 3, 4, 5 }, new[] { 6 });
+			Play.WaitMyTurn(game);
+			Assert.Equal(10, Play.Current.ScoreBoard.TotalScore);
+			PanelGameTopItemBtn rewind = ((PanelGameTopSingle)PrefabManager.Instance.panelSingleGameTop).panelGameTopItemBtn[1];
+			Assert.True(rewind.gameObject.activeSelf);
+			Assert.True(UICamera.Click(rewind.btnUse));
+			Assert.True(game.RunUntil(() => Play.Current.ScoreBoard.CurrentFrame == 2 && Play.Current.ScoreBoard.TotalScore == 4), "the second frame again" + TestGame.Errors());
+			game.web.WithAccount(uid, a => Assert.Equal(2, a.Items[(int)CommonDefine.InGameItem.Rewind]));
+			// The frame's intro plays before the ball is the player's again.
+			PhaseSingleGame phase = (PhaseSingleGame)UnityEngine.Object.FindObjectOfType(typeof(PhaseSingleGame));
+			Assert.True(game.RunUntil(() => !phase.IsInvoking("NextStrikeRoundProcess")));
+			Play.Frame(game, new[] { 1 }, new[] { 2 });
+			Play.WaitMyTurn(game);
+			Assert.Equal(6, Play.Current.ScoreBoard.TotalScore);
+		}
+	}
+
 	// Offline practice needs no server: from the title's no-network popup, and again from the pause warning's
 	// restart; five frames, cleared at 50.
 	[Fact]

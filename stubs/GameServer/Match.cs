@@ -69,6 +69,7 @@ namespace StandIn
 			m_stub.NotifyLeaveLane = OnLeaveLane;
 			m_stub.NotifyCancelJoinLane = OnLeaveLane;
 			m_stub.SendFrameInfo_Test = OnSendFrameInfo;
+			m_stub.RollBackFrameReq = OnRollBackFrameReq;
 		}
 
 		Player Online(HostID remote)
@@ -435,6 +436,41 @@ namespace StandIn
 			if (player == null || player.lane == null) return true;
 			player.lane = null;
 			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);
+			return true;
+		}
+
+		// A rewind (a single game's): the frame before the current one is played again (BowlingScoreBoard.
+		// RewindFrame keeps the frames before it). It takes one of the player's rewind items, else costs the
+		// rollback price of New_RefShardConfig in cash.
+		bool OnRollBackFrameReq(HostID remote, RmiContext rmiContext)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (player == null) return true;
+			const int rewind = (int)CommonDefine.InGameItem.Rewind;
+			long cost = Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "RollbackFrameCostAmount"), "Value");
+			BowlingScoreBoard board = lane == null ? null : lane.playerBoard;
+			int frame = board == null ? 0 : board.CurrentFrame - 1, remain = -1;
+			long cash = -1;
+			if (lane != null && lane.started && !lane.over && lane.opponent == null && frame >= 1 && Web != null)
+			{
+				Web.WithAccount(player.uid, a =>
+				{
+					int items;
+					if (a.Items.TryGetValue(rewind, out items) && items > 0) a.Items[rewind] = remain = items - 1;
+					else if (a.Cash >= cost) a.Cash = cash = a.Cash - cost;
+				});
+			}
+			if (remain < 0 && cash < 0)
+			{
+				m_proxy.RollBackFrameAck(remote, RmiContext.SecureReliableSend, false, 0);
+				return true;
+			}
+			board.RewindFrame(frame);
+			board.PlayFrame(PinCount(lane, frame));
+			if (remain >= 0) m_proxy.NotifyChangeConsumeItem(remote, RmiContext.SecureReliableSend, rewind, (short)remain);
+			else m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
+			m_proxy.RollBackFrameAck(remote, RmiContext.SecureReliableSend, true, frame);
 			return true;
 		}
 
