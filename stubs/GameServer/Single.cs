@@ -4,8 +4,8 @@
 // New_RefTrickShotPreset from the n-th on, a question box of New_RefQuestionBoxItem on a stage that has them,
 // and the n-th mission of New_RefMission; it is cleared at its New_RefWCClearScore, in order, once a week, and
 // its reward box pays New_RefWCReward. A challenge game costs one stamina of the web account. The game's
-// mission is counted on the player's score board after each throw; each mission cleared that day pays the next
-// New_RefMission_Reward.
+// mission is counted on the player's score board after each throw; each mission cleared pays the
+// New_RefMission_Reward of the account's next clear count.
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
