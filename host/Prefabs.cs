@@ -15,13 +15,26 @@ public static class Prefabs
 				// The stage cards the panel clones.
 				prefab.AddComponent<PanelStageSelect>().originalObject.AddComponent<PanelStageSelectStageSlot>();
 				break;
+			case "UI/OutGame/Prefabs/PanelMainMenu":
+				// The main menu shows some friends' pictures, each a shortcut to a friend battle.
+				prefab.AddComponent<PanelMainMenu>();
+				Child(prefab, "FriendsPicture").AddComponent<PanelMainMenuFriendsPicture>().originalSlot.AddComponent<PanelMainMenuFriendsPictureSlot>();
+				break;
 			case "UI/Game/Prefabs/PanelGameT":
-				// The one-on-one top bar, with its two skill icons.
+				// The one-on-one top bar, with its two skill icons and the item buttons (in the order the bar
+				// numbers them).
 				PanelGameTop top = prefab.AddComponent<PanelGameTop>();
 				for (int i = 0; i < top.ImageSkillIcon.Length; i++)
 				{
 					top.ImageSkillIcon[i] = Child(prefab, "SkillIcon" + i).AddComponent<UISprite>();
 					top.m_ObjSkillPos[i] = Child(prefab, "SkillPos" + i);
+				}
+				CommonDefine.InGameItem[] items = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.NoGutter, CommonDefine.InGameItem.Rewind, CommonDefine.InGameItem.SplitBall };
+				top.panelGameTopItemBtn = new PanelGameTopItemBtn[items.Length];
+				for (int i = 0; i < items.Length; i++)
+				{
+					top.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(top.itemButtonGroup, "Item" + items[i]);
+					top.panelGameTopItemBtn[i].itemType = items[i];
 				}
 				break;
 			case "Game/Prefabs/BowlingPins":
@@ -63,6 +76,21 @@ public static class Prefabs
 				rail.gutterDefence = new[] { Collider(prefab, "GutterGuard", "Untagged", false, new Vector3(0f, 0.1f, StandardLane.HeadPin / 2f), new Vector3(1.45f, 0.2f, -StandardLane.HeadPin)).gameObject };
 				Collider(prefab, "PinArea", "pinarea", true, new Vector3(0f, 0.2f, StandardLane.HeadPin - 0.45f), new Vector3(1.05f, 0.4f, 1.1f));
 				Collider(prefab, "Pit", "Untagged", false, new Vector3(0f, 0.5f, StandardLane.Pit), new Vector3(2f, 1f, 0.1f));
+				break;
+			case "UI/Game/Prefabs/PanelWin":
+			case "UI/Game/Prefabs/PanelLose":
+			case "UI/Game/Prefabs/PanelDraw":
+				// The result's banner goes out by itself once it has played in; the result panel follows it.
+				prefab.AddComponent<UIPopupPanel>().isAutomaticallyOut = true;
+				break;
+			case "UI/OutGame/Prefabs/PanelResult":
+				// Saved hidden, as popups are until their panel shows them (it shows its players when it comes in).
+				prefab.AddComponent<PanelResult>();
+				prefab.SetActive(false);
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupLevelUp":
+				// Its OK button closes it.
+				Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = prefab.AddComponent<UIPopupPanel>();
 				break;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();

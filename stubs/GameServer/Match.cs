@@ -23,7 +23,10 @@ namespace StandIn
 		public partial class Player
 		{
 			public Lane lane;
-			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI;
+			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI, friendGames, friendWins;
+			// A friend's challenge waiting for the player's answer: the friend's uid and the stage.
+			public string challenger;
+			public int challengeStage;
 			// The frames the client uploaded with SendFrameInfo_Test, as sent (JSON).
 			public readonly List<string> frameInfos = new List<string>();
 		}
@@ -50,7 +53,7 @@ namespace StandIn
 			public int missionId;
 			public BowlingScoreBoard playerBoard, opponentBoard;
 			public bool[] opponentPins;
-			public bool started, over, rematch;
+			public bool started, over;
 			public int turn, opponentFalls;  // the pid whose throw is awaited; the opponent's last count
 			public float clock, opponentDue = -1f;
 			public Random random;
@@ -69,7 +72,13 @@ namespace StandIn
 			m_stub.NotifyLeaveLane = OnLeaveLane;
 			m_stub.NotifyCancelJoinLane = OnLeaveLane;
 			m_stub.SendFrameInfo_Test = OnSendFrameInfo;
+			m_stub.JoinFriendBattleReq = OnJoinFriendBattleReq;
+			m_stub.NotifyCancelFriendBattle = OnCancelFriendBattle;
+			m_stub.AcceptFriendBattleReq = OnAcceptFriendBattleReq;
+			m_stub.RefuseFriendBattleReq = OnRefuseFriendBattleReq;
+			m_stub.UseItemReq = OnUseItemReq;
 			m_stub.RollBackFrameReq = OnRollBackFrameReq;
+			m_stub.SendChat = OnSendChat;
 		}
 
 		Player Online(HostID remote)
@@ -271,7 +280,8 @@ namespace StandIn
 			OpponentRound(lane.opponentPins, fallen, out ball, out pins, out time);
 			foreach (int pin in fallen) lane.opponentPins[pin] = false;
 			m_proxy.NotifyBinaryRoundPath(lane.player.host, RmiContext.SecureReliableSend, lane.opponent.pid, false, ball, pins);
-			lane.opponentDue = lane.clock + time;
+			// The client's time is up to one ping interval past the last ping.
+			lane.opponentDue = lane.clock + PingInterval + time;
 			lane.opponentFalls = falls;
 		}
 
@@ -283,10 +293,11 @@ namespace StandIn
 		{
 			List<BowlingPlayRecorder.BallPathData> balls = new List<BowlingPlayRecorder.BallPathData>();
 			List<BowlingPlayRecorder.PinPathData> pinData = new List<BowlingPlayRecorder.PinPathData>();
-			float end = -StandardLane.Pit / BallSpeed;
+			// The ball rolls to the pit and rests there for the two samples a replay keeps in hand.
+			float end = -StandardLane.Pit / BallSpeed + 2 * Step;
 			for (float t = 0f; t <= end + Step / 2; t += Step)
 			{
-				float z = -BallSpeed * t;
+				float z = Math.Max(-BallSpeed * t, StandardLane.Pit);
 				balls.Add(new BowlingPlayRecorder.BallPathData { time = t, posy = StandardLane.BallY, posz = z, rotx = (t * 360f) % 360f });
 				BowlingPlayRecorder.PinPathData sample = new BowlingPlayRecorder.PinPathData
 				{
@@ -357,12 +368,15 @@ namespace StandIn
 			}
 			int mine = lane.playerBoard.TotalScore, theirs = lane.opponentBoard.TotalScore;
 			int winner = mine > theirs ? player.pid : mine < theirs ? lane.opponent.pid : 0;
+			bool won = winner == player.pid, friendly = lane.mode == eGameMode.FriendBattle;
 			player.gamesPlayed++;
-			player.gamesWithAI++;
-			if (winner == player.pid)
+			player.gamesWon += won ? 1 : 0;
+			player.friendGames += friendly ? 1 : 0;
+			player.friendWins += friendly && won ? 1 : 0;
+			player.gamesWithAI += friendly ? 0 : 1;
+			player.winsToAI += !friendly && won ? 1 : 0;
+			if (won)
 			{
-				player.gamesWon++;
-				player.winsToAI++;
 				ChangeChip(player, lane.prize);
 			}
 			else if (winner == 0)
@@ -372,7 +386,7 @@ namespace StandIn
 			GainExp(player, mine);
 			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
 				challenge,
-				new CPCFriendBattleStatistics_CS { i32PlayCnt = lane.mode == eGameMode.FriendBattle ? player.gamesPlayed : 0, i32WinCnt = player.gamesWon, i32StageID = lane.stageId },
+				new CPCFriendBattleStatistics_CS { i32PlayCnt = player.friendGames, i32WinCnt = player.friendWins, i32StageID = lane.stageId },
 				new CPCNormalBattleStatistics_CS { i32TotalPlayCnt = player.gamesPlayed, i32TotalWinCnt = player.gamesWon, i32PlayCntWithAI = player.gamesWithAI, i32WinCntToAI = player.winsToAI, i32StageID = lane.stageId });
 		}
 
@@ -429,13 +443,127 @@ namespace StandIn
 			return true;
 		}
 
-		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left.
+		// Friends are automatic players here: a challenged friend takes it at once, and the match is as one-on-one.
+		bool OnJoinFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nFriendPID, int nStageID, bool bIsFriendBattle)
+		{
+			Player player = Online(remote), friend;
+			if (player == null) return true;
+			if (!m_players.TryGetValue(strFriendUID, out friend) || (player.friends.ContainsKey(strFriendUID) && player.friends[strFriendUID].blocked))
+			{
+				m_proxy.JoinFriendBattleAck(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_CANNOT_CREATE_FRIEND);
+				return true;
+			}
+			OpenLane(player, eGameMode.FriendBattle, nStageID, AsOpponent(friend), (ok, error) => m_proxy.JoinFriendBattleAck(remote, RmiContext.SecureReliableSend, ok, error));
+			return true;
+		}
+
+		Opponent AsOpponent(Player friend)
+		{
+			Opponent opponent = new Opponent { pid = friend.pid, uid = friend.uid, name = friend.name, facebookUID = friend.facebookUID, countryCode = friend.countryCode, level = friend.level };
+			opponent.chip = Chip(friend);
+			if (Web != null) Web.WithAccount(friend.uid, a => opponent.level = a.Level);
+			return opponent;
+		}
+
+		// The player cancels his challenge while waiting: his lane closes.
+		bool OnCancelFriendBattle(HostID remote, RmiContext rmiContext, string strFriendUID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player != null) player.lane = null;
+			return true;
+		}
+
+		// A friend (an automatic player) challenges the player to a match on the stage; the player's client is told
+		// and has the friend battle waiting period (New_RefShardConfig) to answer.
+		public void Challenge(string friendUid, string uid, int stageId)
+		{
+			lock (m_net.SyncRoot)
+			{
+				Player player = PlayerOf(uid), friend = PlayerOf(friendUid);
+				player.challenger = friendUid;
+				player.challengeStage = stageId;
+				m_proxy.NotifyReceiveFriendBattle(player.host, RmiContext.SecureReliableSend, new CUserMatchingInfo
+				{
+					strOpponentUID = friend.uid, i32OpponentPID = friend.pid, strOpponentNickName = friend.name, strOpponentFBUID = friend.facebookUID,
+					strOpponentCountryCode = friend.countryCode, i32StageID = stageId,
+					i32RemainSec = Xts.Config("FriendBattleWaittingPeriod", 30),
+					strServerIP = Address, nPort = Port,
+				});
+			}
+		}
+
+		bool OnAcceptFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			if (player.challenger != strFriendUID || player.challengeStage != nStageID)
+			{
+				m_proxy.AcceptFriendBattleAck(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_INVALID_REQUEST);
+				return true;
+			}
+			player.challenger = null;
+			OpenLane(player, eGameMode.FriendBattle, nStageID, AsOpponent(PlayerOf(strFriendUID)), (ok, error) => m_proxy.AcceptFriendBattleAck(remote, RmiContext.SecureReliableSend, ok, error));
+			return true;
+		}
+
+		bool OnRefuseFriendBattleReq(HostID remote, RmiContext rmiContext, string strFriendUID, int nServerID, int nStageID)
+		{
+			Player player = Online(remote);
+			if (player == null) return true;
+			bool challenged = player.challenger == strFriendUID;
+			if (challenged) player.challenger = null;
+			m_proxy.RefuseFriendBattleAck(remote, RmiContext.SecureReliableSend, challenged, challenged ? 0 : (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_INVALID_REQUEST);
+			return true;
+		}
+
+		// The player leaves his lane (or stops waiting for one): it closes, and he is told his opponent left. Leaving
+		// a game under way forfeits it: the opponent wins (the fee stays paid).
 		bool OnLeaveLane(HostID remote, RmiContext rmiContext, int nPID)
 		{
 			Player player = Online(remote);
-			if (player == null || player.lane == null) return true;
+			Lane lane = player == null ? null : player.lane;
+			if (lane == null) return true;
+			if (lane.started && !lane.over)
+			{
+				lane.over = true;
+				lane.started = false;
+				m_proxy.NotifyGameResult(remote, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_Leave, lane.opponent == null ? 0 : lane.opponent.pid,
+					lane.entryFee, (byte)lane.mode, new CPCWeeklyChallengeStatistics_CS { i32StageID = lane.stageId }, new CPCFriendBattleStatistics_CS(), new CPCNormalBattleStatistics_CS());
+			}
 			player.lane = null;
 			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);
+			return true;
+		}
+
+		// An in-game item on the player's turn: one of his own (the web account's), or bought with the in-game
+		// shop's price (New_RefInGameShop) when isPurchase.
+		bool OnUseItemReq(HostID remote, RmiContext rmiContext, int nPID, int nItemID, bool bIsPurchase)
+		{
+			Player player = Online(remote);
+			Lane lane = player == null ? null : player.lane;
+			if (player == null) return true;
+			Dictionary<string, string> price = Xts.Row("New_RefInGameShop.xts", "ItemID", nItemID);
+			int remain = 0;
+			long cash = 0;
+			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
+			if (lane == null || !lane.started || lane.over) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_ISNOT_BATTLE;
+			else if (lane.turn != player.pid) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_ISNOT_MY_TURN;
+			else if (price == null) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_INVALID_ITEMID;
+			else if (Web != null)
+			{
+				Web.WithAccount(player.uid, a =>
+				{
+					a.Items.TryGetValue(nItemID, out remain);
+					if (bIsPurchase && a.Cash < Xts.Number(price, "Cost")) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_LACKOF_ITEMCOST;
+					else if (bIsPurchase) a.Cash -= Xts.Number(price, "Cost");
+					else if (remain <= 0) error = COMMON_ERROR_CODE.ERROR_PROGRESS_BATTLE_USEITEM_LACKOF_ITEMCOUNT;
+					else a.Items[nItemID] = --remain;
+					cash = a.Cash;
+				});
+			}
+			bool ok = error == COMMON_ERROR_CODE.ERROR_SUCCESS;
+			if (ok && bIsPurchase) m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
+			m_proxy.UseItemAck(remote, RmiContext.SecureReliableSend, player.pid, ok, ok ? 0 : (int)error, nItemID, remain);
 			return true;
 		}
 
@@ -448,7 +576,7 @@ namespace StandIn
 			Lane lane = player == null ? null : player.lane;
 			if (player == null) return true;
 			const int rewind = (int)CommonDefine.InGameItem.Rewind;
-			long cost = Xts.Number(Xts.Row("New_RefShardConfig.xts", "ConfigName", "RollbackFrameCostAmount"), "Value");
+			long cost = Xts.Config("RollbackFrameCostAmount", 0);
 			BowlingScoreBoard board = lane == null ? null : lane.playerBoard;
 			int frame = board == null ? 0 : board.CurrentFrame - 1, remain = -1;
 			long cash = -1;
@@ -471,6 +599,14 @@ namespace StandIn
 			if (remain >= 0) m_proxy.NotifyChangeConsumeItem(remote, RmiContext.SecureReliableSend, rewind, (short)remain);
 			else m_proxy.NotifyChangeGold(remote, RmiContext.SecureReliableSend, cash);
 			m_proxy.RollBackFrameAck(remote, RmiContext.SecureReliableSend, true, frame);
+			return true;
+		}
+
+		// Quick chat goes to the players of the lane (here the player himself; the automatic opponent reads it).
+		bool OnSendChat(HostID remote, RmiContext rmiContext, int nPID, string strMessage)
+		{
+			Player player = Online(remote);
+			if (player != null) m_proxy.NotifySendChat(remote, RmiContext.SecureReliableSend, player.pid, strMessage);
 			return true;
 		}
 
