@@ -25,10 +25,10 @@ public class SingleTests
 		return map;
 	}
 
-	static void StartChallenge(GameHost game, PanelSingleMap map, int challengeId)
+	static void StartChallenge(TestGame game, PanelSingleMap map, int challengeId)
 	{
 		Assert.True(UICamera.Click(map.m_arrStage[challengeId - 1].gameObject));
-		((TestGame)game).RunToPhase(CommonDefine.Phase.SingleGame);
+		game.RunToPhase(CommonDefine.Phase.SingleGame);
 	}
 
 	[Fact]
