@@ -49,6 +49,7 @@ public static class Prefabs
 				// the lane at the foul line when the arm is down.
 				BowlingBallController controller = prefab.AddComponent<BowlingBallController>();
 				GameObject ball = Child(prefab, "Ball");
+				ball.tag = "ball";
 				ball.transform.localPosition = new Vector3(0f, StandardLane.BallY - 1.4f, 0f);
 				ball.AddComponent<Rigidbody>();
 				controller.m_bowlingBall = ball.AddComponent<BowlingBall>();
@@ -127,6 +128,37 @@ public static class Prefabs
 				lane.spriteUnlocks = Parts(lane.gameObject, "Piece", 20);
 				lane.m_BtnBuyGrp = Parts(lane.gameObject, "BtnBuy", 1);
 				lane.m_LabelDirectBuyCost = new[] { Part<UILabel>(lane.gameObject, "DirectBuyCost") };
+				break;
+			case "UI/Game/Prefabs/PanelSingleGameT":
+				// The single game's top bar and its two item buttons (the bar lets a single game use its first two).
+				PanelGameTopSingle single = prefab.AddComponent<PanelGameTopSingle>();
+				CommonDefine.InGameItem[] singleItems = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.Rewind };
+				single.panelGameTopItemBtn = new PanelGameTopItemBtn[singleItems.Length];
+				for (int i = 0; i < singleItems.Length; i++)
+				{
+					single.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(single.itemButtonGroup, "Item" + singleItems[i]);
+					single.panelGameTopItemBtn[i].itemType = singleItems[i];
+				}
+				break;
+			case "UI/OutGame/Prefabs/PanelSingleMap":
+				// The weekly challenge map: its stages, each with a reward box whose touch clip opens the reward;
+				// the player's picture on it.
+				PanelSingleMap map = prefab.AddComponent<PanelSingleMap>();
+				for (int i = 0; i < map.m_arrStage.Length; i++)
+				{
+					SingleStage stage = map.m_arrStage[i] = Child(prefab, "Stage" + (i + 1)).AddComponent<SingleStage>();
+					Child(stage.m_ObjLandMark, "Ani").AddComponent<UISprite>();
+					stage.m_ObjRewardBox.AddComponent<Animation>().AddClip(new AnimationClip { length = 1f }, "SingleRewardTouch");
+				}
+				Part<UITexture>(map.m_tfOrgMyProfile.gameObject, "Picture");
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSingleReward":
+				prefab.AddComponent<PanelPopupSingleReward>().m_AniReward.clip = new AnimationClip { length = 1f };
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupSingleClear":
+			case "UI/OutGame/Prefabs/PanelPopupSingleFailed":
+				// saved hidden: the result phase shows one of them
+				prefab.SetActive(false);
 				break;
 			case "UI/OutGame/Prefabs/PanelPopupSpecialOfferPackage":
 				// saved hidden: a hot deal shows it only while it is not showing already

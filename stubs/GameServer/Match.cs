@@ -48,6 +48,9 @@ namespace StandIn
 			public Player player;
 			public Opponent opponent;
 			public readonly Dictionary<byte, int> presets = new Dictionary<byte, int>();
+			// A single game's question boxes (frame -> box item) and mission.
+			public readonly Dictionary<byte, int> questionBoxes = new Dictionary<byte, int>();
+			public int missionId;
 			public BowlingScoreBoard playerBoard, opponentBoard;
 			public bool[] opponentPins;
 			public bool started, over;
@@ -121,6 +124,8 @@ namespace StandIn
 		partial void JoinChallenge(Player player, Lane lane, int challengeId, ref int error);
 		// ... and of its end: the challenge's statistics (and rewards).
 		partial void EndChallenge(Lane lane, CPCWeeklyChallengeStatistics_CS statistics);
+		// ... and of each of the player's throws there (its mission).
+		partial void ChallengeThrow(Lane lane);
 
 		// Seats the player (and the automatic opponent, if any) on a new lane of the stage and asks them to get
 		// ready; answer tells the client whether it could join (not without the entry fee).
@@ -173,7 +178,7 @@ namespace StandIn
 			m_proxy.ReadyToStartReq(lane.player.host, RmiContext.SecureReliableSend, info, new CEquipBallInfo { m_i32BallID = o.ballId },
 				new CEquipPinInfo { m_i32ID = o.pinId, m_strCollection = string.Empty, m_bIsActive = true },
 				new CEquipLaneInfo { m_i32ID = o.laneId, m_strCollection = string.Empty, m_bIsActive = true },
-				0, new List<int>(), lane.presets, new Dictionary<byte, int>(), 0, 0);
+				0, new List<int>(), lane.presets, lane.questionBoxes, lane.missionId, 0);
 		}
 
 		// The player is ready: both pay the entry fee and the game starts, the player throwing first.
@@ -213,6 +218,7 @@ namespace StandIn
 			Lane lane = player == null ? null : player.lane;
 			if (lane == null || !lane.started || lane.over || lane.turn != player.pid) return true;
 			lane.playerBoard.EndRound(btPinFallCount, bIsGutter, false);
+			if (lane.opponent == null) ChallengeThrow(lane);
 			m_proxy.NotifyPlayResult(remote, RmiContext.SecureReliableSend, player.pid, btTurnType, btScore, btPinFallCount, listPinState, bIsGutter);
 			NextTurn(lane, lane.playerBoard);
 			return true;
