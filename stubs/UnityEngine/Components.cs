@@ -31,7 +31,6 @@ namespace UnityEngine
 		readonly Queue<string> m_queue = new Queue<string>();
 
 		public AnimationClip clip { get { return m_clip; } set { m_clip = value; } }
-		public bool playAutomatically { get; set; } = true;
 
 		public AnimationState this[string name] { get { return m_states.Find(s => s.name == name); } }
 
@@ -141,7 +140,6 @@ namespace UnityEngine
 		public float fieldOfView { get; set; } = 60f;
 		public bool isOrthoGraphic { get; set; }
 		public float orthographicSize { get; set; } = 1f;
-		public float nearClipPlane { get; set; } = 0.3f;
 
 		public static Camera main
 		{

@@ -42,7 +42,7 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public string method;
-			public float due, repeat;
+			public float due;
 		}
 
 		// ---- the host's part ----
@@ -431,9 +431,9 @@ namespace UnityEngine
 
 		// ---- Invoke ----
 
-		internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
+		internal static void AddInvoke(MonoBehaviour owner, string method, float time)
 		{
-			s_invokes.Add(new InvokeEntry { owner = owner, method = method, due = Time.s_time + time, repeat = repeat });
+			s_invokes.Add(new InvokeEntry { owner = owner, method = method, due = Time.s_time + time });
 		}
 
 		internal static void CancelInvoke(MonoBehaviour owner, string method)
@@ -451,8 +451,7 @@ namespace UnityEngine
 			foreach (InvokeEntry i in s_invokes.ToArray())
 			{
 				if (i.due > Time.s_time || !s_invokes.Contains(i)) continue;
-				if (i.repeat > 0f) i.due += i.repeat;
-				else s_invokes.Remove(i);
+				s_invokes.Remove(i);
 				if (!i.owner.m_destroyed) Call(i.owner, i.method, null);
 			}
 		}

@@ -85,7 +85,6 @@ namespace UnityEngine
 
 		public static bool GetMouseButton(int button) { return button == 0 && s_held; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && s_held && !s_heldLastFrame; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && !s_held && s_heldLastFrame; }
 		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
 
 		public static void SetTouch(Vector3 position, bool pressed)
@@ -180,7 +179,6 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue) { return Get(key, 's') ?? defaultValue; }
 		public static void SetInt(string key, int value) { Set(key, "i" + value); }
 		public static void SetString(string key, string value) { Set(key, "s" + value); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
 		public static void DeleteKey(string key)
 		{
