@@ -13,8 +13,6 @@ public class FriendBattleTests
 		return game.ToMainMenu(a => game.game.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
 	}
 
-	static BowlingPlayer Rival { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine); } }
-
 	[Fact]
 	public void ChallengingAFriendFromTheMainMenuPlaysTheMatchAgainstThem()
 	{
@@ -32,8 +30,8 @@ public class FriendBattleTests
 			game.RunToPhase(CommonDefine.Phase.Game);
 
 			Assert.Equal(CommonDefine.GameMode.PlayWithFriends, GameManager.Instance.CurrentGameMode);
-			Assert.Equal("Kim", Rival.Name);
-			Assert.Equal(friend, Rival.UID);
+			Assert.Equal("Kim", MatchTests.Rival.Name);
+			Assert.Equal(friend, MatchTests.Rival.UID);
 			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);
 			Assert.True(BowlingGameSystem.Instance.IsLastWin);
@@ -63,7 +61,7 @@ public class FriendBattleTests
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == challenge && challenge.IsStopAnimation, 300), "the challenge popup again" + TestGame.Errors());
 			Assert.True(UICamera.Click(challenge.btnAccept));
 			game.RunToPhase(CommonDefine.Phase.Game);
-			Assert.Equal("Kim", Rival.Name);
+			Assert.Equal("Kim", MatchTests.Rival.Name);
 			Assert.Equal(3, StageManager.Instance.CurrentStageId);
 			Assert.Equal(3000 - 2500, AccountManager.Instance.Chip);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());

@@ -16,8 +16,8 @@ public class MatchTests
 		game.RunToPhase(CommonDefine.Phase.Game);
 	}
 
-	static BowlingPlayer Me { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => p.IsMine); } }
-	static BowlingPlayer Rival { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine); } }
+	public static BowlingPlayer Me { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => p.IsMine); } }
+	public static BowlingPlayer Rival { get { return BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine); } }
 
 	[Fact]
 	public void OneOnOneMatchFromTheMainMenuToTheResult()

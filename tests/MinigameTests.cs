@@ -30,14 +30,6 @@ public class MinigameTests
 		return uid;
 	}
 
-	// The stored account (live: read its values when they are needed).
-	static WebAccount Account(TestGame game, string uid)
-	{
-		WebAccount account = null;
-		game.web.WithAccount(uid, a => account = a);
-		return account;
-	}
-
 	// The player grabs the slot machine's lever and pulls it all the way along its travel.
 	static void PullLever(TestGame game)
 	{
@@ -71,10 +63,10 @@ public class MinigameTests
 			Assert.True(won > 0);
 			Assert.Contains(won.ToString("N0"), new[] { winning.labelChipNormal.text, winning.labelChipBigwin.text, winning.labelChipMegawin.text });
 			Assert.Equal(chip + won, AccountManager.Instance.Chip);
-			Assert.Equal(chip + won, Account(game, uid).Chip);
-			Assert.Equal(10, Account(game, uid).Ticket);
+			Assert.Equal(chip + won, game.Account(uid).Chip);
+			Assert.Equal(10, game.Account(uid).Ticket);
 			Assert.False(AccountManager.Instance.CanPlayFreeSlotMachine);
-			Assert.InRange((Account(game, uid).NextFreeSlotMachine - DateTime.Now).TotalHours, 3.9, 4.0);
+			Assert.InRange((game.Account(uid).NextFreeSlotMachine - DateTime.Now).TotalHours, 3.9, 4.0);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
@@ -100,9 +92,9 @@ public class MinigameTests
 			}
 			Assert.False(game.RunUntil(() => winning.IsPlaying, 300), "a third spin");
 
-			Assert.Equal(1, Account(game, uid).Ticket);
-			Assert.True(Account(game, uid).Chip > chip);
-			Assert.Equal(Account(game, uid).Chip, AccountManager.Instance.Chip);
+			Assert.Equal(1, game.Account(uid).Ticket);
+			Assert.True(game.Account(uid).Chip > chip);
+			Assert.Equal(game.Account(uid).Chip, AccountManager.Instance.Chip);
 			Assert.NotEqual(PopupUI.Instance.panelPopupFail, UIPopupPanelManager.CurrentMainPopupPanel);
 			Assert.Empty(Engine.Exceptions);
 		}
@@ -122,8 +114,8 @@ public class MinigameTests
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PopupUI.Instance.panelPopupFail, 100), "a popup" + TestGame.Errors());
 			Assert.True(PopupUI.Instance.panelPopupFail.objEnoughTickets.activeSelf);
 			Assert.False(PrefabManager.Instance.panelSlotMachine.panelSlotMachineTotalWinning.IsPlaying);
-			Assert.Equal(1, Account(game, uid).Ticket);
-			Assert.Equal(chip, Account(game, uid).Chip);
+			Assert.Equal(1, game.Account(uid).Ticket);
+			Assert.Equal(chip, game.Account(uid).Chip);
 		}
 	}
 
@@ -137,7 +129,7 @@ public class MinigameTests
 			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
 			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
 			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
-			WebAccount before = Account(game, uid);
+			WebAccount before = game.Account(uid);
 			long cash = before.Cash, chip = before.Chip;
 			int ticket = before.Ticket, sizeUps = before.Items[4];
 			Assert.Equal("5", roulette.labelSpinCost.text);
@@ -146,7 +138,7 @@ public class MinigameTests
 			Assert.True(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "the prize shows" + TestGame.Errors());
 
 			// the prize shown is the one added to the account, and the spin cost its price in cash
-			WebAccount after = Account(game, uid);
+			WebAccount after = game.Account(uid);
 			PanelRouletteResultReward prize = roulette.panelResultReward;
 			Assert.Equal(cash - 5, after.Cash);
 			Assert.Equal(after.Cash, AccountManager.Instance.Cash);
@@ -175,7 +167,7 @@ public class MinigameTests
 
 			Assert.True(UICamera.Click(roulette.btnSpin));
 			Assert.False(game.RunUntil(() => wheel.eulerAngles.z != 0f || roulette.goResultReward.activeSelf, 200), "the wheel turned");
-			Assert.Equal(4, Account(game, uid).Cash);
+			Assert.Equal(4, game.Account(uid).Cash);
 			Assert.Equal(4, AccountManager.Instance.Cash);
 		}
 	}
@@ -218,7 +210,7 @@ public class MinigameTests
 
 			Assert.True(UICamera.Click(hiLo.btncashOut));
 			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == chip - 100 * games + 200, 100), "the step 4 reward" + TestGame.Errors());
-			Assert.Equal(chip - 100 * games + 200, Account(game, uid).Chip);
+			Assert.Equal(chip - 100 * games + 200, game.Account(uid).Chip);
 			Assert.True(hiLo.btnPlay.activeSelf);
 			Assert.Empty(Engine.Exceptions);
 		}
@@ -271,7 +263,7 @@ public class MinigameTests
 			Assert.Equal("500", result.labelScore.text);
 			Assert.Equal("500", result.labelChip.text);
 			Assert.Equal(1200, AccountManager.Instance.Chip);
-			Assert.Equal(1200, Account(game, AccountManager.Instance.UID).Chip);
+			Assert.Equal(1200, game.Account(AccountManager.Instance.UID).Chip);
 			Assert.Equal(500, BowlingGameSystem.Instance.LastMyScore);
 			Assert.Equal(500, JackpotKingUI.Instance.i16MyBestScore);
 			Assert.Equal(1, JackpotKingUI.Instance.i16MyPlayCnt);
@@ -290,7 +282,7 @@ public class MinigameTests
 
 			Assert.True(UICamera.Click(lobby.btnPlay));
 			Assert.False(game.RunUntil(() => TestGame.Phase != CommonDefine.Phase.Mainmenu, 200), "left the menu for " + TestGame.Phase);
-			Assert.Equal(299, Account(game, AccountManager.Instance.UID).Chip);
+			Assert.Equal(299, game.Account(AccountManager.Instance.UID).Chip);
 			Assert.Equal(default(DateTime), game.game.PlayerOf(AccountManager.Instance.UID).refreshJackpotKingPlayTime);
 		}
 	}

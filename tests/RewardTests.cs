@@ -8,13 +8,6 @@ using Xunit;
 // Jobs 19-22: the reward centre and free chips, ranking and leagues, achievements, profile and statistics.
 public class RewardTests
 {
-	static long StoredChip(TestGame game, string uid)
-	{
-		long chip = 0;
-		game.web.WithAccount(uid, a => chip = a.Chip);
-		return chip;
-	}
-
 	static List<PanelPopupTotalRankingSlot> Rows(UIGrid grid)
 	{
 		List<PanelPopupTotalRankingSlot> rows = new List<PanelPopupTotalRankingSlot>();
@@ -36,7 +29,7 @@ public class RewardTests
 
 			Assert.True(UICamera.Click(bar.btnCollect));
 			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 3500, 300), "chips " + AccountManager.Instance.Chip + TestGame.Errors());
-			Assert.Equal(3500, StoredChip(game, uid));
+			Assert.Equal(3500, game.Account(uid).Chip);
 			Assert.False(AccountManager.Instance.IsInCollectTime);
 			Assert.InRange(AccountManager.Instance.RemainCollectTime, 4 * 3600 - 60, 4 * 3600);
 			Assert.Equal(string.Empty, bar.labelCollectReward.text);
@@ -63,7 +56,7 @@ public class RewardTests
 			Assert.True(UICamera.Click(PrefabManager.Instance.panelBottomMenu.btnCollect));
 			game.Run(30);
 			Assert.Equal(3500, AccountManager.Instance.Chip);
-			Assert.Equal(3500, StoredChip(game, uid));
+			Assert.Equal(3500, game.Account(uid).Chip);
 		}
 	}
 
@@ -87,7 +80,7 @@ public class RewardTests
 			game.Run(30);
 			Assert.Equal(3000, AccountManager.Instance.Chip);
 			Assert.Equal(0, AccountRewardManager.Instance.GetPeriodicRewardCount(CommonDefine.PeriodicRewardType.VideoAD_Offer1));
-			Assert.Equal(3000, StoredChip(game, uid));
+			Assert.Equal(3000, game.Account(uid).Chip);
 		}
 	}
 
@@ -175,7 +168,7 @@ public class RewardTests
 			// Second in the first league: 2000 chips.
 			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 5000, 300), "chips " + AccountManager.Instance.Chip + TestGame.Errors());
 			Assert.True(game.RunUntil(() => PopupUI.Instance.panelPopupHooray.gameObject.activeSelf, 30));
-			Assert.Equal(5000, StoredChip(game, uid));
+			Assert.Equal(5000, game.Account(uid).Chip);
 			Assert.Equal(RankingState.Unregistered, RankManager.Instance.MyInfo(RankingType.League).State);
 
 			Assert.True(UICamera.Click(league.BtnLastRank));

@@ -10,20 +10,6 @@ public class ShopTests
 {
 	const int CandyPin = 2002, CometBall = 1002;
 
-	// The stored account (live: read its values when they are needed).
-	static WebAccount Account(TestGame game, string uid)
-	{
-		WebAccount account = null;
-		game.web.WithAccount(uid, a => account = a);
-		return account;
-	}
-
-	// The main menu's panel (the main menu phase's own).
-	static PanelMainMenu MainMenu()
-	{
-		return ((PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu))).panelMainMenu;
-	}
-
 	// The bottom bar's equipment button opens the shop on its ball tab; answers the row of the ball.
 	static PanelShopBallSlot OpenBallTab(TestGame game, int ballId)
 	{
@@ -70,17 +56,17 @@ public class ShopTests
 			game.Run(2);
 			PanelPopupDiamondNeeded needed = PrefabManager.Instance.panelPopupDiamondNeeded;
 			Assert.Equal(needed, UIPopupPanelManager.CurrentMainPopupPanel);
-			Assert.Equal(5, Account(game, uid).Diamond);
-			Assert.DoesNotContain(Account(game, uid).Pins, p => p.Id == CandyPin);
+			Assert.Equal(5, game.Account(uid).Diamond);
+			Assert.DoesNotContain(game.Account(uid).Pins, p => p.Id == CandyPin);
 
 			Assert.True(UICamera.Click(needed.panelShopProductSlotLeft.btnBuy));
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PopupUI.Instance.panelPopupFail, 300), "the purchase error" + TestGame.Errors());
 			game.Run(2);
 
 			Assert.True(PopupUI.Instance.panelPopupFail.objPurchaseError.activeSelf);
-			Assert.Equal(5, Account(game, uid).Diamond);
+			Assert.Equal(5, game.Account(uid).Diamond);
 			Assert.Equal(5, AccountManager.Instance.Diamond);
-			Assert.Empty(Account(game, uid).Purchases);
+			Assert.Empty(game.Account(uid).Purchases);
 			Assert.False(InAppManager.Instance.IsPlayPurchase);
 			Assert.False(ShopManager.Instance.IsProcessing);
 			Assert.False(PrefabManager.Instance.panelPopupIng._activeSelf);
@@ -113,8 +99,8 @@ public class ShopTests
 				FB.Canvas.AnswerPaid = false;
 			}
 			game.Run(2);
-			Assert.Equal(125, Account(game, uid).Diamond);
-			Assert.Equal(1, Account(game, uid).Purchases[needed.panelShopProductSlotRight.m_cashShopInfo.id]);
+			Assert.Equal(125, game.Account(uid).Diamond);
+			Assert.Equal(1, game.Account(uid).Purchases[needed.panelShopProductSlotRight.m_cashShopInfo.id]);
 			Assert.False(needed._activeSelf);
 			Assert.False(InAppManager.Instance.IsPlayPurchase);
 
@@ -122,8 +108,8 @@ public class ShopTests
 			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsMyCollectEquipment(CandyPin), 300), "the pin" + TestGame.Errors());
 			game.Run(2);
 			Assert.Equal(95, AccountManager.Instance.Diamond);
-			Assert.Equal(95, Account(game, uid).Diamond);
-			Assert.True(Account(game, uid).Pins.Find(p => p.Id == CandyPin).Active);
+			Assert.Equal(95, game.Account(uid).Diamond);
+			Assert.True(game.Account(uid).Pins.Find(p => p.Id == CandyPin).Active);
 			Assert.Equal(PrefabManager.Instance.panelPopupTierGetCongratulations, UIPopupPanelManager.CurrentMainPopupPanel);
 			Assert.Empty(Engine.Exceptions);
 		}
@@ -146,14 +132,14 @@ public class ShopTests
 			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsMyBall(CometBall), 300), "the ball" + TestGame.Errors());
 			game.Run(2);
 			Assert.Equal(30000, AccountManager.Instance.Chip);
-			Assert.Equal(30000, Account(game, uid).Chip);
+			Assert.Equal(30000, game.Account(uid).Chip);
 			Assert.True(comet.btnSelect.activeSelf);
 
 			Assert.True(UICamera.Click(comet.btnSelect));
 			Assert.True(game.RunUntil(() => EquipmentManager.Instance.CurrentBallId == CometBall, 300), "equipped" + TestGame.Errors());
 			game.Run(2);
 			Assert.True(comet.inUse.activeSelf);
-			Assert.True(Account(game, uid).Balls.Find(b => b.Id == CometBall).Equipped);
+			Assert.True(game.Account(uid).Balls.Find(b => b.Id == CometBall).Equipped);
 
 			Assert.True(UICamera.Click(PrefabManager.Instance.panelShopBackBtn.btnBack));
 			game.Run(5);
@@ -180,8 +166,8 @@ public class ShopTests
 
 			Assert.Equal(CommonDefine.ProductType.Chip, chips.productType);
 			Assert.Equal(2, chips.uiTable.transform.childCount);
-			Assert.Equal(3000, Account(game, uid).Chip);
-			Assert.DoesNotContain(Account(game, uid).Balls, b => b.Id == CometBall);
+			Assert.Equal(3000, game.Account(uid).Chip);
+			Assert.DoesNotContain(game.Account(uid).Balls, b => b.Id == CometBall);
 			Assert.False(EquipmentManager.Instance.IsMyBall(CometBall));
 			Assert.Empty(Engine.Exceptions);
 		}
@@ -204,7 +190,7 @@ public class ShopTests
 			Assert.Equal("Starter Pack", deal.labelName.text);
 			Assert.True(ShopUI.Instance.bIsEvent);
 			Assert.Equal(CommonDefine.ProductType.Chip, ShopUI.Instance.CurEventType);
-			Assert.Matches("^01:59:[0-5][0-9]$", MainMenu().m_LabelShopEventTime.text);
+			Assert.Matches("^01:59:[0-5][0-9]$", TestGame.MainMenu.m_LabelShopEventTime.text);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
@@ -225,7 +211,7 @@ public class ShopTests
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 			game.Run(5);
 			Assert.False(PanelPopupSpecialOfferPackage.IsPopup);
-			Assert.Equal(MainMenu(), UIPopupPanelManager.CurrentMainPopupPanel);
+			Assert.Equal(TestGame.MainMenu, UIPopupPanelManager.CurrentMainPopupPanel);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
@@ -249,8 +235,8 @@ public class ShopTests
 			SelroTo.Instance.ReselectRewardPieceReq(2, CandyPin, 1);
 			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsCollectPiece, 300), "the piece drawn again" + TestGame.Errors());
 			Assert.Equal(0, AccountManager.Instance.Diamond);
-			Assert.Equal(0, Account(game, uid).Diamond);
-			Assert.InRange(Account(game, uid).Pins.Find(p => p.Id == CandyPin).Pieces.Replace("0", "").Length, 1, 2);
+			Assert.Equal(0, game.Account(uid).Diamond);
+			Assert.InRange(game.Account(uid).Pins.Find(p => p.Id == CandyPin).Pieces.Replace("0", "").Length, 1, 2);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}

@@ -44,6 +44,14 @@ public sealed class TestGame : GameHost, IDisposable
 		return uid;
 	}
 
+	// The stored account (live: read its values when they are needed).
+	public StandIn.WebAccount Account(string uid)
+	{
+		StandIn.WebAccount account = null;
+		web.WithAccount(uid, a => account = a);
+		return account;
+	}
+
 	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
 	public static PanelMainMenu MainMenu
 	{
