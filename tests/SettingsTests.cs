@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -262,6 +263,47 @@ public class SettingsTests
 			Assert.True(picker.gameObject.activeSelf);
 			Assert.Equal(0, calls);
 			Assert.False(check.IsAdultUser());
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void ASignedInPlayerSeesTheCrossPromotionBannerAndItsTapReachesTheServer()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.web.AddPromotion("lanes2", DateTime.Now.AddHours(-1), DateTime.Now.AddDays(1), "ios,facebook");
+			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			CanvasPage.Start(game, uid);
+			PanelPopupCrossPromotion banner = PopupUI.Instance.panelPopupCrossPromotion;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == banner && banner.texImage.mainTexture != null, 300), "the banner" + TestGame.Errors());
+
+			Assert.True(UICamera.Click(banner.btnImage));
+			Assert.Contains(Application.opened, script => script.Contains("/promotion/lanes2"));
+			List<string> events = null;
+			Assert.True(game.RunUntil(() => { game.web.WithAccount(uid, a => events = new List<string>(a.PromotionEvents)); return events.Count > 0; }, 300), "the event request");
+			Assert.Equal(new[] { "Regist:1" }, events);
+			Assert.True(game.RunUntil(() => !banner.gameObject.activeSelf, 100), "the banner closes");
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
+	[Fact]
+	public void TheCrossPromotionBannerOpensOnceADay()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.web.AddPromotion("lanes2", DateTime.Now.AddHours(-1), DateTime.Now.AddDays(1), "facebook");
+			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			CanvasPage.Start(game, uid);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel is PanelPopupCrossPromotion, 300), "the banner" + TestGame.Errors());
+
+			CanvasPage.Start(game, uid);
+			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu");
+			game.Run(30);
+			Assert.False(UIPopupPanelManager.CurrentMainPopupPanel is PanelPopupCrossPromotion);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
