@@ -289,7 +289,7 @@ public class RewardTests
 			PanelPopupFriendProfile profile = PopupUI.Instance.panelPopupFriendProfile;
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
 			Assert.Equal(rival.Level.ToString(), profile.labelLevel.text);
-			Assert.Equal(Localization.instance.Get("PopupFriendProfile_GameID", rival.UID), profile.labelGameID.text);
+			Assert.Equal("ID: " + rival.UID, profile.labelGameID.text);
 			Assert.NotEqual(AccountManager.Instance.UID, rival.UID);
 			Assert.Empty(Engine.Exceptions);
 		}
