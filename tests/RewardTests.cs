@@ -181,6 +181,41 @@ public class RewardTests
 		}
 	}
 
+	// A won match counts into the season (stage 2's prize, 900 chips, puts the player in the league list) and
+	// into the account's records: its seven strikes are in the profile after the game starts again.
+	[Fact]
+	public void AWonMatchEntersTheLeagueAndItsStrikesStayInTheProfile()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu(a => { a.NickName = "Me"; a.Level = 5; });
+			MatchTests.StartOneOnOne(game, 2);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			Assert.True(BowlingGameSystem.Instance.IsLastWin);
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.panelBtnBack.btnBack.activeInHierarchy), "the back button");
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtnBack.btnBack));
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+
+			PopupUI.Instance.OpenTotalRanking();
+			PanelPopupTotalRanking league = PopupUI.Instance.panelPopupLeagueRankTotalWinning.totalWinningLeague;
+			Assert.True(game.RunUntil(() => league.uiOrgRankSloGrid.transform.childCount == 1, 300), TestGame.Errors());
+			PanelPopupTotalRankingSlot row = Rows(league.uiOrgRankSloGrid)[0];
+			Assert.Equal("Me", row.labelName.text);
+			Assert.Equal(CommonDefine.NumberToString(900L, true), row.labelTotalWinning.text);
+			Assert.Equal(1, RankManager.Instance.MyInfo(RankingType.League).Ranking);
+
+			game.Restart();
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			Assert.True(UICamera.Click(((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile));
+			PanelPopupMyProfile profile = PopupUI.Instance.panelPopupMyProfile;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
+			Assert.Equal("7", profile.label1on1StatTotalStrike.text);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
 	// ---- job 21: achievements ----
 
 	[Fact]

@@ -138,6 +138,24 @@ public class SingleTests
 		}
 	}
 
+	// The day's clear count starts over at midnight, as the login tells the client: back on a new day after five
+	// clears, the player's cleared mission pays the table's first step (500 chips) again.
+	[Fact]
+	public void AMissionClearedOnANewDayPaysTheFirstStepAgain()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => { a.MissionClearCnt = 5; a.MissionClearDay = DateTime.Today.AddDays(-1); });
+			Assert.Equal(0, MissionManager.Instance.CurrentProgress);
+			StartChallenge(game, OpenMap(game), 1);
+			for (int i = 0; i < 3; i++) Play.Strike(game);
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 3500), "the first step's chips" + TestGame.Errors());
+			Assert.Equal(1, MissionManager.Instance.CurrentProgress);
+			game.web.WithAccount(uid, a => Assert.Equal(1, a.MissionClearCnt));
+		}
+	}
+
 	// The second challenge is on a trick shot stage: each frame has its preset (from the challenge the server
 	// sent) and the preset's rack; its third frame has a question box, whose item is the player's when the ball
 	// reaches it (New_RefQuestionBoxItem 2: 1000 chips).

@@ -9,6 +9,7 @@
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
+using BowlingKingWebCommon;
 using MelmeRen;
 using Nettention.Proud;
 using Vector3 = UnityEngine.Vector3;
@@ -23,7 +24,7 @@ namespace StandIn
 		public partial class Player
 		{
 			public Lane lane;
-			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI, friendGames, friendWins;
+			public int gamesPlayed, gamesWon, gamesWithAI, winsToAI, friendGames, friendWins, winStreak;
 			// A friend's challenge waiting for the player's answer: the friend's uid and the stage.
 			public string challenger;
 			public int challengeStage;
@@ -385,11 +386,62 @@ namespace StandIn
 				ChangeChip(player, lane.entryFee);
 			}
 			GainExp(player, mine);
+			CountMatch(lane, won, true);
 			Achieve(player, won ? eAchievementdef.eAchievementdef_Win : eAchievementdef.eAchievementdef_Defeat, 1);
 			m_proxy.NotifyGameResult(player.host, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_ShowDown, winner, lane.entryFee, (byte)lane.mode,
 				challenge,
 				new CPCFriendBattleStatistics_CS { i32PlayCnt = player.friendGames, i32WinCnt = player.friendWins, i32StageID = lane.stageId },
 				new CPCNormalBattleStatistics_CS { i32TotalPlayCnt = player.gamesPlayed, i32TotalWinCnt = player.gamesWon, i32PlayCntWithAI = player.gamesWithAI, i32WinCntToAI = player.winsToAI, i32StageID = lane.stageId });
+		}
+
+		// A match's end (played out, or left) counts into the player's records: any but a friend battle into this
+		// season's ranked play (Rewards.cs), and every match into the web account's statistics, which Login
+		// reports, as AccountStatisticsManager counts them in the session (by the stage's frame count: games,
+		// wins, best score, and the average over the last AvgCalcPlayCount games played out).
+		void CountMatch(Lane lane, bool won, bool playedOut)
+		{
+			Player player = lane.player;
+			if (lane.mode == eGameMode.NormalBattle)
+			{
+				player.seasonGames++;
+				player.seasonWins += won ? 1 : 0;
+				player.seasonWinning += won ? lane.prize : 0;
+			}
+			player.winStreak = won ? player.winStreak + 1 : 0;
+			int strikes = 0, spares = 0, streak = 0, bestStreak = 0, score = lane.playerBoard.TotalScore;
+			foreach (BowlingScoreBoard.FrameInfo frame in lane.playerBoard.FrameInfos)
+			{
+				foreach (BowlingScoreBoard.FrameInfo.RoundInfo round in frame.RoundInfos)
+				{
+					streak = round.isStrike ? streak + 1 : 0;
+					bestStreak = Math.Max(bestStreak, streak);
+					strikes += round.isStrike ? 1 : 0;
+					spares += round.isSpare ? 1 : 0;
+				}
+			}
+			string[][] byFrames =
+			{
+				new[] { BKPacketKey.TotalCount_5Frame, BKPacketKey.WonCount_5Frame, BKPacketKey.BestScore_5Frame, BKPacketKey.Avg_5Frame },
+				new[] { BKPacketKey.TotalCount_7Frame, BKPacketKey.WonCount_7Frame, BKPacketKey.BestScore_7Frame, BKPacketKey.Avg_7Frame },
+				new[] { BKPacketKey.TotalCount_10Frame, BKPacketKey.WonCount_10Frame, BKPacketKey.BestScore_10Frame, BKPacketKey.Avg_10Frame },
+			};
+			int size = Array.IndexOf(new[] { 5, 7, 10 }, lane.maxFrame);
+			Account(player, a =>
+			{
+				Dictionary<string, double> stats = a.Stats;
+				stats[BKPacketKey.StrikeCount] += strikes;
+				stats[BKPacketKey.SpareCount] += spares;
+				stats[BKPacketKey.StrikeStreak] = Math.Max(stats[BKPacketKey.StrikeStreak], bestStreak);
+				stats[BKPacketKey.WinStreak] = Math.Max(stats[BKPacketKey.WinStreak], player.winStreak);
+				stats[BKPacketKey.TotalGainChip] += won ? lane.prize : 0;
+				stats[BKPacketKey.PerfectGameCnt] += lane.playerBoard.IsPerfectGame && lane.maxFrame == 10 ? 1 : 0;
+				if (size < 0) return;
+				string[] keys = byFrames[size];
+				double games = ++stats[keys[0]], counted = Math.Min(games, Xts.Config("AvgCalcPlayCount", 10));
+				stats[keys[1]] += won ? 1 : 0;
+				stats[keys[2]] = Math.Max(stats[keys[2]], score);
+				if (playedOut) stats[keys[3]] = (stats[keys[3]] * (counted - 1) + score) / counted;
+			});
 		}
 
 		// The web account's chips, which the client shows.
@@ -439,6 +491,7 @@ namespace StandIn
 				return true;
 			}
 			m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, player.pid, true, 0, false);
+			Account(player, a => a.Stats[BKPacketKey.ReBattleCnt]++);
 			m_proxy.ReBattleAck(remote, RmiContext.SecureReliableSend, lane.opponent.pid, true, 0, false);
 			lane.over = false;
 			AskReady(lane);
@@ -531,6 +584,7 @@ namespace StandIn
 				lane.started = false;
 				m_proxy.NotifyGameResult(remote, RmiContext.SecureReliableSend, (byte)eLaneEndType.eLaneEndType_Leave, lane.opponent == null ? 0 : lane.opponent.pid,
 					lane.entryFee, (byte)lane.mode, new CPCWeeklyChallengeStatistics_CS { i32StageID = lane.stageId }, new CPCFriendBattleStatistics_CS(), new CPCNormalBattleStatistics_CS());
+				if (lane.opponent != null) CountMatch(lane, false, false);
 			}
 			player.lane = null;
 			m_proxy.NotifyPlayerLeave(remote, RmiContext.SecureReliableSend);

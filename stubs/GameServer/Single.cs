@@ -5,7 +5,7 @@
 // and the n-th mission of New_RefMission; it is cleared at its New_RefWCClearScore, in order, once a week, and
 // its reward box pays New_RefWCReward. A challenge game costs one stamina of the web account. The game's
 // mission is counted on the player's score board after each throw; each mission cleared pays the
-// New_RefMission_Reward of the account's next clear count.
+// New_RefMission_Reward of the account's next clear count of the day.
 using System;
 using System.Collections.Generic;
 using BowlingKingCommon;
@@ -194,7 +194,7 @@ namespace StandIn
 			if (!clear) return;
 			player.missionDone = true;
 			int cleared = 0;
-			Account(player, a => cleared = ++a.MissionClearCnt);
+			Account(player, a => cleared = a.MissionClearCnt = a.MissionClears(DateTime.Now) + 1);
 			Dictionary<string, string> reward = Xts.Row("New_RefMission_Reward.xts", "Sequence", cleared);
 			if (reward != null) Award(player, (CommonDefine.RewardCostType)reward.Int("RewardType"), reward.Int("ItemID"), reward.Int("Amount"));
 		}

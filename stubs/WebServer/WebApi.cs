@@ -32,7 +32,7 @@ namespace StandIn
 		public int Level = 1, Exp, Ticket = 10, Diamond = 5, Stamina = 5, LadderPoint, DailyInvites, MissionClearCnt;
 		public long Cash = 20, Chip = 3000;
 		public bool IsADFree;
-		public DateTime NextCollect = DateTime.Now, NextStamina = DateTime.Now, NextFreeSlotMachine = DateTime.Now, LastGiftSend;
+		public DateTime NextCollect = DateTime.Now, NextStamina = DateTime.Now, NextFreeSlotMachine = DateTime.Now, LastGiftSend, MissionClearDay;
 		public List<WebGear> Balls = new List<WebGear> { new WebGear { Id = 1001, Equipped = true } };
 		public List<WebGear> Pins = new List<WebGear> { new WebGear { Id = 2001, Equipped = true } };
 		public List<WebGear> Lanes = new List<WebGear> { new WebGear { Id = 3001, Equipped = true } };
@@ -45,6 +45,14 @@ namespace StandIn
 		public Dictionary<int, string> Options = new Dictionary<int, string>();   // CommonDefine.ActorOptionType -> value, set through the game server
 		public List<int> CompleteAchievements = new List<int>();   // achievement ids, the latest first
 		public Dictionary<int, WebPeriodic> PeriodicRewards = new Dictionary<int, WebPeriodic>();   // CommonDefine.PeriodicRewardType -> this cycle's rewards
+
+		// The missions cleared on now's day: the count starts over at midnight, as Login tells the client.
+		public int MissionClears(DateTime now)
+		{
+			if (MissionClearDay != now.Date) MissionClearCnt = 0;
+			MissionClearDay = now.Date;
+			return MissionClearCnt;
+		}
 	}
 
 	// The periodic rewards of one type given in the current cycle (New_RefPeriodicReward's RewardCycle hours).
@@ -333,7 +341,7 @@ namespace StandIn
 
 			reply[BKPacketKey.GameServerIP] = GameServerHost;
 			reply[BKPacketKey.GameServerPort] = GameServerPort;
-			reply[BKPacketKey.MissionClearCnt] = account.MissionClearCnt;
+			reply[BKPacketKey.MissionClearCnt] = account.MissionClears(now);
 			reply[BKPacketKey.MissionResetRemainTime] = (long)(now.Date.AddDays(1) - now).TotalSeconds;
 			// the ad policy: after the third login, at most two ads a login, one every three games
 			reply[BKPacketKey.AdViewOverFirstLoginCnt] = 3;
