@@ -205,6 +205,14 @@ public static class Prefabs
 				prefab.AddComponent<PanelJackpotKing>();
 				prefab.SetActive(false);
 				break;
+			case "UI/Common/Prefabs/PanelPopupTierPieceGet":
+				// A lock and a blinking frame per piece of the won set: a pin's 10, a lane's 20.
+				PanelPopupTierPieceGet piece = prefab.AddComponent<PanelPopupTierPieceGet>();
+				piece.panelPiecePin.spriteUnlockObjs = Parts(piece.panelPiecePin.gameObject, "Lock", 10);
+				piece.panelPiecePin.blinkAnimObjs = Parts(piece.panelPiecePin.gameObject, "Blink", 10);
+				piece.panelPieceLane.spriteUnlockObjs = Parts(piece.panelPieceLane.gameObject, "Lock", 20);
+				piece.panelPieceLane.blinkAnimObjs = Parts(piece.panelPieceLane.gameObject, "Blink", 20);
+				break;
 			case "UI/OutGame/Prefabs/PanelMiniGamesMenu":
 				// A badge with its count per mini-game.
 				PanelMiniGamesMenu miniGames = prefab.AddComponent<PanelMiniGamesMenu>();

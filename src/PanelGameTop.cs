@@ -170,7 +170,7 @@ public class PanelGameTop:PanelGameTopBase {
     // 초기화
     private void InitTutorial() {
         m_ObjTutorialHand.SetActive(false);
-        panelGameTopMission.gameObject.SetActive(false);
+        panelGameTopMission.Play();
         
         if (AccountManager.Instance.IsNewInstaller == true) {
             panelGameTopTutorial.Init();

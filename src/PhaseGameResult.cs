@@ -464,7 +464,7 @@ public class PhaseGameResult : PhaseBase
 
 			if(AccountManager.Instance.AllGamePlayCount >= 3)
 			{
-				PopupUI.Instance.OpenGotapieceT();
+				PopupUI.Instance.OpenPopupTierPieceGet();
 			}
 		}
 	}

@@ -114,6 +114,12 @@ public class PhaseMainmenu : PhaseBase
         if (!UpdateFreeSlotMachine())
             UpdateMainEvent();
 
+        if (BowlingGameSystem.Instance.CanOpenRewardCenter)
+        {
+            BowlingGameSystem.Instance.OpenRewardCenter();
+            PopupUI.Instance.OpenRewardCenter();
+        }
+
         // 튜토리얼 , 핫딜
         if (AccountManager.Instance.IsNewInstaller)
         {
@@ -317,6 +323,8 @@ public class PhaseMainmenu : PhaseBase
 
     private void UpdateMainEvent()
     {
+        if (PopupUI.Instance.CanOpenMainEventPopup)
+            PopupUI.Instance.OpenPopupMainEvent();
     }
 
     private bool UpdateFreeSlotMachine()

@@ -127,7 +127,7 @@ public class PhaseSingleGameResult : PhaseBase
 
     /// <summary>
     /// Polled each frame: leaving waits until the result popup has finished closing, and the
-    /// follow-up popups wait until both result popups report their animation has stopped.
+    /// follow-up popups wait until the shown result popup reports its animation has stopped.
     /// </summary>
     void Update()
     {
@@ -138,7 +138,7 @@ public class PhaseSingleGameResult : PhaseBase
 
         if (!m_isPopupCheck)
         {
-            if (panelPopupSingleClear.IsStopAnimation && panelPopupSingleFailed.IsStopAnimation)
+            if (panelPopupSingleClear.IsStopAnimation || panelPopupSingleFailed.IsStopAnimation)
             {
                 PopupCheck();
             }
@@ -189,6 +189,12 @@ public class PhaseSingleGameResult : PhaseBase
         else
         {
             HotDealManager.Instance.Play(CommonDefine.HotDealShowLocation.Result);
+        }
+
+        if (MissionManager.Instance.IsClearCurrentMission)
+        {
+            UIPopupPanelManager.PlayPopup(PrefabManager.Instance.panelPopupMissionClear);
+            MissionManager.Instance.ReSetClearState();
         }
     }
 

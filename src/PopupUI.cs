@@ -53,6 +53,7 @@ public class PopupUI : MonoBehaviour
     public PanelPopupTierInstantCollect panelPopupTierInstantCollect { get { return PrefabManager.Instance.panelPopupTierInstantCollect; } }
     public PanelPopupTierUnLock panelPopupTierUnLock { get { return PrefabManager.Instance.panelPopupTierUnLock; } }
     public PanelGotapieceT panelGotapieceT { get { return PrefabManager.Instance.panelGotapieceT; } }
+    public PanelPopupTierPieceGet panelPopupTierPieceGet { get { return PrefabManager.Instance.panelPopupTierPieceGet; } }
     public PanelPopupTierGetCongratulations panelPopupTierGetCongratulations { get { return PrefabManager.Instance.panelPopupTierGetCongratulations; } }
     public PanelNationalSelected panelNationalSelected { get { return PrefabManager.Instance.panelNationalSelected; } }
     public PanelPopupGiftList panelPopupGiftList { get { return PrefabManager.Instance.panelPopupGiftList; } }
@@ -710,6 +711,11 @@ public class PopupUI : MonoBehaviour
         {
             panelGotapieceT.Play();
         }
+    }
+
+    public void OpenPopupTierPieceGet()
+    {
+        UIPopupPanelManager.PlayPopup(panelPopupTierPieceGet);
     }
 
     public void OpenPopupTierGetCongratulations(int id)

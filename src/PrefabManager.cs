@@ -702,6 +702,25 @@ public class PrefabManager : MonoBehaviour
 			return m_panelGotapieceT;
 		}
 	}
+
+	private PanelPopupTierPieceGet			m_panelPopupTierPieceGet = null;
+	public PanelPopupTierPieceGet panelPopupTierPieceGet
+	{
+		get
+		{
+			if(null == m_panelPopupTierPieceGet)
+			{
+				GameObject	gameObject = Utility.InstantiatePanel("UI/Common/Prefabs/PanelPopupTierPieceGet", m_tfAnchorCenter, Vector3.zero);
+
+				if(null != gameObject)
+				{
+					m_panelPopupTierPieceGet = gameObject.GetComponent<PanelPopupTierPieceGet>();
+				}
+			}
+			
+			return m_panelPopupTierPieceGet;
+		}
+	}
 	
 	private PanelPopupTierGetCongratulations		m_panelPopupTierGetCongratulations = null;
 	public PanelPopupTierGetCongratulations panelPopupTierGetCongratulations
@@ -2047,6 +2066,25 @@ public class PrefabManager : MonoBehaviour
 			}
 			
 			return m_panelPopupSingleFailed;
+		}
+	}
+
+	private PanelPopupMissionClear			m_panelPopupMissionClear = null;
+	public PanelPopupMissionClear panelPopupMissionClear
+	{
+		get
+		{
+			if(null == m_panelPopupMissionClear)
+			{
+				GameObject	gameObject = Utility.InstantiatePanel("UI/OutGame/Prefabs/PanelPopupMissionClear", m_tfAnchorCenter, Vector3.zero);
+
+				if(null != gameObject)
+				{
+					m_panelPopupMissionClear = gameObject.GetComponent<PanelPopupMissionClear>();
+				}
+			}
+			
+			return m_panelPopupMissionClear;
 		}
 	}
 	

@@ -107,6 +107,27 @@ public class RewardTests
 		}
 	}
 
+	// A lost match offers the reward centre once, as the player is back on the main menu.
+	[Fact]
+	public void ALostMatchOpensTheRewardCentreBackOnTheMainMenu()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			MatchTests.StartOneOnOne(game, 2);
+			for (int throws = 0; throws < 10; throws++) Play.Gutter(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			Assert.True(BowlingGameSystem.Instance.IsLastLose);
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.panelBtnBack.btnBack.activeInHierarchy), "the back button");
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtnBack.btnBack));
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PopupUI.Instance.panelPopupRewardCenter, 100), "the reward centre" + TestGame.Errors());
+			Assert.False(BowlingGameSystem.Instance.CanOpenRewardCenter);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
 	// ---- job 20: ranking and leagues ----
 
 	// Two other players of the first league and the player, with this season's chips won.

@@ -126,6 +126,24 @@ public class SettingsTests
 		}
 	}
 
+	// A login that announces a main event: the main menu opens its popup, with the event's image.
+	[Fact]
+	public void TheLoginsMainEventOpensOnTheMainMenu()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.web.SetMainEvent((int)BowlingKingWebCommon.EPOPUP_TYPE.Normal, 0);
+			game.ToMainMenu();
+			PanelPopupMainEvent popup = PopupUI.Instance.panelPopupMainEvent;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == popup, 100), "the main event" + TestGame.Errors());
+			Assert.True(popup.btnNormal.activeSelf);
+			Assert.False(PopupUI.Instance.CanOpenMainEventPopup);
+			Assert.True(game.RunUntil(() => popup.m_txtImage.mainTexture != null, 100), "the event's image");
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
 	[Fact]
 	public void RatingTheGamePaysTheRateRewardOnce()
 	{

@@ -216,24 +216,29 @@ public class ShopTests
 		}
 	}
 
-	// A piece of the candy pin won on its gain stage (the match's result gives it) joins the collection the pin
-	// tab shows; reselecting that piece costs the reselect table's diamonds and draws a piece again.
+	// A match won on the candy pin's gain stage gives a piece of it (from the player's third game on, the piece
+	// popup shows it); the popup's reselect costs the reselect table's diamonds and draws a piece again.
 	[Fact]
-	public void PieceWonOnTheGainStageJoinsTheCollectionAndIsReselectedForDiamonds()
+	public void PieceWonOnTheGainStageOpensThePiecePopupAndIsReselectedForDiamonds()
 	{
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
+			PlayerPrefs.SetInt("AllGamePlayCount", 3);
 			string uid = game.ToMainMenu();
-			Assert.True(game.game.RewardPiece(uid, 2));
-			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsCollectPiece, 300), "the piece" + TestGame.Errors());
-			Assert.Equal(CandyPin, EquipmentManager.Instance.CurrentCollectEquipmentId);
-			Assert.Equal(9, EquipmentManager.Instance.GetCollectEquipmentInfo(CandyPin).RemainPieceCount);
-			Assert.Equal("(10%)", OpenPinTab(game, CandyPin).labelCollectProgress.text);
+			MatchTests.StartOneOnOne(game, 2);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			PanelPopupTierPieceGet popup = PopupUI.Instance.panelPopupTierPieceGet;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == popup && popup.btnGetPiece.activeSelf, 300), "the piece popup" + TestGame.Errors());
+			CollectEquipmentInfo candy = EquipmentManager.Instance.GetCollectEquipmentInfo(CandyPin);
+			Assert.Equal(9, candy.RemainPieceCount);
+			Assert.Equal(Localization.instance.Get("PanelPopupTierPieceGet_Collect", EquipmentManager.Instance.CurrentUnlockSlotNumber + 1, candy.Name), popup.labelCollect.text);
+			Assert.Equal(Localization.instance.Get("NumberX", 5), popup.labelReselectCost.text);
 
-			EquipmentManager.Instance.IsCollectPiece = false;
-			SelroTo.Instance.ReselectRewardPieceReq(2, CandyPin, 1);
-			Assert.True(game.RunUntil(() => EquipmentManager.Instance.IsCollectPiece, 300), "the piece drawn again" + TestGame.Errors());
+			// The piece drawn again plays, and the next reselect costs the table's second price.
+			Assert.True(UICamera.Click(popup.btnGetPiece));
+			Assert.True(game.RunUntil(() => popup.labelReselectCost.text == Localization.instance.Get("NumberX", 10), 300), "the piece drawn again" + TestGame.Errors());
 			Assert.Equal(0, AccountManager.Instance.Diamond);
 			Assert.Equal(0, game.Account(uid).Diamond);
 			Assert.InRange(game.Account(uid).Pins.Find(p => p.Id == CandyPin).Pieces.Replace("0", "").Length, 1, 2);

@@ -138,6 +138,28 @@ public class SingleTests
 		}
 	}
 
+	// A challenge whose mission clears (three strikes) shows the mission's clear popup after its result: the
+	// day's first reward step of the five.
+	[Fact]
+	public void AClearedMissionShowsItsClearPopupAfterTheResult()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			game.ToMainMenu();
+			StartChallenge(game, OpenMap(game), 1);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.SingleGameResult);
+			PanelPopupMissionClear popup = PrefabManager.Instance.panelPopupMissionClear;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == popup), "the mission clear popup" + TestGame.Errors());
+			Assert.Equal(Localization.instance.Get("NumberX", 500), popup.clearReward.labelChip.text);
+			Assert.Equal(5, popup.goProgressGraph.transform.childCount);
+			Assert.Equal(0f, popup.spriteProgressBar.fillAmount);
+			Assert.False(MissionManager.Instance.IsClearCurrentMission);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
+
 	// The second challenge is on a trick shot stage: each frame has its preset (from the challenge the server
 	// sent) and the preset's rack; its third frame has a question box, whose item is the player's when the ball
 	// reaches it (New_RefQuestionBoxItem 2: 1000 chips).
