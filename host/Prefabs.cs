@@ -36,6 +36,13 @@ public static class Prefabs
 					top.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(top.itemButtonGroup, "Item" + items[i]);
 					top.panelGameTopItemBtn[i].itemType = items[i];
 				}
+				// The tutorial's hints, each with its background, in PanelGameTopTutorial.Type's order; saved hidden.
+				PanelGameTopTutorial hints = top.panelGameTopTutorial;
+				for (int i = 0; i < hints.frameTutorialObject.Length; i++)
+				{
+					(hints.frameTutorialObject[i] = Child(hints.gameObject, "Hint" + i)).SetActive(false);
+					(hints.frameTutorialBGObject[i] = Child(hints.gameObject, "HintBG" + i)).SetActive(false);
+				}
 				break;
 			case "Game/Prefabs/BowlingPins":
 				BuildPins(prefab, 1f, 10, 6);

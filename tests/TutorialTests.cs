@@ -43,4 +43,32 @@ public class TutorialTests
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
+
+	// The second match of a new player shows the tutorial's first hint (the player's own profile) and plays.
+	[Fact]
+	public void ANewPlayersSecondMatchShowsItsFirstHintAndPlays()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame())
+		{
+			game.RunToPhase(CommonDefine.Phase.Game);
+			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
+			game.RunToPhase(CommonDefine.Phase.GameResult);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelLevelUp, 300), "the level up" + TestGame.Errors());
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelLevelUp.transform.Find("BtnOk").gameObject));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentLevel == 0, 100));
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelResult.btnLeave));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == TestGame.MainMenu, 500), "the main menu" + TestGame.Errors());
+
+			long chip = AccountManager.Instance.Chip;
+			MatchTests.StartOneOnOne(game, ShardConfigInfo.Instance.BeginnerStageID);
+			Assert.Equal(2, PlayerPrefs.GetInt("AllGamePlayCount"));
+			Assert.True(AccountManager.Instance.Chip < chip);
+			Play.WaitMyTurn(game);
+			PanelGameTopTutorial hints = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopTutorial;
+			Assert.True(hints.frameTutorialObject[(int)PanelGameTopTutorial.Type.MyProfile].activeSelf);
+			Play.Strike(game);
+			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
+		}
+	}
 }
