@@ -96,8 +96,12 @@ public static class Prefabs
 				prefab.SetActive(false);
 				break;
 			case "UI/OutGame/Prefabs/PanelPopupLevelUp":
-				// Its OK button closes it.
-				Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = prefab.AddComponent<UIPopupPanel>();
+				// Its script is the plain popup panel, not the class of its name.
+				prefab.AddComponent<UIPopupPanel>();
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupAchievement":
+				// The achievement list, a script of another name.
+				prefab.AddComponent<PanelPopupAchievementList>();
 				break;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();
@@ -219,6 +223,19 @@ public static class Prefabs
 				miniGames.labelBadges = Array.ConvertAll(miniGames.goBadges, badge => badge.AddComponent<UILabel>());
 				break;
 		}
+		if (prefab.name.StartsWith("PanelPopup")) PopupCloses(prefab);
+	}
+
+	// A popup closes through parts of its prefab: its OK button, and the device's back key on the popup itself.
+	// Both close the popup's script: the one a case above gave the prefab, else the class the prefab is named after.
+	static void PopupCloses(GameObject prefab)
+	{
+		UIPopupPanel[] given = prefab.GetComponents<UIPopupPanel>();
+		Type named = typeof(UIPopupPanel).Assembly.GetType(prefab.name);
+		UIPopupPanel popup = given.Length > 0 ? given[0] : named != null && named.IsSubclassOf(typeof(UIPopupPanel)) ? (UIPopupPanel)prefab.AddComponent(named) : null;
+		if (popup == null) return;
+		Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = popup;
+		prefab.AddComponent<UIPopupPanelOutFromBackButton>().outPopupPanel = popup;
 	}
 
 	// The racks (the plain ten pins, then the smaller ones presets choose by their pin preset id), each pin

@@ -181,6 +181,29 @@ public class RewardTests
 		}
 	}
 
+	// The new season's rewards (the friends', the global and the league's ranking) queue for the reward popup: each
+	// shows as the one before is closed, the first with its OK button, the next with the device's back key.
+	[Fact]
+	public void QueuedRewardsShowOneAfterAnotherAsEachIsClosed()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			RankedPlayers(game);
+			game.game.EndSeason();
+			PanelPopupHooray hooray = PopupUI.Instance.panelPopupHooray;
+			Assert.True(game.RunUntil(() => hooray.IsStopAnimation && hooray.rewardTicket.activeSelf, 300), "the friends' reward" + TestGame.Errors());
+
+			Assert.True(UICamera.Click(hooray.transform.Find("BtnOk").gameObject));
+			Assert.True(game.RunUntil(() => hooray.IsStopAnimation && hooray.rewardCash.activeSelf, 30), "the global reward" + TestGame.Errors());
+			Input.PressKey(KeyCode.Escape);
+			Assert.True(game.RunUntil(() => hooray.IsStopAnimation && hooray.rewardChip.activeSelf, 30), "the league's reward" + TestGame.Errors());
+			Assert.True(UICamera.Click(hooray.transform.Find("BtnOk").gameObject));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == TestGame.MainMenu, 30), "the main menu again" + TestGame.Errors());
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
 	// ---- job 21: achievements ----
 
 	[Fact]
