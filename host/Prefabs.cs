@@ -290,7 +290,7 @@ public static class Prefabs
 	}
 
 	// Sixteen card slots, the reward labels of steps 4, 8, 12 and 16, and the three chip types, whose checkboxes
-	// tell the panel of a change.
+	// are one radio group and tell the panel of a change.
 	static void HiLo(PanelHiLo panel)
 	{
 		panel.PosNumeber = Array.ConvertAll(Parts(panel.gameObject, "Number", 16), number => number.transform);
@@ -301,6 +301,7 @@ public static class Prefabs
 		{
 			PanelHiLoOptionButton button = buttons[i].AddComponent<PanelHiLoOptionButton>();
 			button.checkbox.eventReceiver = panel.gameObject;
+			button.checkbox.radioButtonRoot = panel.panelHiLoOption.transform;
 			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = button };
 		}
 	}

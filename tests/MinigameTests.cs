@@ -216,6 +216,34 @@ public class MinigameTests
 		}
 	}
 
+	// The three tables are one radio group: picking the 500 table leaves it the only one checked, and the deal takes
+	// its fee.
+	[Fact]
+	public void HiLoPlaysTheTablePicked()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.HighLow, a => { });
+			game.RunToPhase(CommonDefine.Phase.MinigameHighLow);
+			PanelHiLo hiLo = PrefabManager.Instance.panelHiLo;
+			Assert.True(game.RunUntil(() => hiLo._activeSelf, 100));
+			long chip = AccountManager.Instance.Chip;
+
+			PanelHiLoOption.ButtonInfo[] tables = hiLo.panelHiLoOption.buttonInfos;
+			Assert.True(UICamera.Click(tables[1].panelHiLoOptionButton.checkbox.gameObject));
+			Assert.Equal(new[] { false, true, false }, Array.ConvertAll(tables, t => t.panelHiLoOptionButton.IsCheck));
+			Assert.True(UICamera.Click(tables[1].panelHiLoOptionButton.checkbox.gameObject));
+			Assert.Equal(CommonDefine.HiLoChipsType.Chips2, hiLo.panelHiLoOption.CurrentChipsType);
+			Assert.Equal(new[] { "1000", "2500", "5000", "10000" }, Array.ConvertAll(hiLo.labelPrograssbarChips, l => l.text));
+
+			Assert.True(UICamera.Click(hiLo.btnPlay));
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == chip - 500, 100), "the 500 fee; chips " + AccountManager.Instance.Chip + TestGame.Errors());
+			Assert.Equal(chip - 500, game.Account(uid).Chip);
+			Assert.Empty(Engine.Exceptions);
+		}
+	}
+
 	// From the roulette a notice led to, its back button to the mini-games menu, and the Jackpot King button: the
 	// lobby, filled from the season's info.
 	static PanelJackpotKing OpenJackpotKing(TestGame game, Action<WebAccount> account)

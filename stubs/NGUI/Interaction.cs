@@ -81,18 +81,30 @@ public class UICheckbox : MonoBehaviour
 	public GameObject eventReceiver;
 	public string functionName = "OnActivate";
 	public OnStateChange onStateChange;
+	// A radio group: the checkboxes under this root that name it. Checking one unchecks the others, and the
+	// checked one is not unchecked, so one stays checked (NGUI's optionCanBeNone, which nothing here sets, is
+	// false). A root that holds no other checkbox of the group, such as a blank placeholder, groups nothing.
+	public Transform radioButtonRoot;
 
 	public bool isChecked
 	{
 		get { return m_checked; }
 		set
 		{
-			if (m_checked == value) return;
-			m_checked = value;
-			if (onStateChange != null) onStateChange(value);
-			if (eventReceiver != null && !string.IsNullOrEmpty(functionName))
-				eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
+			UICheckbox[] group = radioButtonRoot == null ? new UICheckbox[0]
+				: Array.FindAll(radioButtonRoot.GetComponentsInChildren<UICheckbox>(true), c => c != this && c.radioButtonRoot == radioButtonRoot);
+			if (m_checked == value || (!value && group.Length > 0)) return;
+			if (value) foreach (UICheckbox other in group) if (other.m_checked) other.Set(false);
+			Set(value);
 		}
+	}
+
+	void Set(bool state)
+	{
+		m_checked = state;
+		if (onStateChange != null) onStateChange(state);
+		if (eventReceiver != null && !string.IsNullOrEmpty(functionName))
+			eventReceiver.SendMessage(functionName, state, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void OnClick()
