@@ -36,6 +36,13 @@ public static class Prefabs
 					top.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(top.itemButtonGroup, "Item" + items[i]);
 					top.panelGameTopItemBtn[i].itemType = items[i];
 				}
+				// The tutorial's hints, each with its background, in PanelGameTopTutorial.Type's order; saved hidden.
+				PanelGameTopTutorial hints = top.panelGameTopTutorial;
+				for (int i = 0; i < hints.frameTutorialObject.Length; i++)
+				{
+					(hints.frameTutorialObject[i] = Child(hints.gameObject, "Hint" + i)).SetActive(false);
+					(hints.frameTutorialBGObject[i] = Child(hints.gameObject, "HintBG" + i)).SetActive(false);
+				}
 				break;
 			case "Game/Prefabs/BowlingPins":
 				BuildPins(prefab, 1f, 10, 6);
@@ -89,8 +96,12 @@ public static class Prefabs
 				prefab.SetActive(false);
 				break;
 			case "UI/OutGame/Prefabs/PanelPopupLevelUp":
-				// Its OK button closes it.
-				Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = prefab.AddComponent<UIPopupPanel>();
+				// Its script is the plain popup panel, not the class of its name.
+				prefab.AddComponent<UIPopupPanel>();
+				break;
+			case "UI/OutGame/Prefabs/PanelPopupAchievement":
+				// The achievement list, a script of another name.
+				prefab.AddComponent<PanelPopupAchievementList>();
 				break;
 			case "UI/Game/Prefabs/PanelScore3LineB":
 				prefab.AddComponent<PanelScore3Line>();
@@ -220,6 +231,19 @@ public static class Prefabs
 				miniGames.labelBadges = Array.ConvertAll(miniGames.goBadges, badge => badge.AddComponent<UILabel>());
 				break;
 		}
+		if (prefab.name.StartsWith("PanelPopup")) PopupCloses(prefab);
+	}
+
+	// A popup closes through parts of its prefab: its OK button, and the device's back key on the popup itself.
+	// Both close the popup's script: the one a case above gave the prefab, else the class the prefab is named after.
+	static void PopupCloses(GameObject prefab)
+	{
+		UIPopupPanel[] given = prefab.GetComponents<UIPopupPanel>();
+		Type named = typeof(UIPopupPanel).Assembly.GetType(prefab.name);
+		UIPopupPanel popup = given.Length > 0 ? given[0] : named != null && named.IsSubclassOf(typeof(UIPopupPanel)) ? (UIPopupPanel)prefab.AddComponent(named) : null;
+		if (popup == null) return;
+		Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = popup;
+		prefab.AddComponent<UIPopupPanelOutFromBackButton>().outPopupPanel = popup;
 	}
 
 	// The racks (the plain ten pins, then the smaller ones presets choose by their pin preset id), each pin
@@ -274,7 +298,7 @@ public static class Prefabs
 	}
 
 	// Sixteen card slots, the reward labels of steps 4, 8, 12 and 16, and the three chip types, whose checkboxes
-	// tell the panel of a change.
+	// are one radio group and tell the panel of a change.
 	static void HiLo(PanelHiLo panel)
 	{
 		panel.PosNumeber = Array.ConvertAll(Parts(panel.gameObject, "Number", 16), number => number.transform);
@@ -285,6 +309,7 @@ public static class Prefabs
 		{
 			PanelHiLoOptionButton button = buttons[i].AddComponent<PanelHiLoOptionButton>();
 			button.checkbox.eventReceiver = panel.gameObject;
+			button.checkbox.radioButtonRoot = panel.panelHiLoOption.transform;
 			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = button };
 		}
 	}
