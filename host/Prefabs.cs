@@ -234,14 +234,15 @@ public static class Prefabs
 		if (prefab.name.StartsWith("PanelPopup")) PopupCloses(prefab);
 	}
 
-	// A popup closes through parts of its prefab: its OK button, and the device's back key on the popup itself.
-	// Both close the popup's script: the one a case above gave the prefab, else the class the prefab is named after.
+	// A popup whose own script has no close button (btnClose, btnOk..., btnCancel) closes through parts of its
+	// prefab: its OK button, and the device's back key on the popup itself. Both close the popup's script: the one
+	// a case above gave the prefab, else the class the prefab is named after.
 	static void PopupCloses(GameObject prefab)
 	{
 		UIPopupPanel[] given = prefab.GetComponents<UIPopupPanel>();
 		Type named = typeof(UIPopupPanel).Assembly.GetType(prefab.name);
 		UIPopupPanel popup = given.Length > 0 ? given[0] : named != null && named.IsSubclassOf(typeof(UIPopupPanel)) ? (UIPopupPanel)prefab.AddComponent(named) : null;
-		if (popup == null) return;
+		if (popup == null || Array.Exists(popup.GetType().GetFields(), field => field.Name.StartsWith("btnClose") || field.Name.StartsWith("btnOk") || field.Name.StartsWith("btnCancel"))) return;
 		Part<UIPopupPanelOutFromButton>(prefab, "BtnOk").outPopupPanel = popup;
 		prefab.AddComponent<UIPopupPanelOutFromBackButton>().outPopupPanel = popup;
 	}
