@@ -1,6 +1,6 @@
 // The start: does Unity's part and no more. It knows the two scenes' root objects (the boot scene and
 // "Bowling"), starts the stand-in web and game servers on 127.0.0.1, points the engine's WWW at the web
-// server, loads the boot scene and runs frames.
+// server, loads the boot scene and runs frames. On the title screen it plays the canvas page (CanvasPage).
 using System;
 using System.Threading;
 using UnityEngine;
@@ -10,6 +10,7 @@ public class GameHost
 	public StandIn.WebServer web;
 	public StandIn.GameServer game;
 	CommonDefine.Phase m_lastPhase = CommonDefine.Phase.None;
+	bool m_pageOpened;
 
 	// Prints each phase change (the game's log goes to the console through Debug.Log).
 	public bool printPhases = true;
@@ -122,6 +123,7 @@ public class GameHost
 	public void Restart()
 	{
 		Engine.Reset();
+		m_pageOpened = false;
 		Engine.LoadScene("Boot");
 	}
 
@@ -137,6 +139,12 @@ public class GameHost
 		Engine.Frame();
 		Thread.Sleep(1);
 		PhaseManager pm = PhaseManager.Instance;
+		// Once a start, as the title screen shows.
+		if (!m_pageOpened && pm != null && pm.CurrentPhase == CommonDefine.Phase.Title)
+		{
+			m_pageOpened = true;
+			CanvasPage.Open();
+		}
 		if (printPhases && pm != null && pm.CurrentPhase != m_lastPhase)
 		{
 			// A phase entered and left within one frame shows as the last one.

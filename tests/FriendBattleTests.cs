@@ -36,6 +36,13 @@ public class FriendBattleTests
 			game.RunToPhase(CommonDefine.Phase.GameResult);
 			Assert.True(BowlingGameSystem.Instance.IsLastWin);
 			Assert.Equal(3000 - 500 + 900 + 300, AccountManager.Instance.Chip);
+
+			// The win shared on Facebook (the host's page signed the player in): posted, the share's reward paid.
+			PanelResult result = PrefabManager.Instance.panelResult;
+			Assert.True(game.RunUntil(() => result.btnFBShare.activeInHierarchy, 300), "the share button" + TestGame.Errors());
+			Assert.True(UICamera.Click(result.btnFBShare));
+			Assert.True(game.RunUntil(() => !result.btnFBShare.activeSelf, 100), "the share posted" + TestGame.Errors());
+			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 3000 - 500 + 900 + 300 + 500, 300), "the share's reward" + TestGame.Errors());
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

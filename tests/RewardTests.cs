@@ -121,6 +121,7 @@ public class RewardTests
 			player.seasonGames = 3;
 			player.seasonWins = 2;
 		}
+		CanvasPage.FacebookId = "";   // a guest, ranked under the account's nickname
 		string uid = game.ToMainMenu(a => a.NickName = "Me");
 		StandIn.GameServer.Player me = game.game.PlayerOf(uid);
 		me.seasonWinning = 6000;

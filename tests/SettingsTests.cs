@@ -36,6 +36,7 @@ public class SettingsTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
+			CanvasPage.FacebookId = "";   // a guest
 			string uid = game.ToMainMenu();
 			Assert.True(AudioManager.Instance.IsPlaying(PhaseManager.Instance.phaseInfo[0].bgmAudioClip));
 			Assert.Equal(1f, MenuMusicVolume());
@@ -66,6 +67,7 @@ public class SettingsTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
+			CanvasPage.FacebookId = "";   // a guest
 			game.ToMainMenu();
 			Assert.Equal("Caribbean", StageInfoManager.Instance.GetStageInfo(3).name);
 			PanelSettingsGameOptions options = OpenSettings(game).GetComponentInChildren<PanelSettingsGameOptions>();
@@ -212,6 +214,7 @@ public class SettingsTests
 		using (TestGame game = new TestGame(false))
 		{
 			Application.systemLanguage = SystemLanguage.German;
+			CanvasPage.FacebookId = "";   // a guest
 			game.ToMainMenu();
 			Assert.Equal("German", Localization.instance.currentLanguage);
 			Assert.Equal("Settings_NoLogin", OpenSettings(game).GetComponentInChildren<PanelSettingsAccount>().labelLogin.text);
@@ -274,8 +277,8 @@ public class SettingsTests
 		using (TestGame game = new TestGame(false))
 		{
 			game.web.AddPromotion("lanes2", DateTime.Now.AddHours(-1), DateTime.Now.AddDays(1), "ios,facebook");
-			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
-			CanvasPage.Start(game, uid);
+			string uid = game.FacebookAccount("fb-ann", "Ann");
+			game.StartSignedIn(uid);
 			PanelPopupCrossPromotion banner = PopupUI.Instance.panelPopupCrossPromotion;
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == banner && banner.texImage.mainTexture != null, 300), "the banner" + TestGame.Errors());
 
@@ -296,11 +299,11 @@ public class SettingsTests
 		using (TestGame game = new TestGame(false))
 		{
 			game.web.AddPromotion("lanes2", DateTime.Now.AddHours(-1), DateTime.Now.AddDays(1), "facebook");
-			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
-			CanvasPage.Start(game, uid);
+			string uid = game.FacebookAccount("fb-ann", "Ann");
+			game.StartSignedIn(uid);
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel is PanelPopupCrossPromotion, 300), "the banner" + TestGame.Errors());
 
-			CanvasPage.Start(game, uid);
+			game.StartSignedIn(uid);
 			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu");
 			game.Run(30);
 			Assert.False(UIPopupPanelManager.CurrentMainPopupPanel is PanelPopupCrossPromotion);

@@ -4,8 +4,8 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16-18: friends, gifts, Facebook. The player is signed in by the canvas page (CanvasPage); Bella, Ace and
-// Carl are the game server's automatic players (Facebook ids "fb-" + name).
+// Jobs 16-18: friends, gifts, Facebook. The player is signed in by the host's canvas page (CanvasPage); Bella, Ace
+// and Carl are the game server's automatic players (Facebook ids "fb-" + name).
 public class SocialTests
 {
 	static PanelPlayWithFriends OpenFriends(TestGame game)
@@ -48,7 +48,7 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			CanvasPage.Start(game, CanvasPage.Account(game, "fb-ann", "Ann"), "fb-Bella,Bella");
+			game.StartSignedIn(game.FacebookAccount("fb-ann", "Ann"), "fb-Bella,Bella");
 			PanelPlayWithFriends friends = OpenFriends(game);
 
 			PanelPlayWithFriendsFriendListSlot bella = Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect1Bella");
@@ -75,11 +75,11 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			string uid = game.FacebookAccount("fb-ann", "Ann");
 			// Carl and Ace have asked to be friends.
 			game.game.PlayerOf(uid).friends["Carl"] = new GameServer.Friendship();
 			game.game.PlayerOf(uid).friends["Ace"] = new GameServer.Friendship();
-			CanvasPage.Start(game, uid);
+			game.StartSignedIn(uid);
 			PanelPlayWithFriends friends = OpenFriends(game);
 			PanelPopupFail popup = PopupUI.Instance.panelPopupFail;
 
@@ -103,17 +103,17 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string ann = CanvasPage.Account(game, "fb-ann", "Ann"), ben = CanvasPage.Account(game, "fb-ben", "Ben");
+			string ann = game.FacebookAccount("fb-ann", "Ann"), ben = game.FacebookAccount("fb-ben", "Ben");
 			game.game.PlayerOf(ann).friends[ben] = new GameServer.Friendship { accepted = true };
 			game.game.PlayerOf(ben).friends[ann] = new GameServer.Friendship { accepted = true };
-			CanvasPage.Start(game, ann);
+			game.StartSignedIn(ann);
 			PanelPlayWithFriends friends = OpenFriends(game);
 			Assert.True(UICamera.Click(friends.btnEdit));
 			Assert.True(UICamera.Click(Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block1Connect2" + ben).btnDelete));
 			// Blocked, Ben stays in Ann's list with only the unblock button.
 			Assert.True(Slot<PanelPlayWithFriendsFriendListSlot>(game, friends.friendListUiGrid, "Block2Connect2" + ben).btnNotAllow.activeSelf);
 
-			CanvasPage.Start(game, ben);
+			game.StartSignedIn(ben);
 			friends = OpenFriends(game);
 			game.Run(10);
 			Assert.Equal(0, friends.friendListUiGrid.transform.childCount);
@@ -127,9 +127,9 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = CanvasPage.Account(game, "fb-ann", "Ann");
+			string uid = game.FacebookAccount("fb-ann", "Ann");
 			game.web.WithAccount(uid, a => a.Stamina = 2);
-			CanvasPage.Start(game, uid, "fb-Bella,Bella");
+			game.StartSignedIn(uid, "fb-Bella,Bella");
 			PanelPopupFriendStamina popup = OpenStaminaGifts(game);
 			PanelPlayerStaminaSlot bella = popup.uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
 			Assert.Equal("Bella", bella.m_LbName.text);
@@ -166,15 +166,15 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string ann = CanvasPage.Account(game, "fb-ann", "Ann"), ben = CanvasPage.Account(game, "fb-ben", "Ben");
+			string ann = game.FacebookAccount("fb-ann", "Ann"), ben = game.FacebookAccount("fb-ben", "Ben");
 			game.game.PlayerOf(ben);   // Ben has played here
-			CanvasPage.Start(game, ann, "fb-ben,Ben");
+			game.StartSignedIn(ann, "fb-ben,Ben");
 			PanelPlayerStaminaSlot slot = OpenStaminaGifts(game).uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
 			Assert.True(UICamera.Click(slot.btnSendStamina));
 			Assert.True(game.RunUntil(() => game.game.PlayerOf(ben).giftBox.Count == 1, 300));
 
 			// The next start learns the cooldown from the server: the send button stays off.
-			CanvasPage.Start(game, ann, "fb-ben,Ben");
+			game.StartSignedIn(ann, "fb-ben,Ben");
 			slot = OpenStaminaGifts(game).uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
 			Assert.True(slot.btnSendStaminaOff.activeSelf);
 			Assert.False(slot.btnSendStamina.activeSelf);
@@ -194,6 +194,8 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
+			// The page's id setting empty: a guest.
+			CanvasPage.FacebookId = "";
 			string uid = game.ToMainMenu();
 			PanelPopupFriendStamina popup = OpenStaminaGifts(game);
 			Assert.True(UICamera.Click(popup.btnFacebookLogin));
@@ -203,9 +205,9 @@ public class SocialTests
 			Assert.False(AccountManager.Instance.IsFacebookLogin);
 
 			// The next start, the page signs the player in: the account is joined to the Facebook id.
+			CanvasPage.FacebookId = "fb-new";
+			CanvasPage.Name = "Nia";
 			game.Restart();
-			game.RunToPhase(CommonDefine.Phase.Title);
-			CanvasPage.SignIn("fb-new", "Nia");
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 			Assert.Equal(uid, AccountManager.Instance.UID);
 			Assert.Equal("fb-new", AccountManager.Instance.FacebookID);
@@ -225,13 +227,13 @@ public class SocialTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string owner = CanvasPage.Account(game, "fb-kim", "Kim");
+			string owner = game.FacebookAccount("fb-kim", "Kim");
 			string guest = game.web.CreateAccount();
 			game.web.WithAccount(guest, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
 			AccountManager.Instance.SetUID(guest);
+			CanvasPage.FacebookId = "fb-kim";
+			CanvasPage.Name = "Kim";
 			game.Restart();
-			game.RunToPhase(CommonDefine.Phase.Title);
-			CanvasPage.SignIn("fb-kim", "Kim");
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 
 			Assert.Equal(owner, AccountManager.Instance.UID);

@@ -21,6 +21,14 @@ public class StartTests
 			Assert.Equal(54321, AccountManager.Instance.Chip);
 			Assert.Equal(99, AccountManager.Instance.Cash);
 			Assert.Equal(SelroTo.NetState.Login, SelroTo.Instance.CurrentNetState);
+
+			// The host's canvas page signed the player in as its settings say: the main menu offers the friends
+			// and the mini-games.
+			Assert.Equal(CanvasPage.FacebookId, AccountManager.Instance.FacebookID);
+			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu panel" + TestGame.Errors());
+			Assert.True(TestGame.MainMenu.btnPlayWithFriends.activeSelf);
+			Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
 		}
 	}
 

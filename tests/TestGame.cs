@@ -44,6 +44,25 @@ public sealed class TestGame : GameHost, IDisposable
 		return uid;
 	}
 
+	// A stored account joined to facebookId (the free slot spin at login put off).
+	public string FacebookAccount(string facebookId, string name)
+	{
+		string uid = web.CreateAccount();
+		web.WithAccount(uid, a => { a.FacebookId = facebookId; a.NickName = name; a.NextFreeSlotMachine = DateTime.Now.AddHours(1); });
+		return uid;
+	}
+
+	// The player of the account starts the game, the canvas page signing in as the account's Facebook id with
+	// these friends ("id,name" each); the run ends on the main menu.
+	public void StartSignedIn(string uid, params string[] friends)
+	{
+		web.WithAccount(uid, a => { CanvasPage.FacebookId = a.FacebookId; CanvasPage.Name = a.NickName; });
+		CanvasPage.Friends = friends;
+		AccountManager.Instance.SetUID(uid);
+		Restart();
+		RunToPhase(CommonDefine.Phase.Mainmenu);
+	}
+
 	// The stored account (live: read its values when they are needed).
 	public StandIn.WebAccount Account(string uid)
 	{

@@ -1,9 +1,10 @@
 // Stand-in for the Facebook SDK for Unity (FB, FB.Canvas, FBResult, FBScreen, Facebook.FacebookDelegate,
-// Facebook.HttpMethod and the FacebookPlugin namespaces). There is no Facebook here: Init calls back;
-// Login, API, AppRequest and Feed answer that the player did not sign in (Error set, Text "{}"). The game runs
-// as a canvas page, whose page signs the player in and then calls FacebookManager.WebLogin; only a test playing
-// the page sets that session (FB.PageUserId). With it, AppRequest sends the request to the friends it names
-// (with none named, the friend selector is closed unsent); the rest answer as before.
+// Facebook.HttpMethod and the FacebookPlugin namespaces). There is no Facebook here: Init calls back; Login
+// answers that the player did not sign in (Error set, Text "{}"). The game runs as a canvas page, whose page
+// signs the player in and then calls FacebookManager.WebLogin; the page (the host's CanvasPage) sets that
+// session (FB.PageUserId, and FB.PageNames). Without it API, AppRequest and Feed answer not signed in too. With
+// it, AppRequest sends the request to the friends it names (with none named, the friend selector is closed
+// unsent), Feed posts (a post id) and API answers the names of the ids asked for that the session knows.
 // FB.Canvas.Pay is billing: it answers unpaid (Error null, status "failed") unless a test sets
 // FB.Canvas.AnswerPaid. Every answer arrives on the next frame, as the SDK's do.
 using System;
@@ -60,12 +61,16 @@ public static class FB
 	const string notSignedIn = "not signed in: there is no Facebook sign-in here";
 
 	/// <summary>
-	/// The Facebook id the canvas page signed in with; null (the default): nobody is signed in. Only a test
-	/// playing the page sets it.
+	/// The Facebook id the canvas page signed in with; null (the default): nobody is signed in. Only the page
+	/// sets it.
 	/// </summary>
 	public static string PageUserId = null;
 
+	/// <summary>The names the page's session knows (the player's and the friends'), by Facebook id.</summary>
+	public static Dictionary<string, string> PageNames = new Dictionary<string, string>();
+
 	static int s_lastRequestId = 0;
+	static int s_lastPostId = 0;
 
 	/// <summary>The SDK itself signs nobody in, so there is no user id.</summary>
 	public static string UserId
@@ -87,9 +92,22 @@ public static class FB
 		AnswerNotSignedIn(callback);
 	}
 
+	// The game asks only for names: "v2.0/?ids=id1,id2".
 	public static void API(string query, Facebook.HttpMethod method, Facebook.FacebookDelegate callback)
 	{
-		AnswerNotSignedIn(callback);
+		if (PageUserId == null)
+		{
+			AnswerNotSignedIn(callback);
+			return;
+		}
+		Dictionary<string, object> answer = new Dictionary<string, object>();
+		foreach (string id in query.Substring(query.IndexOf("ids=") + 4).Split(','))
+		{
+			string name;
+			if (PageNames.TryGetValue(id, out name)) answer[id] = new Dictionary<string, object> { { "id", id }, { "name", name } };
+		}
+		string text = MiniJSON.Json.Serialize(answer);
+		NextFrame.Run(() => callback(new FBResult(text, null)));
 	}
 
 	public static void AppRequest(string message, string[] to, List<object> filters, string[] excludeIds, int? maxRecipients, string data, string title, Facebook.FacebookDelegate callback)
@@ -112,7 +130,13 @@ public static class FB
 
 	public static void Feed(string toId, string link, string linkName, string linkCaption, string linkDescription, string picture, string mediaSource, string actionName, string actionLink, string reference, Dictionary<string, string[]> properties, Facebook.FacebookDelegate callback)
 	{
-		AnswerNotSignedIn(callback);
+		if (PageUserId == null)
+		{
+			AnswerNotSignedIn(callback);
+			return;
+		}
+		string text = MiniJSON.Json.Serialize(new Dictionary<string, object> { { "post_id", (string.IsNullOrEmpty(toId) ? PageUserId : toId) + "_" + (++s_lastPostId) } });
+		NextFrame.Run(() => callback(new FBResult(text, null)));
 	}
 
 	static void AnswerNotSignedIn(Facebook.FacebookDelegate callback)
