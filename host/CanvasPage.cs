@@ -14,8 +14,8 @@ public static class CanvasPage
 	// The title screen shows: the page signs the player in, unless the id is empty.
 	public static void Open()
 	{
-		if (string.IsNullOrEmpty(FacebookId)) return;
-		FB.PageUserId = FacebookId;
+		FB.PageUserId = string.IsNullOrEmpty(FacebookId) ? null : FacebookId;
+		if (FB.PageUserId == null) return;
 		FB.PageNames[FacebookId] = Name;
 		foreach (string[] friend in Array.ConvertAll(Friends, f => f.Split(','))) FB.PageNames[friend[0]] = friend[1];
 		FacebookManager.Instance.WebLogin(FacebookId);

@@ -211,7 +211,8 @@ public class RewardTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			game.ToMainMenu(a => { a.NickName = "Me"; a.Level = 5; });
+			CanvasPage.Name = "Me";   // the name the page signs in with
+			game.ToMainMenu(a => a.Level = 5);
 			MatchTests.StartOneOnOne(game, 2);
 			for (int throws = 0; throws < 7; throws++) Play.Strike(game);
 			game.RunToPhase(CommonDefine.Phase.GameResult);
