@@ -408,17 +408,8 @@ namespace StandIn
 				player.seasonWinning += won ? lane.prize : 0;
 			}
 			player.winStreak = won ? player.winStreak + 1 : 0;
-			int strikes = 0, spares = 0, streak = 0, bestStreak = 0, score = lane.playerBoard.TotalScore;
-			foreach (BowlingScoreBoard.FrameInfo frame in lane.playerBoard.FrameInfos)
-			{
-				foreach (BowlingScoreBoard.FrameInfo.RoundInfo round in frame.RoundInfos)
-				{
-					streak = round.isStrike ? streak + 1 : 0;
-					bestStreak = Math.Max(bestStreak, streak);
-					strikes += round.isStrike ? 1 : 0;
-					spares += round.isSpare ? 1 : 0;
-				}
-			}
+			int strikes, spares, gutters, bestStreak, score = lane.playerBoard.TotalScore;
+			CountThrows(lane.playerBoard, out strikes, out spares, out gutters, out bestStreak);
 			string[][] byFrames =
 			{
 				new[] { BKPacketKey.TotalCount_5Frame, BKPacketKey.WonCount_5Frame, BKPacketKey.BestScore_5Frame, BKPacketKey.Avg_5Frame },

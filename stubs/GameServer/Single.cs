@@ -154,17 +154,12 @@ namespace StandIn
 			CountMission(lane, null);
 		}
 
-		// The game's mission on the player's board (types: 0 strikes, 1 spares, 2 score, 3 strikes in a row,
-		// 4 no gutter ball). A progress mission reports each step up to its target; a mission clears when its
-		// target is reached, one that asks for the win (IsWin) only at the end of a cleared game (won: null
-		// before the end).
-		void CountMission(Lane lane, bool? won)
+		// The throws on a board: its strikes, spares, gutter balls and longest run of strikes.
+		static void CountThrows(BowlingScoreBoard board, out int strikes, out int spares, out int gutters, out int bestStreak)
 		{
-			Player player = lane.player;
-			Dictionary<string, string> mission = Xts.Row(MissionTable, "ID", lane.missionId);
-			if (mission == null || player.missionDone) return;
-			int strikes = 0, spares = 0, gutters = 0, streak = 0, bestStreak = 0, target = mission.Int("Value"), progress;
-			foreach (BowlingScoreBoard.FrameInfo frame in lane.playerBoard.FrameInfos)
+			strikes = spares = gutters = bestStreak = 0;
+			int streak = 0;
+			foreach (BowlingScoreBoard.FrameInfo frame in board.FrameInfos)
 			{
 				foreach (BowlingScoreBoard.FrameInfo.RoundInfo round in frame.RoundInfos)
 				{
@@ -175,6 +170,19 @@ namespace StandIn
 					gutters += round.isGutter ? 1 : 0;
 				}
 			}
+		}
+
+		// The game's mission on the player's board (types: 0 strikes, 1 spares, 2 score, 3 strikes in a row,
+		// 4 no gutter ball). A progress mission reports each step up to its target; a mission clears when its
+		// target is reached, one that asks for the win (IsWin) only at the end of a cleared game (won: null
+		// before the end).
+		void CountMission(Lane lane, bool? won)
+		{
+			Player player = lane.player;
+			Dictionary<string, string> mission = Xts.Row(MissionTable, "ID", lane.missionId);
+			if (mission == null || player.missionDone) return;
+			int strikes, spares, gutters, bestStreak, target = mission.Int("Value"), progress;
+			CountThrows(lane.playerBoard, out strikes, out spares, out gutters, out bestStreak);
 			switch (mission.Int("MissionType"))
 			{
 				case 0: progress = strikes; break;
