@@ -188,6 +188,7 @@ public class ShopTests
 			PanelPopupSpecialOfferPackage deal = PrefabManager.Instance.panelPopupSpecialOfferPackage;
 			Assert.Equal(deal, UIPopupPanelManager.CurrentMainPopupPanel);
 			Assert.Equal("Starter Pack", deal.labelName.text);
+			Assert.DoesNotContain("PopupSpecialOfferPackage_", deal.labelLeftTime.text);
 			Assert.True(ShopUI.Instance.bIsEvent);
 			Assert.Equal(CommonDefine.ProductType.Chip, ShopUI.Instance.CurEventType);
 			Assert.Matches("^01:59:[0-5][0-9]$", TestGame.MainMenu.m_LabelShopEventTime.text);
