@@ -145,16 +145,7 @@ namespace StandIn
 				maxFrame = (int)Xts.Number(stage, "FrameCnt", 10), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
 			};
 			lane.random = new Random((int)lane.number);
-			// Stages with trick shots take a preset of the table for each frame; the rest the plain rack.
-			List<int> trickShots = new List<int>();
-			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
-			{
-				if (Xts.Number(preset, "ObstaclePresetID") != 0) trickShots.Add((int)Xts.Number(preset, "ID"));
-			}
-			for (int frame = 1; frame <= lane.maxFrame; frame++)
-			{
-				lane.presets[(byte)frame] = Xts.Number(stage, "TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(frame - 1) % trickShots.Count];
-			}
+			foreach (KeyValuePair<byte, int> preset in TrickShotPresets(stage, lane.maxFrame, 0)) lane.presets[preset.Key] = preset.Value;
 			int error = 0;
 			if (opponent == null) JoinChallenge(player, lane, challengeId, ref error);
 			if (error != 0)
@@ -165,6 +156,23 @@ namespace StandIn
 			player.lane = lane;
 			answer(true, 0);
 			AskReady(lane);
+		}
+
+		// A stage's preset for each frame: on a stage with trick shots, the table's trick shots in turn from the
+		// index first (0 the first); else the plain rack (0).
+		static Dictionary<byte, int> TrickShotPresets(Dictionary<string, string> stage, int frames, int first)
+		{
+			List<int> trickShots = new List<int>();
+			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
+			{
+				if (preset.Int("ObstaclePresetID") != 0) trickShots.Add(preset.Int("ID"));
+			}
+			Dictionary<byte, int> presets = new Dictionary<byte, int>();
+			for (int frame = 1; frame <= frames; frame++)
+			{
+				presets[(byte)frame] = stage.Int("TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(first + frame - 1) % trickShots.Count];
+			}
+			return presets;
 		}
 
 		void AskReady(Lane lane)
@@ -379,7 +387,7 @@ namespace StandIn
 			if (won)
 			{
 				ChangeChip(player, lane.prize);
-				RewardPiece(player.uid, lane.stageId);
+				RewardPiece(player, lane.stageId);
 			}
 			else if (winner == 0)
 			{
@@ -494,7 +502,7 @@ namespace StandIn
 		{
 			Player player = Online(remote), friend;
 			if (player == null) return true;
-			if (!m_players.TryGetValue(strFriendUID, out friend) || (player.friends.ContainsKey(strFriendUID) && player.friends[strFriendUID].blocked))
+			if (!m_players.TryGetValue(strFriendUID, out friend) || BlockedBy(player, friend))
 			{
 				m_proxy.JoinFriendBattleAck(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FRIEND_BATTLE_ACCEPT_CANNOT_CREATE_FRIEND);
 				return true;
@@ -505,10 +513,7 @@ namespace StandIn
 
 		Opponent AsOpponent(Player friend)
 		{
-			Opponent opponent = new Opponent { pid = friend.pid, uid = friend.uid, name = friend.name, facebookUID = friend.facebookUID, countryCode = friend.countryCode, level = friend.level };
-			opponent.chip = Chip(friend);
-			if (Web != null) Web.WithAccount(friend.uid, a => opponent.level = a.Level);
-			return opponent;
+			return new Opponent { pid = friend.pid, uid = friend.uid, name = friend.name, facebookUID = friend.facebookUID, countryCode = friend.countryCode, level = LevelOf(friend), chip = Chip(friend) };
 		}
 
 		// The player cancels his challenge while waiting: his lane closes.

@@ -74,7 +74,7 @@ namespace StandIn
 		// (New_RefSlotMachine_Probability) and the multiple is drawn by its WinRatio; the prize is their product.
 		bool OnPlaySlotMachineReq(HostID remote, RmiContext rmiContext, byte btTicketType)
 		{
-			Dictionary<string, string> bonus = Xts.Rows("New_RefSlotMachine_ExtraMultiple.xts").Find(r => r.Int("TicketType") == btTicketType);
+			Dictionary<string, string> bonus = Xts.Row("New_RefSlotMachine_ExtraMultiple.xts", "TicketType", btTicketType);
 			List<Dictionary<string, string>> icons = Xts.Rows("New_RefSlotMachine_Probability.xts").FindAll(r => r.Int("TicketType") == btTicketType);
 			bool free = btTicketType == (byte)CommonDefine.SlotMachineTicketType.Free;
 			int error = (int)COMMON_ERROR_CODE.ERROR_SUCCESS, iconId = 0, prize = 0, multiple = 0;
@@ -167,7 +167,7 @@ namespace StandIn
 		// A new Hi-Lo game of the section (chip type) for its entry fee (New_RefHiLowEntryFee): the dealer's card.
 		bool OnHiLowStart(HostID remote, RmiContext rmiContext, byte btSectionID)
 		{
-			Dictionary<string, string> fee = Xts.Rows("New_RefHiLowEntryFee.xts").Find(r => r.Int("SectionID") == btSectionID);
+			Dictionary<string, string> fee = Xts.Row("New_RefHiLowEntryFee.xts", "SectionID", btSectionID);
 			bool paid = false;
 			long chip = 0;
 			Player player;
@@ -232,7 +232,7 @@ namespace StandIn
 		// This week's season; a new one starts with no records and an empty pot (the stand-in keeps no past seasons).
 		DateTime JackpotSeason()
 		{
-			DateTime start = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+			DateTime start = WeekOf(DateTime.Now);
 			if (start != m_jackpotSeason)
 			{
 				m_jackpotSeason = start;
@@ -267,9 +267,7 @@ namespace StandIn
 				else info.i32TotalTopRankerCnt = 1;
 				top = record;
 				Player ranker = PlayerOf(entry.Key);
-				short level = 1;
-				if (Web != null) Web.WithAccount(ranker.uid, a => level = (short)a.Level);
-				info.cTopRanker = new CJackpotKingEntityBaseInfo { i32PID = ranker.pid, strUID = ranker.uid, strFacebookUID = ranker.facebookUID, strName = ranker.name, i16Level = level, strCountryCode = ranker.countryCode };
+				info.cTopRanker = new CJackpotKingEntityBaseInfo { i32PID = ranker.pid, strUID = ranker.uid, strFacebookUID = ranker.facebookUID, strName = ranker.name, i16Level = (short)LevelOf(ranker), strCountryCode = ranker.countryCode };
 				info.i16BestScore = record.best;
 				info.i16PlayCnt = record.plays;
 			}
@@ -299,8 +297,8 @@ namespace StandIn
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
 			int fee = Xts.Config("JackpotKingEntryFee", 300);
-			Dictionary<string, string> stage = Xts.Rows("New_RefStage.xts").Find(r => r.Int("ID") == Xts.Config("JackpotKingStageID", 0));
-			Dictionary<string, string> preset = stage == null ? null : Xts.Rows("New_RefTrickShotPreset.xts").Find(r => r.Int("ID") == stage.Int("TrickshotID"));
+			Dictionary<string, string> stage = Xts.Row(StageTable, "ID", Xts.Config("JackpotKingStageID", 0));
+			Dictionary<string, string> preset = stage == null ? null : Xts.Row(PresetTable, "ID", stage.Int("TrickshotID"));
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_SUCCESS;
 			bool paid = false;
 			long chip = 0;

@@ -47,8 +47,7 @@ namespace StandIn
 			}
 			player.rateRewards++;
 			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)row.Int("RewardCostType");
-			Account(player, a => Give(a, costType, row.Int("RewardItemID"), row.Int("RewardCost")));
-			SendPurse(player, costType, row.Int("RewardItemID"));
+			Award(player, costType, row.Int("RewardItemID"), row.Int("RewardCost"));
 			m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, true, 0, rate, (byte)costType, row.Int("RewardItemID"), row.Int("RewardCost"));
 			return true;
 		}

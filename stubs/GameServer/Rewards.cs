@@ -198,7 +198,7 @@ namespace StandIn
 			foreach (Dictionary<string, string> row in Xts.Rows("New_RefAchievement.xts"))
 			{
 				int id = row.Int("ID");
-				Dictionary<string, string> def = Xts.Rows("New_RefAchievementDef.xts").Find(d => d.Text("ID") == row.Text("DefineID"));
+				Dictionary<string, string> def = Xts.Row("New_RefAchievementDef.xts", "ID", row.Text("DefineID"));
 				if (!player.achievements.ContainsKey(id) || def == null || def.Int("TypeID") != (int)kind) continue;
 				player.achievements[id] += count;
 				if (player.achievements[id] < row.Int("TargetValue")) continue;
@@ -276,7 +276,7 @@ namespace StandIn
 			}
 		}
 
-		void SendRanking(Player player, RankingType type)
+		List<CRankingUserData> SendRanking(Player player, RankingType type)
 		{
 			Season season = SeasonOf(type);
 			List<CRankingUserData> standings = Standings(type, player);
@@ -299,14 +299,14 @@ namespace StandIn
 				List<CRankingUserHistory> top = season.last.FindAll(h => type == RankingType.League ? h.i32LeagueID == last.i32LeagueID : Sees(type, player, m_players[h.UserUID]));
 				m_proxy.NotifyPlayerRankingHistoryAck(player.host, RmiContext.SecureReliableSend, last, top);
 			}
+			return standings;
 		}
 
 		bool OnRequestRankingList(HostID remote, RmiContext rmiContext, RankingType rankingType, int startIndex, int endIndex)
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player) || rankingType <= RankingType.None || rankingType >= RankingType.Max) return true;
-			SendRanking(player, rankingType);
-			List<CRankingUserData> standings = Standings(rankingType, player);
+			List<CRankingUserData> standings = SendRanking(player, rankingType);
 			int first = Math.Max(startIndex, 1) - 1;
 			List<CRankingUserData> page = first < standings.Count ? standings.GetRange(first, Math.Max(0, Math.Min(endIndex - first, standings.Count - first))) : new List<CRankingUserData>();
 			RankingListResultType result = page.Count > 0 ? RankingListResultType.Successed : standings.Count == 0 ? RankingListResultType.ZeroRows : RankingListResultType.RangeOver;
@@ -324,8 +324,7 @@ namespace StandIn
 				if (history.Recved || history.RankingReward.Value <= 0) continue;
 				history.Recved = true;
 				CommonDefine.RewardCostType type = CostTypeOf(history.RankingReward.Type);
-				Account(player, a => Give(a, type, history.RankingReward.Key, history.RankingReward.Value));
-				SendPurse(player, type, history.RankingReward.Key);
+				Award(player, type, history.RankingReward.Key, history.RankingReward.Value);
 				// a ranking reward is none of CommonDefine.RewardType's kinds
 				m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, true, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, (byte)CommonDefine.RewardType.MaxNum,
 					(byte)type, history.RankingReward.Key, history.RankingReward.Value);

@@ -64,7 +64,7 @@ namespace StandIn
 		bool OnBuyCashStepCheckReq(HostID remote, RmiContext rmiContext, string strToUID, int i32ProductID)
 		{
 			Player player;
-			Dictionary<string, string> product = Row(CashShopTable, "ID", i32ProductID);
+			Dictionary<string, string> product = Xts.Row(CashShopTable, "ID", i32ProductID);
 			bool bought = false;
 			bool allowed = m_online.TryGetValue(remote, out player) && product != null
 				&& Web.WithAccount(strToUID, a => bought = a.OneTimePurchases.Contains(i32ProductID))
@@ -119,7 +119,7 @@ namespace StandIn
 		// The product's package items (their event amount while a shop event runs for it) into the account.
 		void Grant(string uid, int productId)
 		{
-			Dictionary<string, string> product = Row(CashShopTable, "ID", productId);
+			Dictionary<string, string> product = Xts.Row(CashShopTable, "ID", productId);
 			bool inEvent = m_shopEvents.Exists(e => e.i32ProductID == productId && e.dtStartTime <= DateTime.Now && DateTime.Now < e.dtEndTime);
 			List<Dictionary<string, string>> items = Xts.Rows(PackageTable).FindAll(r => r.Int("ID") == product.Int("PackageItemID"));
 			Web.WithAccount(uid, a =>
@@ -179,7 +179,7 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			Dictionary<string, string> row = Row("New_RefBallShop.xts", "RefBallID", i32BallID);
+			Dictionary<string, string> row = Xts.Row("New_RefBallShop.xts", "RefBallID", i32BallID);
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_BUY_INGAME_EQUIP_BALL_UNKNOWN_ERROR;
 			if (row != null && row.Int("IsDisplay") == 1)
 			{
@@ -207,8 +207,8 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			Dictionary<string, string> shop = Row(pin ? "New_RefPinShop.xts" : "New_RefLaneShop.xts", pin ? "PinID" : "LaneID", id);
-			Dictionary<string, string> info = Row(pin ? "New_RefPin.xts" : "New_RefLane.xts", "ID", id);
+			Dictionary<string, string> shop = Xts.Row(pin ? "New_RefPinShop.xts" : "New_RefLaneShop.xts", pin ? "PinID" : "LaneID", id);
+			Dictionary<string, string> info = Xts.Row(pin ? "New_RefPin.xts" : "New_RefLane.xts", "ID", id);
 			int code = pin ? 2150 : 2200;   // + 1 unknown, 2 not having, 3 not enough cost, 4 active error
 			int error = code + 1, pieces = PieceCount(pin);
 			if (shop != null && info != null)
@@ -265,40 +265,29 @@ namespace StandIn
 			return pin ? Xts.Config("PinEquipPieceMaxCount", 10) : Xts.Config("LaneEquipPieceMaxCount", 20);
 		}
 
-		// The first row of a table whose column holds the value; null when none does.
-		static Dictionary<string, string> Row(string file, string column, int value)
-		{
-			return Xts.Rows(file).Find(r => r.Int(column) == value);
-		}
-
 		// A piece of a pin or lane won on this stage (its gain stage, 0 for any), for the match's result to give: of
 		// the first one unlocked and not yet active, one slot drawn at random (it may be one already held).
-		public bool RewardPiece(string uid, int stageId)
+		void RewardPiece(Player player, int stageId)
 		{
-			lock (m_net.SyncRoot)
+			foreach (bool pin in new[] { true, false })
 			{
-				Player player = PlayerOf(uid);
-				foreach (bool pin in new[] { true, false })
+				foreach (Dictionary<string, string> info in Xts.Rows(pin ? "New_RefPin.xts" : "New_RefLane.xts"))
 				{
-					foreach (Dictionary<string, string> info in Xts.Rows(pin ? "New_RefPin.xts" : "New_RefLane.xts"))
+					int id = info.Int("ID");
+					long prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
+					bool open = false;
+					Web.WithAccount(player.uid, a =>
 					{
-						int id = info.Int("ID");
-						long prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
-						bool open = false;
-						Web.WithAccount(uid, a =>
-						{
-							List<WebGear> owned = pin ? a.Pins : a.Lanes;
-							open = !owned.Exists(g => g.Id == id && g.Active) && (prerequisite == 0 || owned.Exists(g => g.Id == prerequisite && g.Active));
-						});
-						long gainStage = info.Int("GainStageID");
-						if (open && (gainStage == 0 || gainStage == stageId))
-						{
-							GivePiece(player, id, pin);
-							return true;
-						}
+						List<WebGear> owned = pin ? a.Pins : a.Lanes;
+						open = !owned.Exists(g => g.Id == id && g.Active) && (prerequisite == 0 || owned.Exists(g => g.Id == prerequisite && g.Active));
+					});
+					long gainStage = info.Int("GainStageID");
+					if (open && (gainStage == 0 || gainStage == stageId))
+					{
+						GivePiece(player, id, pin);
+						return;
 					}
 				}
-				return false;
 			}
 		}
 
@@ -324,8 +313,8 @@ namespace StandIn
 		{
 			Player player;
 			if (!m_online.TryGetValue(remote, out player)) return true;
-			Dictionary<string, string> price = Row("New_RefRewardReselection.xts", "SelectCnt", btReselectCnt);
-			bool pin = Row("New_RefPin.xts", "ID", i32EquipID) != null;
+			Dictionary<string, string> price = Xts.Row("New_RefRewardReselection.xts", "SelectCnt", btReselectCnt);
+			bool pin = Xts.Row("New_RefPin.xts", "ID", i32EquipID) != null;
 			COMMON_ERROR_CODE error = COMMON_ERROR_CODE.ERROR_BUY_INGAME_EQUIP_PIECE_RESELECT_WRONG_RESELCT_COUNT;
 			if (price != null)
 			{

@@ -46,24 +46,15 @@ namespace StandIn
 		{
 			List<Dictionary<string, string>> stages = Xts.Rows(StageTable).FindAll(s => s.Int("Type") == (int)CommonDefine.StageType.WeeklyChallenge);
 			List<Dictionary<string, string>> missions = Xts.Rows(MissionTable);
-			List<int> trickShots = new List<int>();
-			foreach (Dictionary<string, string> preset in Xts.Rows(PresetTable))
-			{
-				if (preset.Int("ObstaclePresetID") != 0) trickShots.Add(preset.Int("ID"));
-			}
 			List<CNetWeeklyChallenge> challenges = new List<CNetWeeklyChallenge>();
 			for (int id = 1; id <= Xts.Config("ChallengeTotalCount", 0) && stages.Count > 0; id++)
 			{
 				Dictionary<string, string> stage = stages[(id - 1) % stages.Count];
 				CNetWeeklyChallenge challenge = new CNetWeeklyChallenge
 				{
-					i32ChallengeID = id, i32StageID = stage.Int("ID"), DicStageTSPresetID = new Dictionary<byte, int>(),
+					i32ChallengeID = id, i32StageID = stage.Int("ID"), DicStageTSPresetID = TrickShotPresets(stage, stage.Int("FrameCnt"), id - 1),
 					i32MissionGroupID = missions.Count == 0 ? 0 : missions[(id - 1) % missions.Count].Int("ID"),
 				};
-				for (int frame = 1; frame <= stage.Int("FrameCnt"); frame++)
-				{
-					challenge.DicStageTSPresetID[(byte)frame] = stage.Int("TrickshotID") == 0 || trickShots.Count == 0 ? 0 : trickShots[(id + frame - 2) % trickShots.Count];
-				}
 				challenges.Add(challenge);
 			}
 			return challenges;
