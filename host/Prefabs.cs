@@ -29,13 +29,7 @@ public static class Prefabs
 					top.ImageSkillIcon[i] = Child(prefab, "SkillIcon" + i).AddComponent<UISprite>();
 					top.m_ObjSkillPos[i] = Child(prefab, "SkillPos" + i);
 				}
-				CommonDefine.InGameItem[] items = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.NoGutter, CommonDefine.InGameItem.Rewind, CommonDefine.InGameItem.SplitBall };
-				top.panelGameTopItemBtn = new PanelGameTopItemBtn[items.Length];
-				for (int i = 0; i < items.Length; i++)
-				{
-					top.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(top.itemButtonGroup, "Item" + items[i]);
-					top.panelGameTopItemBtn[i].itemType = items[i];
-				}
+				ItemButtons(top, CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.NoGutter, CommonDefine.InGameItem.Rewind, CommonDefine.InGameItem.SplitBall);
 				// The tutorial's hints, each with its background, in PanelGameTopTutorial.Type's order; saved hidden.
 				PanelGameTopTutorial hints = top.panelGameTopTutorial;
 				for (int i = 0; i < hints.frameTutorialObject.Length; i++)
@@ -142,14 +136,7 @@ public static class Prefabs
 				break;
 			case "UI/Game/Prefabs/PanelSingleGameT":
 				// The single game's top bar and its two item buttons (the bar lets a single game use its first two).
-				PanelGameTopSingle single = prefab.AddComponent<PanelGameTopSingle>();
-				CommonDefine.InGameItem[] singleItems = { CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.Rewind };
-				single.panelGameTopItemBtn = new PanelGameTopItemBtn[singleItems.Length];
-				for (int i = 0; i < singleItems.Length; i++)
-				{
-					single.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(single.itemButtonGroup, "Item" + singleItems[i]);
-					single.panelGameTopItemBtn[i].itemType = singleItems[i];
-				}
+				ItemButtons(prefab.AddComponent<PanelGameTopSingle>(), CommonDefine.InGameItem.SizeUp, CommonDefine.InGameItem.Rewind);
 				break;
 			case "UI/OutGame/Prefabs/PanelSingleMap":
 				// The weekly challenge map: its stages, each with a reward box whose touch clip opens the reward;
@@ -312,6 +299,16 @@ public static class Prefabs
 			button.checkbox.eventReceiver = panel.gameObject;
 			button.checkbox.radioButtonRoot = panel.panelHiLoOption.transform;
 			panel.panelHiLoOption.buttonInfos[i] = new PanelHiLoOption.ButtonInfo { ChipsType = (CommonDefine.HiLoChipsType)(i + 1), panelHiLoOptionButton = button };
+		}
+	}
+
+	static void ItemButtons(PanelGameTopBase bar, params CommonDefine.InGameItem[] items)
+	{
+		bar.panelGameTopItemBtn = new PanelGameTopItemBtn[items.Length];
+		for (int i = 0; i < items.Length; i++)
+		{
+			bar.panelGameTopItemBtn[i] = Part<PanelGameTopItemBtn>(bar.itemButtonGroup, "Item" + items[i]);
+			bar.panelGameTopItemBtn[i].itemType = items[i];
 		}
 	}
 

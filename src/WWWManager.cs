@@ -32,7 +32,7 @@ public class WWWManager : MonoBehaviour
 		{
 			get
 			{
-				if (m_texture == null && www != null && www.isDone && string.IsNullOrEmpty(www.error))
+				if (m_texture == null && IsSuccessWWWObject(this))
 				{
 					m_texture = www.texture;
 				}
@@ -83,9 +83,9 @@ public class WWWManager : MonoBehaviour
 		}
 	}
 
-	public static string MakePrivateKey(params object[] args)
+	public static string MakePrivateKey(string url)
 	{
-		return string.Join("|", System.Array.ConvertAll(args, arg => arg == null ? string.Empty : arg.ToString()));
+		return url ?? string.Empty;
 	}
 
 	public static bool IsSuccessWWWObject(WWWObject wwwObject)

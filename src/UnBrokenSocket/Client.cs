@@ -39,10 +39,9 @@ namespace UnBrokenSocket
 		public event ChangeServerBeginDelegate OnChangeServerBegin;
 		public event ChangeServerEndDelegate OnChangeServerEnd;
 
-		// A queued connection event or received message, and the session it belongs to.
+		// A queued connection event or received message of the current session.
 		struct Item
 		{
-			public int session;
 			public Action evt;
 			public byte[] rmi;
 		}
@@ -53,7 +52,7 @@ namespace UnBrokenSocket
 		ConnectionParam m_param;
 		FrameSocket m_socket;
 		HostID m_hostID = HostID.HostID_None;
-		// Close, Connection and ChangeServer start a new session; threads and queued items of an older one are ignored.
+		// Close, Connection and ChangeServer start a new session; threads of an older one are ignored, its queued items dropped.
 		int m_session;
 
 		/// <summary>
@@ -66,7 +65,7 @@ namespace UnBrokenSocket
 			{
 				return false;
 			}
-			Close();
+			int session = EndSession();
 			m_param = param;
 			if (param.attachProxy != null)
 			{
@@ -75,11 +74,6 @@ namespace UnBrokenSocket
 			if (param.attachStub != null)
 			{
 				AttachStub(param.attachStub);
-			}
-			int session;
-			lock (m_lock)
-			{
-				session = ++m_session;
 			}
 			Start(session, param.param.serverIP, param.param.serverPort, false);
 			return true;
@@ -128,10 +122,6 @@ namespace UnBrokenSocket
 						return;
 					}
 					item = m_queue.Dequeue();
-					if (item.session != m_session)
-					{
-						continue;
-					}
 				}
 				try
 				{
@@ -217,7 +207,7 @@ namespace UnBrokenSocket
 			{
 				if (session == m_session)
 				{
-					m_queue.Enqueue(new Item { session = session, evt = evt });
+					m_queue.Enqueue(new Item { evt = evt });
 				}
 			}
 		}
@@ -304,7 +294,7 @@ namespace UnBrokenSocket
 					{
 						if (session == m_session)
 						{
-							m_queue.Enqueue(new Item { session = session, rmi = payload });
+							m_queue.Enqueue(new Item { rmi = payload });
 						}
 					}
 				}
