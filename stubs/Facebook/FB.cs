@@ -106,8 +106,7 @@ public static class FB
 			string name;
 			if (PageNames.TryGetValue(id, out name)) answer[id] = new Dictionary<string, object> { { "id", id }, { "name", name } };
 		}
-		string text = MiniJSON.Json.Serialize(answer);
-		NextFrame.Run(() => callback(new FBResult(text, null)));
+		Answer(callback, answer);
 	}
 
 	public static void AppRequest(string message, string[] to, List<object> filters, string[] excludeIds, int? maxRecipients, string data, string title, Facebook.FacebookDelegate callback)
@@ -124,8 +123,7 @@ public static class FB
 			answer["request"] = (++s_lastRequestId).ToString();
 			answer["to"] = new List<object>(to);
 		}
-		string text = MiniJSON.Json.Serialize(answer);
-		NextFrame.Run(() => callback(new FBResult(text, null)));
+		Answer(callback, answer);
 	}
 
 	public static void Feed(string toId, string link, string linkName, string linkCaption, string linkDescription, string picture, string mediaSource, string actionName, string actionLink, string reference, Dictionary<string, string[]> properties, Facebook.FacebookDelegate callback)
@@ -135,7 +133,13 @@ public static class FB
 			AnswerNotSignedIn(callback);
 			return;
 		}
-		string text = MiniJSON.Json.Serialize(new Dictionary<string, object> { { "post_id", (string.IsNullOrEmpty(toId) ? PageUserId : toId) + "_" + (++s_lastPostId) } });
+		Answer(callback, new Dictionary<string, object> { { "post_id", (string.IsNullOrEmpty(toId) ? PageUserId : toId) + "_" + (++s_lastPostId) } });
+	}
+
+	// The answer as the next frame's result, its text taken now.
+	static void Answer(Facebook.FacebookDelegate callback, Dictionary<string, object> answer)
+	{
+		string text = MiniJSON.Json.Serialize(answer);
 		NextFrame.Run(() => callback(new FBResult(text, null)));
 	}
 
@@ -168,8 +172,7 @@ public static class FB
 				answer["status"] = "failed";
 			}
 			answer["request_id"] = requestId;
-			string text = MiniJSON.Json.Serialize(answer);
-			NextFrame.Run(() => callback(new FBResult(text, null)));
+			Answer(callback, answer);
 		}
 
 		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate, params FBScreen.Layout[] layout)

@@ -199,14 +199,20 @@ namespace UnityEngine
 			get
 			{
 				if (s_folder != null) return s_folder;
-				s_folder = Environment.GetEnvironmentVariable("GAME_RESOURCES_DIR");
-				for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); s_folder == null && d != null; d = d.Parent)
-				{
-					if (File.Exists(Path.Combine(d.FullName, "Game.csproj"))) s_folder = Path.Combine(d.FullName, "Resources");
-				}
+				s_folder = Environment.GetEnvironmentVariable("GAME_RESOURCES_DIR") ?? BesideProject("Resources");
 				return s_folder ?? "Resources";
 			}
 			set { s_folder = value; s_loaded.Clear(); }
+		}
+
+		// A path in the folder of the nearest Game.csproj above the running program; null when there is none.
+		internal static string BesideProject(params string[] parts)
+		{
+			for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+			{
+				if (File.Exists(Path.Combine(d.FullName, "Game.csproj"))) return Path.Combine(d.FullName, Path.Combine(parts));
+			}
+			return null;
 		}
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }

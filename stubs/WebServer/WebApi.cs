@@ -26,13 +26,13 @@ namespace StandIn
 	// One player. A new account's purse and gear: level 1, the first ball, pin and lane, a few of each in-game item.
 	public sealed class WebAccount
 	{
-		public string Uid, NickName = "", FacebookId = "", ProfileUrl = "", LanguageCode = "";
-		public int Pid, Token, StoreType, LoginCount;
+		public string Uid, NickName = "", FacebookId = "";
+		public int Pid, Token;
 		public DateTime RegisterTime = DateTime.Now;
 		public int Level = 1, Exp, Ticket = 10, Diamond = 5, Stamina = 5, LadderPoint, DailyInvites, MissionClearCnt;
 		public long Cash = 20, Chip = 3000;
 		public bool IsADFree;
-		public DateTime NextCollect = DateTime.Now, NextStamina = DateTime.Now, NextFreeSlotMachine = DateTime.Now, LastGiftSend, MissionClearDay;
+		public DateTime NextCollect = DateTime.Now, NextStamina = DateTime.Now, NextFreeSlotMachine = DateTime.Now, MissionClearDay;
 		public List<WebGear> Balls = new List<WebGear> { new WebGear { Id = 1001, Equipped = true } };
 		public List<WebGear> Pins = new List<WebGear> { new WebGear { Id = 2001, Equipped = true } };
 		public List<WebGear> Lanes = new List<WebGear> { new WebGear { Id = 3001, Equipped = true } };
@@ -269,9 +269,6 @@ namespace StandIn
 		{
 			WebAccount account = NewAccount();
 			account.NickName = Str(request, BKPacketKey.NickName);
-			account.ProfileUrl = Str(request, BKPacketKey.ProfileURL);
-			account.StoreType = (int)Num(request, "StoreType");
-			account.LanguageCode = Str(request, "languagecode");
 			Dictionary<string, object> reply = Ok();
 			reply[UID] = account.Uid;
 			return reply;
@@ -282,10 +279,7 @@ namespace StandIn
 		{
 			WebAccount account = Find(request);
 			if (account == null) return NoUser();
-			account.StoreType = (int)Num(request, "StoreType");
-			account.LanguageCode = Str(request, "languagecode");
 			account.Token = m_random.Next(1, int.MaxValue);
-			account.LoginCount++;
 
 			DateTime now = DateTime.Now, clientTime;
 			Dictionary<string, object> reply = Ok();
@@ -441,10 +435,9 @@ namespace StandIn
 			WebAccount friend;
 			if (!m_accounts.TryGetValue(Str(request, "ToUID"), out friend)) return Reply(eWebErrorCode.eWebErrorCode_Failed_NotExistsTargetUser);
 			friend.Gifts.Add(new WebGift { PostId = ++m_nextPostId, Type = 1, Amount = GiftChips, SenderUid = account.Uid, Message = account.NickName });
-			account.LastGiftSend = DateTime.Now;
 			Dictionary<string, object> reply = Ok();
 			reply[BKPacketKey.RecvUID] = friend.Uid;
-			reply[BKPacketKey.LastGiftBoxSendTime] = account.LastGiftSend.ToString("s");
+			reply[BKPacketKey.LastGiftBoxSendTime] = DateTime.Now.ToString("s");
 			return reply;
 		}
 

@@ -49,16 +49,7 @@ namespace StandIn
 
 		public static string XtsFolder
 		{
-			get
-			{
-				if (s_xtsFolder != null) return s_xtsFolder;
-				string folder = Environment.GetEnvironmentVariable("GAME_XTS_DIR");
-				for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); folder == null && d != null; d = d.Parent)
-				{
-					if (File.Exists(Path.Combine(d.FullName, "Game.csproj"))) folder = Path.Combine(d.FullName, "data", "xts");
-				}
-				return folder ?? Path.Combine("data", "xts");
-			}
+			get { return s_xtsFolder ?? Environment.GetEnvironmentVariable("GAME_XTS_DIR") ?? UnityEngine.Resources.BesideProject("data", "xts") ?? Path.Combine("data", "xts"); }
 			set { s_xtsFolder = value; }
 		}
 
@@ -144,6 +135,7 @@ namespace StandIn
 			string type = "application/json; charset=utf-8";
 			try
 			{
+				string xts = path.StartsWith("/xts/") ? Path.Combine(XtsFolder, Path.GetFileName(path)) : null;
 				if (path.EndsWith(".aspx", StringComparison.OrdinalIgnoreCase) && context.Request.HttpMethod == "POST")
 				{
 					string form;
@@ -153,9 +145,9 @@ namespace StandIn
 					if (reply == null) status = 404;
 					body = Encoding.UTF8.GetBytes(reply ?? "");
 				}
-				else if (path.StartsWith("/xts/") && File.Exists(Path.Combine(XtsFolder, Path.GetFileName(path))))
+				else if (xts != null && File.Exists(xts))
 				{
-					body = File.ReadAllBytes(Path.Combine(XtsFolder, Path.GetFileName(path)));
+					body = File.ReadAllBytes(xts);
 					type = "application/octet-stream";
 				}
 				else if (path == "/notice/list")
@@ -221,8 +213,9 @@ namespace StandIn
 		List<string> XtsUrls()
 		{
 			List<string> urls = new List<string>();
-			if (!Directory.Exists(XtsFolder)) return urls;
-			string[] files = Directory.GetFiles(XtsFolder, "*.xts");
+			string folder = XtsFolder;
+			if (!Directory.Exists(folder)) return urls;
+			string[] files = Directory.GetFiles(folder, "*.xts");
 			Array.Sort(files, StringComparer.Ordinal);
 			foreach (string file in files) urls.Add(BaseUrl + "/xts/" + Uri.EscapeDataString(Path.GetFileName(file)));
 			return urls;
