@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,7 +22,7 @@ public class ChatTests
 
 			Assert.Equal(Localization.instance.Get("Game_Chat_3"), me.panelChat.labelChat.text);
 			Assert.False(me.panelChatSelect.gameObject.activeSelf);
-			Assert.Equal(1, BowlingPlayerManager.Instance.AllPlayers.First(p => p.IsMine).ChatCount);
+			Assert.Equal(1, MatchTests.Me.ChatCount);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

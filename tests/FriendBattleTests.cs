@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -24,10 +23,7 @@ public class FriendBattleTests
 			PanelMainMenuFriendsPicture pictures = TestGame.MainMenu.GetComponentInChildren<PanelMainMenuFriendsPicture>();
 			Assert.True(game.RunUntil(() => pictures.uiGrid.GetComponentsInChildren<PanelMainMenuFriendsPictureSlot>().Length == 1, 100), "the friend's picture");
 			Assert.True(UICamera.Click(pictures.uiGrid.GetComponentsInChildren<PanelMainMenuFriendsPictureSlot>()[0].btnFriend));
-			PanelStageSelect stages = PrefabManager.Instance.panelStageSelect;
-			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == stages), "the stage select" + TestGame.Errors());
-			Assert.True(UICamera.Click(stages.uiGrid.GetComponentsInChildren<PanelStageSelectStageSlot>().First(s => s.GetStageInfo().id == 2).btnSelectStage));
-			game.RunToPhase(CommonDefine.Phase.Game);
+			MatchTests.SelectStage(game, 2);
 
 			Assert.Equal(CommonDefine.GameMode.PlayWithFriends, GameManager.Instance.CurrentGameMode);
 			Assert.Equal("Kim", MatchTests.Rival.Name);

@@ -4,7 +4,6 @@ using MelmeRen;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class GiftBoxManagerTests
 {
 	static CGiftBoxHistory History(string uid, RewardType type, DateTime expire)

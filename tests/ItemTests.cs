@@ -28,7 +28,7 @@ public class ItemTests
 			Assert.False(rail.gutterObjects[0].activeSelf);
 
 			Play.Gutter(game);
-			Assert.False(BowlingPlayerManager.Instance.AllPlayers.First(p => p.IsMine).ScoreBoard.CurrentFrameInfo.IsLastGutter);
+			Assert.False(MatchTests.Me.ScoreBoard.CurrentFrameInfo.IsLastGutter);
 			game.web.WithAccount(uid, a =>
 			{
 				Assert.Equal(2, a.Items[(int)CommonDefine.InGameItem.SizeUp]);

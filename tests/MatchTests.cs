@@ -9,6 +9,12 @@ public class MatchTests
 	public static void StartOneOnOne(TestGame game, int stageId)
 	{
 		Assert.True(UICamera.Click(TestGame.MainMenu.btnOneOnOne));
+		SelectStage(game, stageId);
+	}
+
+	// The stage's card on the stage select: the match starts.
+	public static void SelectStage(TestGame game, int stageId)
+	{
 		PanelStageSelect stages = PrefabManager.Instance.panelStageSelect;
 		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == stages), "the stage select" + TestGame.Errors());
 		PanelStageSelectStageSlot card = stages.uiGrid.GetComponentsInChildren<PanelStageSelectStageSlot>().First(s => s.GetStageInfo().id == stageId);

@@ -9,7 +9,6 @@ using Nettention.Proud;
 using UnBrokenSocket;
 using Xunit;
 
-[Collection("Engine")]
 public class NetworkTests
 {
 	// Hands what a proxy sends straight to the attached stubs, as the other side's network would.

@@ -5,7 +5,6 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class ProtocolJobTests
 {
 	// The start's game-server step: SelroTo connects to the stand-in server and logs in; RequestLoginAck reaches

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using MelmeRen;
 using UnityEngine;
 using Xunit;
@@ -279,9 +278,7 @@ public class RewardTests
 			Assert.True(reward.goChipReward.activeSelf);
 			Assert.Equal(3200, AccountManager.Instance.Chip);
 			Assert.Equal(1, GALNEVEX.AchievementManager.Instance.ClearCount);
-			List<int> completed = null;
-			game.web.WithAccount(uid, a => completed = a.CompleteAchievements);
-			Assert.Equal(new[] { 1201 }, completed);
+			Assert.Equal(new[] { 1201 }, game.Account(uid).CompleteAchievements);
 
 			// The list shows each achievement's progress.
 			PanelPopupAchievementList list = AchievementUI.Instance.panelPopupAchievementList;
@@ -364,7 +361,7 @@ public class RewardTests
 			game.ToMainMenu();
 			MatchTests.StartOneOnOne(game, 2);
 			PanelGameTopPlayer rivalSlot = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopPlayerRival;
-			BowlingPlayer rival = BowlingPlayerManager.Instance.AllPlayers.First(p => !p.IsMine);
+			BowlingPlayer rival = MatchTests.Rival;
 
 			Assert.True(UICamera.Click(rivalSlot.btnProfile));
 			PanelPopupFriendProfile profile = PopupUI.Instance.panelPopupFriendProfile;

@@ -165,9 +165,7 @@ public class SettingsTests
 				game.Run(30);
 			}
 			Assert.Equal(chips + 500, AccountManager.Instance.Chip);
-			long stored = 0;
-			game.web.WithAccount(uid, a => stored = a.Chip);
-			Assert.Equal(chips + 500, stored);
+			Assert.Equal(chips + 500, game.Account(uid).Chip);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

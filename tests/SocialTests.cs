@@ -1,4 +1,3 @@
-using System;
 using MelmeRen;
 using StandIn;
 using UnityEngine;
@@ -10,9 +9,8 @@ public class SocialTests
 {
 	static PanelPlayWithFriends OpenFriends(TestGame game)
 	{
-		PhaseMainmenu menu = (PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu));
-		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu.panelMainMenu));
-		Assert.True(UICamera.Click(menu.panelMainMenu.btnPlayWithFriends));
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == TestGame.MainMenu));
+		Assert.True(UICamera.Click(TestGame.MainMenu.btnPlayWithFriends));
 		return PlayWithFriendsUI.Instance.panelMain;
 	}
 
@@ -151,9 +149,7 @@ public class SocialTests
 
 			Assert.True(game.RunUntil(() => GiftBoxManager.Instance.DicMyGiftBox.Count == 0, 300), "taken" + TestGame.Errors());
 			Assert.Equal(3, AccountManager.Instance.Stamina);
-			int stored = 0;
-			game.web.WithAccount(uid, a => stored = a.Stamina);
-			Assert.Equal(3, stored);
+			Assert.Equal(3, game.Account(uid).Stamina);
 			Assert.Equal(0, list.m_PanelInfoBox.uiGrid.transform.childCount);
 			Assert.Equal(PopupUI.Instance.panelPopupGiftbox, UIPopupPanelManager.CurrentMainPopupPanel);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
@@ -211,12 +207,9 @@ public class SocialTests
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 			Assert.Equal(uid, AccountManager.Instance.UID);
 			Assert.Equal("fb-new", AccountManager.Instance.FacebookID);
-			string facebookId = null;
-			game.web.WithAccount(uid, a => facebookId = a.FacebookId);
-			Assert.Equal("fb-new", facebookId);
-			PhaseMainmenu menu = (PhaseMainmenu)UnityEngine.Object.FindObjectOfType(typeof(PhaseMainmenu));
-			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu.panelMainMenu));
-			Assert.True(menu.panelMainMenu.btnPlayWithFriends.activeSelf);
+			Assert.Equal("fb-new", game.Account(uid).FacebookId);
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == TestGame.MainMenu));
+			Assert.True(TestGame.MainMenu.btnPlayWithFriends.activeSelf);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
@@ -228,20 +221,14 @@ public class SocialTests
 		using (TestGame game = new TestGame(false))
 		{
 			string owner = game.FacebookAccount("fb-kim", "Kim");
-			string guest = game.web.CreateAccount();
-			game.web.WithAccount(guest, a => a.NextFreeSlotMachine = DateTime.Now.AddHours(1));
-			AccountManager.Instance.SetUID(guest);
 			CanvasPage.FacebookId = "fb-kim";
 			CanvasPage.Name = "Kim";
-			game.Restart();
-			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			string guest = game.ToMainMenu();
 
 			Assert.Equal(owner, AccountManager.Instance.UID);
 			Assert.Equal("fb-kim", AccountManager.Instance.FacebookID);
 			Assert.True(AccountManager.Instance.IsFacebookAccount);
-			string guestFacebook = null;
-			game.web.WithAccount(guest, a => guestFacebook = a.FacebookId);
-			Assert.Equal("", guestFacebook);
+			Assert.Equal("", game.Account(guest).FacebookId);
 			Assert.Equal(SelroTo.NetState.Login, SelroTo.Instance.CurrentNetState);
 		}
 	}

@@ -9,12 +9,7 @@ public class StartTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			string uid = game.web.CreateAccount();
-			game.web.WithAccount(uid, a => { a.Level = 7; a.Chip = 54321; a.Cash = 99; a.NextFreeSlotMachine = System.DateTime.Now.AddHours(1); });
-			AccountManager.Instance.SetUID(uid);
-
-			game.Restart();
-			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			string uid = game.ToMainMenu(a => { a.Level = 7; a.Chip = 54321; a.Cash = 99; });
 
 			Assert.Equal(uid, AccountManager.Instance.UID);
 			Assert.Equal(7, AccountManager.Instance.Level);
@@ -25,7 +20,6 @@ public class StartTests
 			// The host's canvas page signed the player in as its settings say: the main menu offers the friends
 			// and the mini-games.
 			Assert.Equal(CanvasPage.FacebookId, AccountManager.Instance.FacebookID);
-			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu panel" + TestGame.Errors());
 			Assert.True(TestGame.MainMenu.btnPlayWithFriends.activeSelf);
 			Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
