@@ -23,8 +23,6 @@ namespace UnityEngine
 		// Exceptions that scripts threw (the engine logs them and goes on, as Unity does).
 		public static readonly List<Exception> Exceptions = new List<Exception>();
 
-		internal static bool MakingAsset;
-
 		static readonly List<GameObject> s_objects = new List<GameObject>();
 		static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
 		static readonly HashSet<GameObject> s_sceneObjects = new HashSet<GameObject>();
@@ -59,10 +57,7 @@ namespace UnityEngine
 		// A blank placeholder standing in for a prefab or scene object that is not here.
 		public static GameObject CreatePlaceholder(string name, bool asset)
 		{
-			bool was = MakingAsset;
-			MakingAsset = asset;
-			GameObject go = new GameObject(name);
-			MakingAsset = was;
+			GameObject go = new GameObject(name, asset);
 			go.m_placeholder = 0;
 			return go;
 		}
@@ -122,15 +117,7 @@ namespace UnityEngine
 				s_fixedTime += Time.fixedDeltaTime;
 				Time.s_deltaTime = Time.fixedDeltaTime;
 				foreach (MonoBehaviour mb in Running()) Call(mb, "FixedUpdate", null);
-				foreach (GameObject go in s_objects.ToArray())
-				{
-					if (!go.activeInHierarchy) continue;
-					foreach (Component c in go.m_components.ToArray())
-					{
-						Rigidbody body = c as Rigidbody;
-						if (body != null) body.Step(Time.fixedDeltaTime);
-					}
-				}
+				foreach (Object body in FindObjects(typeof(Rigidbody), false)) ((Rigidbody)body).Step(Time.fixedDeltaTime);
 				Time.s_deltaTime = FrameTime;
 			}
 
@@ -139,15 +126,7 @@ namespace UnityEngine
 			RunCoroutines();
 			foreach (MonoBehaviour mb in Running()) Call(mb, "LateUpdate", null);
 
-			foreach (GameObject go in s_objects.ToArray())
-			{
-				if (!go.activeInHierarchy) continue;
-				foreach (Component c in go.m_components.ToArray())
-				{
-					ITick t = c as ITick;
-					if (t != null && !c.m_destroyed) t.Tick(FrameTime);
-				}
-			}
+			foreach (Object t in FindObjects(typeof(ITick), false)) ((ITick)t).Tick(FrameTime);
 
 			foreach (Object o in s_destroyQueue.ToArray()) DestroyNow(o);
 			s_destroyQueue.Clear();
@@ -713,10 +692,8 @@ namespace UnityEngine
 
 		static Object MakeChild(GameObject parent, string name, Type type)
 		{
-			GameObject child = new GameObject(name);
+			GameObject child = new GameObject(name, parent.m_isAsset);
 			child.m_placeholder = parent.m_placeholder + 1;
-			child.m_isAsset = parent.m_isAsset;
-			if (child.m_isAsset) s_objects.Remove(child);
 			child.transform.m_parent = parent.transform;
 			parent.transform.m_children.Add(child.transform);
 			if (type == typeof(GameObject)) return child;

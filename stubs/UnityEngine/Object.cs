@@ -70,13 +70,16 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 
-		public GameObject(string name)
+		public GameObject(string name) : this(name, false) { }
+
+		// An asset (a prefab or loaded object) stands outside the scene: it is not registered.
+		internal GameObject(string name, bool asset)
 		{
 			this.name = name;
 			m_transform = new Transform();
 			m_transform.m_gameObject = this;
 			m_components.Add(m_transform);
-			m_isAsset = Engine.MakingAsset;
+			m_isAsset = asset;
 			if (!m_isAsset) Engine.Register(this);
 		}
 
