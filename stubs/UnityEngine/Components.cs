@@ -18,7 +18,6 @@ namespace UnityEngine
 		public AnimationClip clip { get; internal set; }
 		public string name { get; internal set; }
 		public float speed { get; set; } = 1f;
-		public float time { get { return m_time; } set { m_time = value; } }
 	}
 
 	public enum QueueMode { CompleteOthers, PlayNow }
@@ -345,9 +344,6 @@ namespace UnityEngine
 			this.width = width;
 			this.height = height;
 		}
-
-		// The encoded image (PNG or JPG) it was loaded from, kept as it came.
-		public byte[] encoded { get; internal set; }
 	}
 
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }

@@ -69,7 +69,6 @@ namespace UnityEngine
 		public static float smoothDeltaTime { get { return s_deltaTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float realtimeSinceStartup { get { return s_realtime; } }
-		public static int frameCount { get { return s_frameCount; } }
 	}
 
 	public enum KeyCode { None = 0, Return = 13, Escape = 27, A = 97, S = 115 }
@@ -305,7 +304,6 @@ namespace UnityEngine
 		}
 
 		public static explicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
 	}
 
 	public static class GUI
@@ -339,7 +337,4 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
 }

@@ -20,7 +20,6 @@ namespace UnityEngine
 			m_data.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value ?? ""));
 		}
 
-		public void AddField(string fieldName, int value) { AddField(fieldName, value.ToString()); }
 
 		public byte[] data { get { return Encoding.UTF8.GetBytes(m_data.ToString()); } }
 
@@ -108,11 +107,10 @@ namespace UnityEngine
 
 		public AssetBundle assetBundle { get { return m_done && m_error == null ? new AssetBundle() : null; } }
 
-		// Keeps the encoded image; a PNG's size is read from its header.
+		// A PNG's size is read from its header.
 		public void LoadImageIntoTexture(Texture2D tex)
 		{
 			byte[] b = bytes;
-			tex.encoded = b;
 			if (b.Length >= 24 && b[1] == 'P' && b[2] == 'N' && b[3] == 'G')
 			{
 				tex.width = b[16] << 24 | b[17] << 16 | b[18] << 8 | b[19];
