@@ -38,7 +38,7 @@ public class AnimationObject : MonoBehaviourObject
 	
 	private void InitAnimation()
 	{
-		if(animationObjects == null)
+		if(animationObjects == null || animationObjects.Length == 0)
 			animationObjects = GetComponentsInChildren<Animation>();
 		
 		m_isInitAnimation = true;
