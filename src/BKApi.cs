@@ -88,6 +88,7 @@ public class BKApi {
 	class RequestInfo {
 		public ApiType 		type;
 		public ResponseCallback responseCallback;
+		public string		url;
 		
 		public Dictionary<string, object>	dictParam;
 		
@@ -152,10 +153,13 @@ public class BKApi {
 	}
 	
 	/// <summary>
-	/// Callbacks for anything queued are dropped. A reply still in flight for the cleared request
-	/// still reaches Response, which then does nothing but move on to the next request.
+	/// Callbacks for anything queued are dropped, and the load of a request still in flight is
+	/// stopped, so its reply never reaches a later request.
 	/// </summary>
 	public void StopAll() {
+		if (m_currentRequestInfo != null) {
+			WWWManager.Instance.StopWWW(WWWManager.MakePrivateKey(m_currentRequestInfo.url));
+		}
 		m_currentRequestInfo = null;
 		m_qRequestInfos.Clear();
 	}
@@ -457,7 +461,8 @@ public class BKApi {
 			}
 			WWWManager.Instance.WWWRequest.AddHeaderData(defaultHeaderKey, defaultHeaderValue);
 			WWWManager.Instance.WWWRequest.AddPostData("MSG", encodedData);
-			WWWManager.Instance.LoadWWWAsync (GetUrl(m_currentRequestInfo.type), true, CallbackLoadComplete);
+			m_currentRequestInfo.url = GetUrl(m_currentRequestInfo.type);
+			WWWManager.Instance.LoadWWWAsync (m_currentRequestInfo.url, true, CallbackLoadComplete);
 			// The count is raised after the URL has already been built, so the first call of each
 			// type sends CallCount=0.
 			if(m_dictApiCallCount.ContainsKey(m_currentRequestInfo.type)) {
