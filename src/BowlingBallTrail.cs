@@ -23,14 +23,13 @@ public class BowlingBallTrail : MonoBehaviourObject
 	// Update is called once per frame
 	void Update () {
         float speed = -_rigidbody.velocity.z;
-        // The scan starts at the top, and the active index is skipped, so the highest other
-        // threshold reached below the speed is picked; this can switch between the current and a
-        // lower trail each frame.
+        // The scan starts at the top, so the highest threshold reached below the speed is picked;
+        // if that is the active trail, it is kept as it is.
         for(int i = speeds.Length - 1; i >= 0; i--)
         {
-            if(m_currentTrail == i)
+            if(m_currentTrail == i && speeds[i] <= speed)
             {
-                continue;
+                break;
             }
             if(speeds[i] <= speed)
             {
