@@ -117,8 +117,8 @@ public class BowlingCamera : MonoBehaviourObject
                 float offsetScalar = Random.Range(0.1f, this.scalar);
                 scalar3.Scale(new Vector3(offsetScalar, offsetScalar, offsetScalar));
 
-                // m_shakeInitPosition is never assigned here, so the Ready shake centers on its
-                // default.
+                // m_shakeInitPosition is taken when the round starts, so the Ready shake centers on
+                // the camera's round start position.
                 _position = new Vector3(m_shakeInitPosition.x + scalar3.x, m_shakeInitPosition.y + scalar3.y, m_shakeInitPosition.z + scalar3.z);
             }else
             {
@@ -245,10 +245,10 @@ public class BowlingCamera : MonoBehaviourObject
                 break;
         }
 
-        if(clip != null && string.IsNullOrEmpty(animName) == false)
+        if(state == State.FollowEnd || (clip != null && string.IsNullOrEmpty(animName) == false))
         {
-            // FollowEnd is not a case above, so clip stays null and this branch is never taken for
-            // it.
+            // FollowEnd is not a case above, so clip stays null; it is let through only to stop
+            // the animation.
             if(state == State.FollowEnd)
             {//카메라 움직임 멈춤 처리
                 _animation.Stop();
@@ -381,6 +381,7 @@ public class BowlingCamera : MonoBehaviourObject
     {
         m_isMine = isMine;
         Reset();
+        m_shakeInitPosition = _position;
         SetGameAnimationClip(isMine ? m_defaultAnimation : m_viewAnimation);
         ChangeState(State.Ready);
     }
