@@ -26,6 +26,8 @@ public class CameraResolution : MonoBehaviour
 	private int m_screenHeight;
 	private float m_defaultFov = 0.0f;
 	private float m_defaultOrthographicSize = 0.0f;
+	private float m_defaultFullSize = 0.0f;
+	private Vector3 m_appliedOffset = Vector3.zero;
 
 	void Awake()
 	{
@@ -68,7 +70,11 @@ public class CameraResolution : MonoBehaviour
 		{
 			// Scales fullSize by the ratio to the design aspect. For example, 2.0/1.5 multiplies
 			// it by about 1.33.
-			viewport.fullSize = viewport.fullSize * (currentScreenHeight/currentScreenWidth) / (DEFAULT_SCREEN_HEIGHT/DEFAULT_SCREEN_WIDTH);
+			if(m_defaultFullSize == 0.0f)
+			{
+				m_defaultFullSize = viewport.fullSize;
+			}
+			viewport.fullSize = m_defaultFullSize * (currentScreenHeight/currentScreenWidth) / (DEFAULT_SCREEN_HEIGHT/DEFAULT_SCREEN_WIDTH);
 		}
 		// 만약에 orthographic 모드라면
 		else if (gameObject.camera.isOrthoGraphic)
@@ -113,6 +119,9 @@ public class CameraResolution : MonoBehaviour
 				break;
 			}
 			
+			Vector3 offset = position - gameObject.transform.position;
+			position -= m_appliedOffset;
+			m_appliedOffset = offset;
 			gameObject.transform.position = position;
 		}
 		else		// perspective 모드라면
@@ -152,6 +161,9 @@ public class CameraResolution : MonoBehaviour
 				break;
 			}
 			
+			Vector3 offset = position - gameObject.transform.position;
+			position -= m_appliedOffset;
+			m_appliedOffset = offset;
 			gameObject.transform.position = position;
 		}
 	}
