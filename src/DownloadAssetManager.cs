@@ -32,6 +32,7 @@ public class DownloadAssetManager : MonoBehaviour
 
     private Queue<AssetInfo> m_preloadAssetInfos = new Queue<AssetInfo>();
     private LinkedList<WWW> m_currentLoad = new LinkedList<WWW>();
+    private HashSet<string> m_loadingAssetIDs = new HashSet<string>();
     /// <summary>
     /// Keyed by asset ID; LoadInfo uses Add, so a duplicate AssetId for the current store type
     /// throws and stops the load.
@@ -131,9 +132,9 @@ public class DownloadAssetManager : MonoBehaviour
         m_preloadAssetInfos.Clear();
         foreach (var info in m_dictAssetInfos.Values)
         {
-            // Bundles already loaded are not queued again, so Preload can be called again to fetch
-            // only what is still missing.
-            if (!m_dictAssetBundles.ContainsKey(info.assetID))
+            // Bundles already loaded or still loading are not queued again, so Preload can be called
+            // again to fetch only what is still missing.
+            if (!m_dictAssetBundles.ContainsKey(info.assetID) && !m_loadingAssetIDs.Contains(info.assetID))
                 m_preloadAssetInfos.Enqueue(info);
         }
     }
@@ -360,6 +361,7 @@ public class DownloadAssetManager : MonoBehaviour
         // Raising the count before the first yield keeps Update from starting a second download in
         // the same frame.
         m_currentLoadCount++;
+        m_loadingAssetIDs.Add(info.assetID);
         WWW www = WWW.LoadFromCacheOrDownload(info.url, info.version);
         m_currentLoad.AddLast(www);
 
@@ -380,6 +382,7 @@ public class DownloadAssetManager : MonoBehaviour
         if (info.assetID.Contains("Pin"))
             BowlingPinAssetManager.Instance.Reset();
 
+        m_loadingAssetIDs.Remove(info.assetID);
         m_currentLoadCount--;
     }
 
