@@ -8,11 +8,13 @@ public class DragLineRenderer : MonoBehaviour
 	private bool m_isDraging;
 	private TrailRenderer m_trailRenderer;
 	private Transform m_trailRendererTransform;
+	private float m_trailTime;
 	
 	void Awake()
 	{
 		m_trailRenderer = GetComponent<TrailRenderer>();
 		m_trailRendererTransform = m_trailRenderer.transform;
+		m_trailTime = m_trailRenderer.time;
 
 		if(null == gameCamera)
 		{
@@ -22,8 +24,9 @@ public class DragLineRenderer : MonoBehaviour
 	
 	void Update()
 	{
-		// A drag starts on IsPressed and ends on !IsPress. The trail moves only during the frames
-		// in between.
+		// A drag starts on IsPressed and ends on !IsPress. The trail moves on the start frame and
+		// during the frames in between; its time, set to 0 on the start frame, comes back here.
+		m_trailRenderer.time = m_trailTime;
 		if(!m_isDraging && InputHelper.IsPressed)
 		{
 			StartDrag();
@@ -41,6 +44,9 @@ public class DragLineRenderer : MonoBehaviour
 	private void StartDrag()
 	{
 		m_isDraging = true;
+		UpdateDrag();
+		// A time of 0 drops the last drag's points and the jump to the new touch.
+		m_trailRenderer.time = 0.0f;
 	}
 	
 	private void StopDrag()

@@ -307,7 +307,10 @@ namespace UnityEngine
 		}
 	}
 
-	public class TrailRenderer : Renderer { }
+	public class TrailRenderer : Renderer
+	{
+		public float time { get; set; }
+	}
 
 	public class Shader : Object
 	{
