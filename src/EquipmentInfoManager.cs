@@ -613,6 +613,8 @@ public class EquipmentInfoManager
 
             if (myEquip.RemainPieceCount > 2)
                 continue;
+
+            listCollectEquipment.Add(collectEquipmentInfo);
         }
 
         // 2. 연출에 쓸 수 있는 장비가 없다면 가장 티어가 낮지만 조건에 맞는 장비로
