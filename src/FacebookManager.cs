@@ -566,7 +566,7 @@ public class FacebookManager : MonoBehaviour
         object dayCount;
 
         if (m_dictFeedDayToFriend.TryGetValue(fid, out dayCount))
-            return (Utility.DayCount() - (int)dayCount >= ShardConfigInfo.Instance.FeedUserDayCount);
+            return (Utility.DayCount() - Convert.ToInt32(dayCount) >= ShardConfigInfo.Instance.FeedUserDayCount);
         else
             return true;            
     }
@@ -637,11 +637,11 @@ public class FacebookManager : MonoBehaviour
 
         if (AccountManager.Instance.IsLoggedIn)
         {
-            url = string.Format("mailto://support%40norronor.com?subject={0}%20{1}%20%28{2}%29", AccountManager.Instance.UID, CommonDefine.StoreTypeString);
+            url = string.Format("mailto://support%40norronor.com?subject={0}%20{1}", AccountManager.Instance.UID, CommonDefine.StoreTypeString);
         }
         else
         {
-            url = string.Format("mailto://support%40norronor.com?subject={0}%20{1}%20%28{2}%29", FB.UserId, CommonDefine.StoreTypeString);
+            url = string.Format("mailto://support%40norronor.com?subject={0}%20{1}", FB.UserId, CommonDefine.StoreTypeString);
         }
 
         Application.ExternalEval(string.Format("window.open('{0}','Windowtitle')", url));
@@ -729,6 +729,7 @@ public class FacebookManager : MonoBehaviour
         if (result.Error != null)
         {
         }
+        m_IsLoggedIn = FB.IsLoggedIn;
         //로그인 성공했다면
         if (IsLoggedIn)
         {

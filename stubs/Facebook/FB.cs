@@ -72,6 +72,12 @@ public static class FB
 	static int s_lastRequestId = 0;
 	static int s_lastPostId = 0;
 
+	/// <summary>Signed in when the canvas page is: the SDK itself signs nobody in.</summary>
+	public static bool IsLoggedIn
+	{
+		get { return PageUserId != null; }
+	}
+
 	/// <summary>The SDK itself signs nobody in, so there is no user id.</summary>
 	public static string UserId
 	{
