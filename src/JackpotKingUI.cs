@@ -208,6 +208,7 @@ public class JackpotKingUI : MonoBehaviour {
 		for (int i32Idx = 0, i32Count = cHistory.listTopRankers.Count;
                   i32Idx < i32Count; ++i32Idx)
 		{
+			m_cHistory.listTopRankers.Add(new CJackpotKingEntityBaseInfo());
 			m_cHistory.listTopRankers[i32Idx].i32PID = cHistory.listTopRankers[i32Idx].i32PID;
 			m_cHistory.listTopRankers[i32Idx].strUID = cHistory.listTopRankers[i32Idx].strUID;
 			m_cHistory.listTopRankers[i32Idx].strFacebookUID = cHistory.listTopRankers[i32Idx].strFacebookUID;
