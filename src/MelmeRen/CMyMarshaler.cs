@@ -2146,6 +2146,14 @@ namespace MelmeRen
 				Write(msg, value);
 			}
 		}
+		// do unmarshaling for TimeSpan
+		public static void Read(Nettention.Proud.Message msg, out System.TimeSpan value)
+		  {
+			System.Int64 usedValue = 0;
+			msg.Read( out usedValue );
+
+			value = new System.TimeSpan( usedValue );
+		 }
 		// do marshaling for TimeSpan
 		public static void Write(Nettention.Proud.Message msg, System.TimeSpan value)
 		  {
@@ -2267,7 +2275,7 @@ namespace MelmeRen
 				System.Int32 key = 0;
 				System.Single val = 0;
 				msg.Read( out key );
-				msg.Read( ref val );
+				msg.Read( out val );
 				value.Add( key, val );
 			}
 		 }

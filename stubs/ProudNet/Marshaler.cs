@@ -1,7 +1,5 @@
 // Stand-in for the networking library (Nettention.Proud): Marshaler, the static Read/Write of the plain types
 // that generated proxies and stubs call (a project marshaler derives from it and adds its own types).
-using System;
-
 namespace Nettention.Proud
 {
 	public class Marshaler
@@ -22,20 +20,6 @@ namespace Nettention.Proud
 		public static bool Read(Message msg, out long value) { return msg.Read(out value); }
 		public static bool Read(Message msg, out ulong value) { return msg.Read(out value); }
 		public static bool Read(Message msg, out string value) { return msg.Read(out value); }
-
-		public static bool Read(Message msg, out float value)
-		{
-			value = 0f;
-			return msg.Read(ref value);
-		}
-
-		// A TimeSpan travels as its ticks.
-		public static bool Read(Message msg, out TimeSpan value)
-		{
-			long ticks;
-			bool ok = msg.Read(out ticks);
-			value = new TimeSpan(ticks);
-			return ok;
-		}
+		public static bool Read(Message msg, out float value) { return msg.Read(out value); }
 	}
 }

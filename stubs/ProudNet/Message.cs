@@ -137,15 +137,12 @@ namespace Nettention.Proud
 			return ok;
 		}
 
-		public bool Read(ref float value)
+		public bool Read(out float value)
 		{
 			ReadOnlySpan<byte> s;
-			if (!Take(4, out s))
-			{
-				return false;
-			}
-			value = BinaryPrimitives.ReadSingleLittleEndian(s);
-			return true;
+			bool ok = Take(4, out s);
+			value = ok ? BinaryPrimitives.ReadSingleLittleEndian(s) : 0f;
+			return ok;
 		}
 
 		public bool Read(out RmiID value)
