@@ -227,6 +227,7 @@ public class PanelBtnOption : UIPopupPanel
             }
             else
             {
+                labelCollectObject.SetActive(true);
                 labelCollectReward.text = Localization.instance.Get("BtnOption_CollectChip", ShardConfigInfo.Instance.CollectingReward);
             }
         }
