@@ -34,7 +34,16 @@ public class PanelCheckAge : UIPopupPanel
 		// Clamps typed values to 0–120 once per change.
 		if(labelAge.text.Equals( strOldAge ) == false)
 		{
-			int nAge = System.Convert.ToInt32( labelAge.text );
+			int nAge;
+			if(int.TryParse( labelAge.text, out nAge ) == false)
+			{
+				// An emptied field stays, so that a new age can be typed; other text is put back.
+				if(labelAge.text.Length > 0)
+				{
+					labelAge.text = strOldAge;
+				}
+				return;
+			}
 			if(nAge < 0)
 			{
 				labelAge.text = "0";
@@ -59,11 +68,16 @@ public class PanelCheckAge : UIPopupPanel
     {
         if(go == btnOk)
         {
-			OnSelectAge( System.Convert.ToInt32( labelAge.text ) );
+			int nAge;
+			if(int.TryParse( labelAge.text, out nAge ))
+			{
+				OnSelectAge( nAge );
+			}
         }
         else if(go == btnPlus)
         {
-			int nPlusAge = System.Convert.ToInt32( labelAge.text );
+			int nPlusAge;
+			int.TryParse( labelAge.text, out nPlusAge );
 			nPlusAge++;
 			
 			if(nPlusAge > 120) 
@@ -77,7 +91,8 @@ public class PanelCheckAge : UIPopupPanel
         }
         else if(go == btnMinus)
         {
-			int nMinusAge = System.Convert.ToInt32( labelAge.text );
+			int nMinusAge;
+			int.TryParse( labelAge.text, out nMinusAge );
 			nMinusAge--;
 			
 			if(nMinusAge < 0)
