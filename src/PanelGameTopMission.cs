@@ -59,7 +59,7 @@ public class PanelGameTopMission : MonoBehaviourObject
 		missions[0].labelDescription.text = mission.GetDescriptionText();
 		missions[0].labelDescription.color = colorLabelDefault;
 		missions[0].goClear.SetActive(false);
-		missions[0].spriteClearLine.SetActive(true);
+		missions[0].spriteClearLine.SetActive(false);
 
 		// The second row appears only for missions that also require a win.
 		missions[1].gameObject.SetActive(mission.winFlag);
