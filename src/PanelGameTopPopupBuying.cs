@@ -85,6 +85,8 @@ public class PanelGameTopPopupBuying : MonoBehaviourObject
 				ObjMsg.SetActive(false);
 			}
 			btnBuy.SetActive(true);
+			labelItemName.gameObject.SetActive(true);
+			labelItemValue.gameObject.SetActive(true);
 			labelItemName.text = Localization.instance.Get( "GameTopPopupBuying_ItemName_"+itemType );
 			labelItemValue.text = Localization.instance.Get( "GameTopPopupBuying_ItemValue_"+itemType );
 			if (itemType == CommonDefine.InGameItem.Rewind)
