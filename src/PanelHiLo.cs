@@ -429,9 +429,9 @@ public class PanelHiLo : UIPopupPanel {
 			AudioManager.Instance.PlayAudioClip(LoseAudioClip, AudioType.Effect);
 			// 캐쉬아웃 함수 호출..
 
-			SetMainText(PhaseMinigameHighLow.State.Lose);
-			// On a loss, CashOut resets the board at once and overwrites the Lose text with Ready.
+			// On a loss, CashOut resets the board at once; the Lose text is shown after the reset.
 			CashOut();
+			SetMainText(PhaseMinigameHighLow.State.Lose);
 		}
 
 	}
@@ -543,6 +543,7 @@ public class PanelHiLo : UIPopupPanel {
 
 			btnselectHigh.SetActive(false);
 			btnselectLow.SetActive(false);
+			btncashOut.SetActive(false);
 
 			SelroTo.Instance.MiniGameHiLowPlayReq(SELECT_HIGH);
 		}
@@ -559,6 +560,7 @@ public class PanelHiLo : UIPopupPanel {
 
 			btnselectHigh.SetActive(false);
 			btnselectLow.SetActive(false);
+			btncashOut.SetActive(false);
 
 			SelroTo.Instance.MiniGameHiLowPlayReq(SELECT_LOW);
 		}
