@@ -129,6 +129,7 @@ public class PanelJackpotKing : UIPopupPanel {
 		} else {
 			if (iTotalPlayerCnt > 0) {
 				m_MyRankSlot.gameObject.SetActive(true);
+				m_FirstRankSlot.gameObject.SetActive(true);
 
 				m_FirstRankSlot.Play(false, true, iTotalPlayerCnt);
 				m_MyRankSlot.Play(true, false, 0);
@@ -200,10 +201,10 @@ public class PanelJackpotKing : UIPopupPanel {
 	private void UpdateJackpotSeasonResetTimeText(TimeSpan Time) {
 		if (Time.TotalSeconds > 0) {
 			string	strKey = string.Empty;
-			// Under one hour no key is chosen, so the lookup uses an empty key.
+			// Under one day the hour key is used, also under one hour.
 			if (Time.TotalDays >= 1) {
 				strKey = "PanelJackpotKing_SeasonResetTime_Day";
-			} else if (Time.TotalHours >= 1) {
+			} else {
 				strKey = "PanelJackpotKing_SeasonResetTime_Hour";
 			}
 			labelSeasonResetTime.text = Localization.instance.Get(strKey, Time.Days, Time.Hours, Time.Minutes);
@@ -251,10 +252,10 @@ public class PanelJackpotKing : UIPopupPanel {
 	private void UpdateTotalChip(long nCurTotalChip) {
 		// A new total is skipped while an animation is running, and it is not queued.
 		if (nCurTotalChip != m_nOldTotalChip && m_bIsUpdateTotalChip) {
-			m_nOldTotalChip = nCurTotalChip;
 			m_bIsUpdateTotalChip = false;
 
 			StartCoroutine(UIUtility.ChipLabelAnim(m_labelTotalChip, chipAnimStartTime, chipAnimEndTime, m_nOldTotalChip, nCurTotalChip, true, EndTotlalChipLabelAnim));
+			m_nOldTotalChip = nCurTotalChip;
 		}
 	}
 
