@@ -160,9 +160,8 @@ public class PanelMiniGamesMenu : UIPopupPanel
 	{
 		if (Time.TotalSeconds > 0)
 		{
-			// The hours are passed as the fractional TotalHours double, not an int, unlike the
-			// free-slot label.
-			labelJackpotRePlayTime.text = Localization.instance.Get("PanelMinigameBadge_JackpotKing0", Time.TotalHours, Time.Minutes, Time.Seconds);
+			// The hours are passed as truncated whole TotalHours, like the free-slot label.
+			labelJackpotRePlayTime.text = Localization.instance.Get("PanelMinigameBadge_JackpotKing0", (int)Time.TotalHours, Time.Minutes, Time.Seconds);
 		}
 		else
 		{
