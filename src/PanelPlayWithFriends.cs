@@ -372,9 +372,9 @@ public class PanelPlayWithFriends : UIPopupPanel {
 	// 검색어 필터링.
 	void SearchFiltering() {
 		
-		// The search is applied only while the input has focus, only when its text changed, and
-		// only after the throttle interval.
-		if (!inputSearch.selected)
+		// The search is applied only when its text changed and only after the throttle interval;
+		// a change still pending when the input loses focus is applied as well.
+		if (!inputSearch.selected && inputSearch.text == m_searchText)
 			return;
 		
 		string		text		= inputSearch.text;
