@@ -167,7 +167,7 @@ public class PanelPopupChangeBallSlot : MonoBehaviour
         bool isLockBall = !m_isMyBall && m_ballShopProductInfo.buyLevel > AccountManager.Instance.Level;
         bool isBuyButtonSale = !m_isMyBall && m_ballShopProductInfo.salePercentage != 0;
 
-        bool isCash = CommonDefine.CostType.Cash == m_ballShopProductInfo.buyCostType;
+        bool isCash = isLockBall ? m_ballShopProductInfo.unlockCostType == CommonDefine.CostType.Cash : CommonDefine.CostType.Cash == m_ballShopProductInfo.buyCostType;
 
         // A locked ball shows its unlock price instead of its buy price.
         int buyPrice = isLockBall ? m_ballShopProductInfo.unlockCostValue : m_ballShopProductInfo.buyCostValue;
