@@ -129,6 +129,8 @@ public class PanelPopupFriendProfile : UIPopupPanel
         || FriendManager.Instance.IsInvited(m_bowlingPlayer.PID))
         {
             btnAddFriend.SetActive(false);
+            LeagueObject.SetActive(true);
+            EquipmentObject.SetActive(true);
         }
         else
         {
