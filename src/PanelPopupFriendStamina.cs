@@ -81,6 +81,8 @@ public class PanelPopupFriendStamina : UIPopupPanel
 		if(AccountManager.Instance.IsFacebookLogin) {
 			btnFacebookLogin.SetActive(false);
 			btnInvite.SetActive(true);
+			goLoginGift.SetActive(false);
+			goLoginNoReward.SetActive(false);
 		}
 		else {
 			btnFacebookLogin.SetActive(true);
