@@ -56,6 +56,11 @@ public class  PanelPopupGiftbox : UIPopupPanel {
 		{
 			labelMessage.text = Localization.instance.Get(m_giftBoxInfo.message);
 			
+			rewardStamina.SetActive(false);
+			rewardIngameSplit.SetActive(false);
+			rewardIngameRewind.SetActive(false);
+			texChar.gameObject.SetActive(false);
+			ObjCharBG.SetActive(false);
 			rewardChip.SetActive(m_giftBoxInfo.giftType == CommonDefine.GiftType.Chip);
 			rewardCash.SetActive(m_giftBoxInfo.giftType == CommonDefine.GiftType.Gold);
 			rewardTicket.SetActive(m_giftBoxInfo.giftType == CommonDefine.GiftType.Ticket);
