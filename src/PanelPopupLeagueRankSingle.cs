@@ -138,13 +138,13 @@ public class PanelPopupLeagueRankSingle : MonoBehaviour
 
     private void SelectTap(TapType tap)
     {
-        // Stops any loading coroutine first, even when the tab stays the same.
-        StopAllCoroutines();
-        
+        // Stops any loading coroutine only when the tab changes.
         if (m_tap == tap)
         {
             return;
         }
+
+        StopAllCoroutines();
 
         m_tap = tap;
         m_pageNumber = 1;
@@ -231,11 +231,11 @@ public class PanelPopupLeagueRankSingle : MonoBehaviour
 
                         if (isFound == false)
                         {
-                            // The player is in the top 100 but not on this page, so the rank shown
-                            // is capped at 101.
+                            // The player is in the top 100 but not on this page, so the cached
+                            // rank is shown.
                             if (myInfo.Ranking <= RankingRequestMaxCount)
                             {
-                                myRankingNumber = RankingRequestMaxCount + 1;
+                                myRankingNumber = myInfo.Ranking;
                             }
                             else
                             {
