@@ -33,7 +33,7 @@ public class PanelSettingsInfo : MonoBehaviour
 	{		
 		// The subject is URL-encoded: %20 is a space and %28 and %29 are brackets around the
 		// account UID.
-		string url = "mailto://support%40publisher.example?subject=" + "BowlingKing" + "%20" + CommonDefine.StoreTypeString + "%20%28" + AccountManager.Instance.UID + "%29";
+		string url = "mailto:support%40publisher.example?subject=" + "BowlingKing" + "%20" + CommonDefine.StoreTypeString + "%20%28" + AccountManager.Instance.UID + "%29";
 		// A blank window is opened first and then pointed at the mail link, so newWindow must
 		// exist before the second call.
 		Application.ExternalEval(string.Format("var newWindow = window.open('{0}')", "about:blank"));		
