@@ -22,11 +22,13 @@ public class PanelSlotMachineSlotLines : MonoBehaviour
 
     void Update()
     {
-        // The A and S keys start and stop the reels directly in any build.
+#if UNITY_EDITOR
+        // The A and S keys start and stop the reels directly in the editor.
         if(Input.GetKeyDown(KeyCode.A))
             PlayLoop();
-        if (Input.GetKeyDown(KeyCode.S))
+        if (Input.GetKeyDown(KeyCode.S) && !m_isStoping)
             Stop(0, null);
+#endif
 
         if(m_isStoping == true)
         {
