@@ -27,10 +27,12 @@ public class PanelVSWaitingResponse : MonoBehaviourObject
         float remainTime = PlayWithFriendManager.Instance.FriendBattleWaitingRemainTime;
         labelTime.text = Localization.instance.Get("VS_WaitingResponse_RemainTime", remainTime);
 
-        // On timeout the server is told to cancel once, and the flag stops it repeating.
+        // On timeout the server is told to cancel once when the opponent is known, and the flag stops it repeating.
         if (remainTime <= 0)
         {
-            SelroTo.Instance.NotifyCancelFriendBattle(PlayWithFriendManager.Instance.CurrentOpponentInfo.uid, PlayWithFriendManager.Instance.CurrentStageID);
+            PlayWithFriendManager.OpponentInfo info = PlayWithFriendManager.Instance.CurrentOpponentInfo;
+            if (info != null)
+                SelroTo.Instance.NotifyCancelFriendBattle(info.uid, PlayWithFriendManager.Instance.CurrentStageID);
             PlayWithFriendManager.Instance.RefuseRecieveFriendBattle();
             m_bUpdate = false;
         }
