@@ -56,6 +56,8 @@ public class PhaseMinigameRullet : PhaseBase
 
 		panelBtnBack.DeleteBackBtnClickDelegate(BackBtnClick);
 
+		m_remainSpinCount = 0;
+
 		panelRoulette.Out();
 		panelBtnBack.Out();
 		panelMyInfo.Out();
