@@ -28,6 +28,7 @@ public class PhaseSingleGameReady : PhaseBase
         bowlingNetworkObjects.Init();
         // Starting at None means the first Update always applies the current lane state.
         m_lastLaneState = SelroTo.LaneState.None;
+        m_isLeaveLane = false;
 
         AchievementUI.Instance.CanShowBanner(true);
 
