@@ -237,6 +237,7 @@ public class RankManager
 				while (reader.Read("Node")) {
 					if (reader.tagName == "FreeSet" && reader.isOpeningTag) {
 						nFreeSet = System.Convert.ToInt16(reader.content);
+						info.freeset = (short)nFreeSet;
 					}
 					if (reader.tagName == "ConditionValueByMin" && reader.isOpeningTag) {
 						info.conditionValueMin = System.Convert.ToInt64(reader.content);
@@ -561,7 +562,12 @@ public class RankManager
 	
 	public string GetTierPrimeSpriteName(int tier)
 	{
-		// Tier 0 gives section Unranked; its value minus one is used as the index here.
+		// Tier 0 gives section Unranked and maps to an empty name; otherwise the section value
+		// minus one is used as the index here.
+		if (GetTierSection(tier) == RankingTierSection.Unranked)
+		{
+			return string.Empty;
+		}
 		return tierprimeicon_sprites[(int)GetTierSection(tier) - 1];
 	}
 	
