@@ -197,8 +197,8 @@ public class RecordObject : MonoBehaviour
 	}
 
 	/// <summary>
-	/// When the last frame equals the current state, it is swapped for a new one with the later
-	/// time. A run of still frames then collapses to the first and latest. The first frame is never
+	/// When the last two frames equal the current state, the last is swapped for a new one with the
+	/// later time. A run of still frames then collapses to the first and latest. The first frame is never
 	/// removed because the count must exceed one.
 	/// </summary>
 	void RecordCurrent()
@@ -207,7 +207,12 @@ public class RecordObject : MonoBehaviour
 		if (m_lRecordInfo.Count > 1)
 		{
 			RecordInfo lastInfo = m_lRecordInfo.Last.Value;
-			if (lastInfo.position == m_targetTransform.position &&
+			RecordInfo prevInfo = m_lRecordInfo.Last.Previous.Value;
+			if (prevInfo.position == lastInfo.position &&
+				prevInfo.rotation == lastInfo.rotation &&
+				prevInfo.velocity == lastInfo.velocity &&
+				prevInfo.angularVelocity == lastInfo.angularVelocity &&
+				lastInfo.position == m_targetTransform.position &&
 				lastInfo.rotation == m_targetTransform.rotation &&
 				lastInfo.velocity == m_targetRigidbody.velocity &&
 				lastInfo.angularVelocity == m_targetRigidbody.angularVelocity)
@@ -303,7 +308,7 @@ public class RecordPlayerObject : MonoBehaviour
 
 	/// <summary>
 	/// Unlike RecordObject, no blending happens here. Each frame is applied exactly once, when
-	/// elapsed play time reaches its time value.
+	/// elapsed play time reaches its time value converted to seconds.
 	/// </summary>
 	void UpdateRecordInfo()
 	{
@@ -314,9 +319,9 @@ public class RecordPlayerObject : MonoBehaviour
 			return;
 
 		RecordObject.RecordInfo currentRecordInfo = m_qRecordInfo.Peek();
-		// Compares the frame's integer time against elapsed seconds, so frame times are treated as
-		// seconds here.
-		if (currentRecordInfo.time <= CurrentPlayTime) 
+		// Converts the frame's tick count to seconds using the physics step before comparing it
+		// against elapsed seconds.
+		if (currentRecordInfo.time * Time.fixedDeltaTime <= CurrentPlayTime) 
 		{
 			// 물리 제약 초기화
 			m_targetRigidbody.constraints = RigidbodyConstraints.None;
