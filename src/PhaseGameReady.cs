@@ -285,8 +285,9 @@ public class PhaseGameReady : PhaseBase
 			}
 			else if (GameManager.Instance.CurrentGameMode == CommonDefine.GameMode.PlayWithFriends)
 			{
-                SelroTo.Instance.NotifyCancelFriendBattle(PlayWithFriendManager.Instance.CurrentOpponentInfo.uid,
-                PlayWithFriendManager.Instance.CurrentStageID);
+                PlayWithFriendManager.OpponentInfo info = PlayWithFriendManager.Instance.CurrentOpponentInfo;
+                if (info != null)
+                    SelroTo.Instance.NotifyCancelFriendBattle(info.uid, PlayWithFriendManager.Instance.CurrentStageID);
 
 				PlayWithFriendManager.Instance.RefuseRecieveFriendBattle();
 			}
