@@ -46,10 +46,8 @@ public class PhaseMinigame : PhaseBase {
 
         panelBtnBack.AddBackBtnClickDelegate(BackBtnClick);
 
-        PlayReady();
-		// Set after PlayReady, so a count left over from a previous visit still decides the branch
-		// PlayReady takes.
 		m_remainAutoSlotCount = 0;
+        PlayReady();
 		m_IsCanPlayFreeSlotMachine = false;
         SelroTo.Instance.PlaySlotMachineAck = PlaySlotMachineAck;
     }
