@@ -757,7 +757,6 @@ public class PanelPopupRewardCenter : UIPopupPanel
             labelJackpotRePlayTime.text = Localization.instance.Get("PanelMinigameBadge_JackpotKing0",
                 (int)Time.TotalHours,
                 Time.Minutes,
-                Time,
                 Time.Seconds);
         }
         else
