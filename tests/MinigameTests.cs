@@ -54,7 +54,10 @@ public class MinigameTests
 			game.RunToPhase(CommonDefine.Phase.Minigame);
 			long chip = AccountManager.Instance.Chip;
 
+			// the S key, pressed while the reels stop, leaves the spin to end
 			PullLever(game);
+			Assert.True(game.RunUntil(() => PrefabManager.Instance.panelSlotMachine.panelSlotMachineSlotLines.m_isStoping, 600), "the reels stop" + TestGame.Errors());
+			Input.PressKey(KeyCode.S);
 			PanelSlotMachineTotalWinning winning = PrefabManager.Instance.panelSlotMachine.panelSlotMachineTotalWinning;
 			Assert.True(game.RunUntil(() => winning.IsPlaying, 600), "the total winning shows" + TestGame.Errors());
 			Assert.True(game.RunUntil(() => !winning.IsPlaying, 600));
@@ -169,6 +172,61 @@ public class MinigameTests
 			Assert.False(game.RunUntil(() => wheel.eulerAngles.z != 0f || roulette.goResultReward.activeSelf, 200), "the wheel turned");
 			Assert.Equal(4, game.Account(uid).Cash);
 			Assert.Equal(4, AccountManager.Instance.Cash);
+		}
+	}
+
+	// Leaving during an auto-spin run, then coming back from the mini-games menu: the machine waits for the player
+	// and takes nothing for the spins the run had left.
+	[Fact]
+	public void LeavingTheSlotMachineDuringAnAutoSpinRunEndsTheRun()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu(a => a.Ticket = 10);
+			PanelSlotMachine slotMachine = PrefabManager.Instance.panelSlotMachine;
+			Action openSlotMachine = () =>
+			{
+				Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
+				Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
+				Assert.True(UICamera.Click(PrefabManager.Instance.panelMiniGamesMenu.btnSlotmachine));
+				game.RunToPhase(CommonDefine.Phase.Minigame);
+			};
+			openSlotMachine();
+			Assert.True(UICamera.Click(slotMachine.panelSlotMachineSpinOption.btnAutoSpin));
+			Assert.True(game.RunUntil(() => slotMachine.panelSlotMachineTotalWinning.IsPlaying, 600), "the first spin" + TestGame.Errors());
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtnBack.btnBack));
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			int tickets = game.Account(uid).Ticket;
+
+			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu" + TestGame.Errors());
+			openSlotMachine();
+			game.Run(600);
+			Assert.Equal(tickets, game.Account(uid).Ticket);
+		}
+	}
+
+	[Fact]
+	public void LeavingTheRouletteDuringAnAutoSpinRunEndsTheRun()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => a.Cash = 50);
+			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
+			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			Assert.True(UICamera.Click(roulette.btnAutoSpin));
+			Assert.True(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "the first prize" + TestGame.Errors());
+			Assert.True(UICamera.Click(roulette.btnClose));
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+			long cash = game.Account(uid).Cash;
+
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelMiniGamesMenu.btnRoulette));
+			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+			Assert.False(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "a spin nobody asked for");
+			Assert.Equal(cash, game.Account(uid).Cash);
 		}
 	}
 

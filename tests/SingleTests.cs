@@ -91,6 +91,26 @@ public class SingleTests
 		}
 	}
 
+	// The server refuses a join when the account's stamina was spent elsewhere: back to the main menu, and the next
+	// join, with stamina again, plays.
+	[Fact]
+	public void AfterARefusedJoinTheNextJoinPlays()
+	{
+		if (TestGame.RanElsewhere(this)) return;
+		using (TestGame game = new TestGame(false))
+		{
+			string uid = game.ToMainMenu();
+			PanelSingleMap map = OpenMap(game);
+			game.web.WithAccount(uid, a => a.Stamina = 0);
+			Assert.True(UICamera.Click(map.m_arrStage[0].gameObject));
+			game.RunToPhase(CommonDefine.Phase.SingleGameReady);
+			game.RunToPhase(CommonDefine.Phase.Mainmenu);
+
+			game.web.WithAccount(uid, a => a.Stamina = 5);
+			StartChallenge(game, OpenMap(game), 1);
+		}
+	}
+
 	[Fact]
 	public void WithoutStaminaTheStageOpensTheStaminaPopup()
 	{
