@@ -1,4 +1,0 @@
-using SponsorPay.MiniJSON;
-namespace SponsorPay
-{
-}
