@@ -3,7 +3,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9-12, the mini-games, reached as a guest player reaches them: the free slot-machine spin at login, a
+// The mini-games, reached as a guest player reaches them: the free slot-machine spin at login, a
 // notice that redirects to a mini-game, the mini-games menu the mini-games' back buttons lead to.
 public class MinigameTests
 {

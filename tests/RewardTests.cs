@@ -4,7 +4,7 @@ using MelmeRen;
 using UnityEngine;
 using Xunit;
 
-// Jobs 19-22: the reward centre and free chips, ranking and leagues, achievements, profile and statistics.
+// The reward centre and free chips, ranking and leagues, achievements, profile and statistics.
 public class RewardTests
 {
 	static List<PanelPopupTotalRankingSlot> Rows(UIGrid grid)
@@ -14,7 +14,7 @@ public class RewardTests
 		return rows;
 	}
 
-	// ---- job 19: reward centre and free chips ----
+	// ---- reward centre and free chips ----
 
 	[Fact]
 	public void CollectButtonPaysTheCollectingReward()
@@ -127,7 +127,7 @@ public class RewardTests
 		}
 	}
 
-	// ---- job 20: ranking and leagues ----
+	// ---- ranking and leagues ----
 
 	// Two other players of the first league and the player, with this season's chips won.
 	static string RankedPlayers(TestGame game)
@@ -261,7 +261,7 @@ public class RewardTests
 		}
 	}
 
-	// ---- job 21: achievements ----
+	// ---- achievements ----
 
 	[Fact]
 	public void OpeningTheAchievementListCompletesItsAchievement()
@@ -321,7 +321,7 @@ public class RewardTests
 		}
 	}
 
-	// ---- job 22: profile and statistics ----
+	// ---- profile and statistics ----
 
 	[Fact]
 	public void MyProfileShowsLevelRecordsAndLatestAchievements()

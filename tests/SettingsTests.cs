@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23-26: settings, language, notices and events, age check.
+// Settings, language, notices and events, age check.
 public class SettingsTests
 {
 	// The player taps the option button of the main menu's bottom bar: the settings popup and its pages.

@@ -3,7 +3,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// Jobs 13-15, the shop, reached from the main menu as a player reaches it: the bottom bar's equipment button opens
+// The shop, reached from the main menu as a player reaches it: the bottom bar's equipment button opens
 // the ball, pin and lane shop; a pin without the diamonds for it opens the diamond-needed popup, whose packs are
 // real-money purchases; a ball without the chips for it opens the chip shop; hot deals show at the main menu.
 public class ShopTests

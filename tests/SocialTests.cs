@@ -3,7 +3,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16-18: friends, gifts, Facebook. The player is signed in by the host's canvas page (CanvasPage); Bella, Ace
+// Friends, gifts, Facebook. The player is signed in by the host's canvas page (CanvasPage); Bella, Ace
 // and Carl are the game server's automatic players (Facebook ids "fb-" + name).
 public class SocialTests
 {
