@@ -83,19 +83,19 @@ public class PanelVSPlayer : MonoBehaviourObject
     {
         m_entryChip = entryChip;
 
-        String volderMoneyString = Localization.instance.Get("Number", m_entryChip);
+        String entryChipText = Localization.instance.Get("Number", m_entryChip);
         // Formatted text of nine characters or more goes to the long label and the other is
         // emptied.
-        if (volderMoneyString.Length >= entryChipLongLabelLength)
+        if (entryChipText.Length >= entryChipLongLabelLength)
         {
-            labelEntryChipLong.text = volderMoneyString;
+            labelEntryChipLong.text = entryChipText;
             labelEntryChip.text = string.Empty;
             m_currentLabel = labelEntryChipLong;
         }
         else
         {
             labelEntryChipLong.text = string.Empty;
-            labelEntryChip.text = volderMoneyString;
+            labelEntryChip.text = entryChipText;
             m_currentLabel = labelEntryChip;
         }
     }
