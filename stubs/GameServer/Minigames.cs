@@ -342,7 +342,7 @@ namespace StandIn
 				m_proxy.NotifyNextPlayJackpotKingGame(remote, RmiContext.SecureReliableSend, (int)COMMON_ERROR_CODE.ERROR_JACK_POT_KING_NOT_BEING_GAME, 0, 0);
 				return true;
 			}
-			game.EndRound(Math.Min((int)btFallPinCnt, player.jackpotPinCount), false, false);
+			game.EndRound(Math.Min(btFallPinCnt, player.jackpotPinCount), false, false);
 			if (!game.IsFrameComplete || !game.IsMaxFrame)
 			{
 				if (game.IsFrameComplete) game.PlayFrame(player.jackpotPinCount);

@@ -217,15 +217,15 @@ namespace StandIn
 				{
 					List<WebGear> owned = pin ? a.Pins : a.Lanes;
 					WebGear gear = owned.Find(g => g.Id == id);
-					long prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
-					long cost = shop.Int(direct ? "DirectCost" : "ActiveCost");
+					int prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
+					int cost = shop.Int(direct ? "DirectCost" : "ActiveCost");
 					if (gear != null && gear.Active) error = code + 4;
 					else if (prerequisite != 0 && !owned.Exists(g => g.Id == prerequisite && g.Active)) error = code + 2;
 					else if (!direct && (gear == null || gear.Pieces != new string('1', pieces))) error = code + 2;
 					else if (a.Diamond < cost) error = code + 3;
 					else
 					{
-						a.Diamond -= (int)cost;
+						a.Diamond -= cost;
 						if (gear == null) owned.Add(gear = new WebGear { Id = id });
 						gear.Pieces = new string('1', pieces);
 						gear.Active = true;
@@ -274,7 +274,7 @@ namespace StandIn
 				foreach (Dictionary<string, string> info in Xts.Rows(pin ? "New_RefPin.xts" : "New_RefLane.xts"))
 				{
 					int id = info.Int("ID");
-					long prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
+					int prerequisite = info.Int(pin ? "PrerequisitePinID" : "PrerequisiteLaneID");
 					bool open = false;
 					Web.WithAccount(player.uid, a =>
 					{

@@ -91,8 +91,7 @@ public class UIDraggablePanel : MonoBehaviour
 	// nothing had to move.
 	public bool RestrictWithinBounds(bool instant)
 	{
-		UIPanel p = panel;
-		Vector4 clip = p.clipRange;
+		Vector4 clip = panel.clipRange;
 		Vector3 min, max;
 		if (clip.z <= 0f || clip.w <= 0f || !UIWidget.ContentBounds(transform, transform, out min, out max)) return false;
 		Vector3 offset = new Vector3(

@@ -397,8 +397,7 @@ namespace UnityEngine
 			object[] args = m.GetParameters().Length == 1 ? new object[] { arg } : null;
 			try
 			{
-				object result = m.Invoke(target, args);
-				IEnumerator routine = result as IEnumerator;
+				IEnumerator routine = m.Invoke(target, args) as IEnumerator;
 				if (routine != null && target is MonoBehaviour) StartCoroutine((MonoBehaviour)target, routine, name);
 			}
 			catch (TargetInvocationException e)

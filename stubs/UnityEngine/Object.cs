@@ -121,8 +121,7 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>() where T : class
 		{
-			T found = Find<T>(this);
-			return found ?? GetComponent<T>();
+			return Find<T>(this) ?? GetComponent<T>();
 		}
 
 		static T Find<T>(GameObject go) where T : class
