@@ -13,7 +13,7 @@ public class ItemTests
 			string uid = game.ToMainMenu(a => a.Level = 5);
 			MatchTests.StartOneOnOne(game, 2);
 			Play.WaitMyTurn(game);
-			PanelGameTopItemBtn[] items = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopItemBtn;
+			PanelGameTopItemBtn[] items = PrefabManager.Instance.panelGameTop.panelGameTopItemBtn;
 			PanelGameTopItemBtn sizeUp = items.First(i => i.itemType == CommonDefine.InGameItem.SizeUp);
 			PanelGameTopItemBtn noGutter = items.First(i => i.itemType == CommonDefine.InGameItem.NoGutter);
 			Assert.Equal("3", sizeUp.labelCount.text);
@@ -47,7 +47,7 @@ public class ItemTests
 			string uid = game.ToMainMenu(a => { a.Items[(int)CommonDefine.InGameItem.SizeUp] = 0; a.Cash = 20; });
 			MatchTests.StartOneOnOne(game, 2);
 			Play.WaitMyTurn(game);
-			PanelGameTopItemBtn sizeUp = ((PanelGameTop)PrefabManager.Instance.panelGameTop).panelGameTopItemBtn.First(i => i.itemType == CommonDefine.InGameItem.SizeUp);
+			PanelGameTopItemBtn sizeUp = PrefabManager.Instance.panelGameTop.panelGameTopItemBtn.First(i => i.itemType == CommonDefine.InGameItem.SizeUp);
 
 			Assert.True(UICamera.Click(sizeUp.btnUse));
 			Assert.True(sizeUp.panelGameTopPopupBuying.gameObject.activeSelf);

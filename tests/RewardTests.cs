@@ -230,7 +230,7 @@ public class RewardTests
 
 			game.Restart();
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
-			Assert.True(UICamera.Click(((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile));
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelTopMenu.btnProfile));
 			PanelPopupMyProfile profile = PopupUI.Instance.panelPopupMyProfile;
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
 			Assert.Equal("7", profile.label1on1StatTotalStrike.text);
@@ -301,7 +301,7 @@ public class RewardTests
 		using (TestGame game = new TestGame(false))
 		{
 			game.ToMainMenu();
-			GameObject profile = ((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile;
+			GameObject profile = PrefabManager.Instance.panelTopMenu.btnProfile;
 			int ticket = AccountManager.Instance.Ticket;
 
 			// The first look at the profile is one of two.
@@ -337,7 +337,7 @@ public class RewardTests
 				a.Stats[BowlingKingWebCommon.BKPacketKey.SpareCount] = 21;
 				a.CompleteAchievements.Add(501);
 			});
-			Assert.True(UICamera.Click(((PanelMyInfo)PrefabManager.Instance.panelTopMenu).btnProfile));
+			Assert.True(UICamera.Click(PrefabManager.Instance.panelTopMenu.btnProfile));
 			PanelPopupMyProfile profile = PopupUI.Instance.panelPopupMyProfile;
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == profile, 30), TestGame.Errors());
 

@@ -252,7 +252,7 @@ public class SingleTests
 			Play.Frame(game, new[] { 1, 2, 3, 4, 5 }, new[] { 6 });
 			Play.WaitMyTurn(game);
 			Assert.Equal(10, Play.Current.ScoreBoard.TotalScore);
-			PanelGameTopItemBtn rewind = ((PanelGameTopSingle)PrefabManager.Instance.panelSingleGameTop).panelGameTopItemBtn[1];
+			PanelGameTopItemBtn rewind = PrefabManager.Instance.panelSingleGameTop.panelGameTopItemBtn[1];
 			Assert.True(rewind.gameObject.activeSelf);
 			Assert.True(UICamera.Click(rewind.btnUse));
 			Assert.True(game.RunUntil(() => Play.Current.ScoreBoard.CurrentFrame == 2 && Play.Current.ScoreBoard.TotalScore == 4), "the second frame again" + TestGame.Errors());
