@@ -134,7 +134,7 @@ public class MinigameTests
 			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
 			WebAccount before = game.Account(uid);
 			long cash = before.Cash, chip = before.Chip;
-			int ticket = before.Ticket, sizeUps = before.Items[4];
+			int ticket = before.Ticket, sizeUps = before.Items[(int)CommonDefine.InGameItem.SizeUp];
 			Assert.Equal("5", roulette.labelSpinCost.text);
 
 			Assert.True(UICamera.Click(roulette.btnSpin));
@@ -147,7 +147,7 @@ public class MinigameTests
 			Assert.Equal(after.Cash, AccountManager.Instance.Cash);
 			if (prize.goChip.activeSelf) Assert.Equal((after.Chip - chip).ToString("N0"), prize.labelChip.text);
 			else if (prize.goTicket.activeSelf) Assert.Equal((after.Ticket - ticket).ToString(), prize.labelTicket.text);
-			else if (prize.goSizeup.activeSelf) Assert.Equal((after.Items[4] - sizeUps).ToString(), prize.labelSizeup.text);
+			else if (prize.goSizeup.activeSelf) Assert.Equal((after.Items[(int)CommonDefine.InGameItem.SizeUp] - sizeUps).ToString(), prize.labelSizeup.text);
 			else Assert.True(prize.goBall.activeSelf && after.Balls.Count == 2 && EquipmentManager.Instance.IsMyBall(after.Balls[1].Id));
 			Assert.Equal(after.Chip, AccountManager.Instance.Chip);
 			Assert.Equal(after.Ticket, AccountManager.Instance.Ticket);

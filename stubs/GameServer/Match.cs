@@ -35,7 +35,7 @@ namespace StandIn
 		// An automatic player: the opponent of a one-on-one lane, or a friend who plays by himself.
 		public class Opponent
 		{
-			public int pid, level, ballId = 1001, pinId = 2001, laneId = 3001;
+			public int pid, level, ballId = CommonDefine.cstDefaultBall, pinId = CommonDefine.cstDefaultPin, laneId = CommonDefine.cstDefaultLane;
 			public string uid, name, facebookUID = string.Empty, countryCode = string.Empty;
 			public long chip;
 		}
@@ -142,7 +142,7 @@ namespace StandIn
 			Lane lane = new Lane
 			{
 				number = ++m_lastLane, mode = mode, stageId = stageId, player = player, opponent = opponent,
-				maxFrame = (int)Xts.Number(stage, "FrameCnt", 10), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
+				maxFrame = (int)Xts.Number(stage, "FrameCnt", BowlingDefine.maxFrame), entryFee = Xts.Number(stage, "EntryFee"), prize = Xts.Number(stage, "Prize"),
 			};
 			lane.random = new Random((int)lane.number);
 			foreach (KeyValuePair<byte, int> preset in TrickShotPresets(stage, lane.maxFrame, 0)) lane.presets[preset.Key] = preset.Value;
@@ -217,7 +217,7 @@ namespace StandIn
 		{
 			int preset;
 			lane.presets.TryGetValue((byte)frame, out preset);
-			return (int)Xts.Number(Xts.Row(PresetTable, "ID", preset), "PinCount", 10);
+			return (int)Xts.Number(Xts.Row(PresetTable, "ID", preset), "PinCount", BowlingDefine.defaultPinCount);
 		}
 
 		// The player's throw as his client counted it.
@@ -433,7 +433,7 @@ namespace StandIn
 				stats[BKPacketKey.StrikeStreak] = Math.Max(stats[BKPacketKey.StrikeStreak], bestStreak);
 				stats[BKPacketKey.WinStreak] = Math.Max(stats[BKPacketKey.WinStreak], player.winStreak);
 				stats[BKPacketKey.TotalGainChip] += won ? lane.prize : 0;
-				stats[BKPacketKey.PerfectGameCnt] += lane.playerBoard.IsPerfectGame && lane.maxFrame == 10 ? 1 : 0;
+				stats[BKPacketKey.PerfectGameCnt] += lane.playerBoard.IsPerfectGame && lane.maxFrame == BowlingDefine.maxFrame ? 1 : 0;
 				if (size < 0) return;
 				string[] keys = byFrames[size];
 				double games = ++stats[keys[0]], counted = Math.Min(games, Xts.Config("AvgCalcPlayCount", 10));

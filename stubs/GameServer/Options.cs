@@ -38,7 +38,7 @@ namespace StandIn
 			{
 				return true;
 			}
-			const int rate = 0;   // CommonDefine.RewardType.Rate
+			const int rate = (int)CommonDefine.RewardType.Rate;
 			Dictionary<string, string> row = Xts.Row("New_RefReward.xts", "RewardType", rate);
 			if (row == null || player.rateRewards >= row.Int("RewardCnt") || Web == null)
 			{

@@ -26,7 +26,6 @@ namespace StandIn
 		}
 
 		static readonly string[] AutomaticPlayers = { "Ace", "Bella", "Carl" };
-		const int GiftChips = 100;   // a chip gift, as the web server's GiftBoxSend
 		long m_lastGiftIdx;
 
 		partial void RegisterSocial()
@@ -237,7 +236,7 @@ namespace StandIn
 			CGiftBoxInfo gift = new CGiftBoxInfo
 			{
 				i64GiftIdx = ++m_lastGiftIdx, strSenderUID = from.uid, bIsPester = ask, rewardType = rewardType,
-				i32ItemCnt = rewardType == RewardType.Chip ? GiftChips : 1, strMessage = from.name,
+				i32ItemCnt = rewardType == RewardType.Chip ? WebServer.GiftChips : 1, strMessage = from.name,
 				bCanExpired = true, dtExpireDate = DateTime.Now.AddHours(Xts.Config("GiftChipExpireHours", 0)),
 			};
 			if (to.automatic)

@@ -19,7 +19,7 @@ namespace StandIn
 
 	public sealed class WebGift
 	{
-		public int PostId, Type, ItemId, Amount;   // Type is CommonDefine.GiftType: 0 gold, 1 chip, 2 ticket, 3 item, 4 ball, 5 message, 6 diamond
+		public int PostId, Type, ItemId, Amount;   // Type is CommonDefine.GiftType
 		public string SenderUid, Message;
 	}
 
@@ -33,10 +33,10 @@ namespace StandIn
 		public long Cash = 20, Chip = 3000;
 		public bool IsADFree;
 		public DateTime NextCollect = DateTime.Now, NextStamina = DateTime.Now, NextFreeSlotMachine = DateTime.Now, MissionClearDay;
-		public List<WebGear> Balls = new List<WebGear> { new WebGear { Id = 1001, Equipped = true } };
-		public List<WebGear> Pins = new List<WebGear> { new WebGear { Id = 2001, Equipped = true } };
-		public List<WebGear> Lanes = new List<WebGear> { new WebGear { Id = 3001, Equipped = true } };
-		public Dictionary<int, int> Items = new Dictionary<int, int> { { 4, 3 }, { 5, 3 }, { 6, 3 }, { 100, 3 } };   // CommonDefine.InGameItem -> count
+		public List<WebGear> Balls = new List<WebGear> { new WebGear { Id = CommonDefine.cstDefaultBall, Equipped = true } };
+		public List<WebGear> Pins = new List<WebGear> { new WebGear { Id = CommonDefine.cstDefaultPin, Equipped = true } };
+		public List<WebGear> Lanes = new List<WebGear> { new WebGear { Id = CommonDefine.cstDefaultLane, Equipped = true } };
+		public Dictionary<int, int> Items = new Dictionary<int, int> { { (int)CommonDefine.InGameItem.SizeUp, 3 }, { (int)CommonDefine.InGameItem.NoGutter, 3 }, { (int)CommonDefine.InGameItem.SplitBall, 3 }, { (int)CommonDefine.InGameItem.Rewind, 3 } };
 		public Dictionary<string, double> Stats = new Dictionary<string, double>();   // the statistics Login reports, by key
 		public List<WebGift> Gifts = new List<WebGift>();
 		public List<string> PromotionEvents = new List<string>();
@@ -65,7 +65,7 @@ namespace StandIn
 	public sealed partial class WebServer
 	{
 		const string UID = "UID", Result = "Result", ERR = "ERR";
-		const int GiftChips = 100;   // what GiftBoxSend puts in the friend's box
+		public const int GiftChips = 100;   // what GiftBoxSend puts in the friend's box
 
 		static readonly string[] s_statKeys =
 		{
@@ -414,12 +414,12 @@ namespace StandIn
 			account.Gifts.Remove(gift);
 			switch (gift.Type)
 			{
-				case 0: account.Cash += gift.Amount; break;
-				case 1: account.Chip += gift.Amount; break;
-				case 2: account.Ticket += gift.Amount; break;
-				case 3: account.Items[gift.ItemId] = (account.Items.ContainsKey(gift.ItemId) ? account.Items[gift.ItemId] : 0) + gift.Amount; break;
-				case 4: if (!account.Balls.Exists(b => b.Id == gift.ItemId)) account.Balls.Add(new WebGear { Id = gift.ItemId }); break;
-				case 6: account.Diamond += gift.Amount; break;
+				case (int)CommonDefine.GiftType.Gold: account.Cash += gift.Amount; break;
+				case (int)CommonDefine.GiftType.Chip: account.Chip += gift.Amount; break;
+				case (int)CommonDefine.GiftType.Ticket: account.Ticket += gift.Amount; break;
+				case (int)CommonDefine.GiftType.ConsumeItem: account.Items[gift.ItemId] = (account.Items.ContainsKey(gift.ItemId) ? account.Items[gift.ItemId] : 0) + gift.Amount; break;
+				case (int)CommonDefine.GiftType.Ball: if (!account.Balls.Exists(b => b.Id == gift.ItemId)) account.Balls.Add(new WebGear { Id = gift.ItemId }); break;
+				case (int)CommonDefine.GiftType.Diamond: account.Diamond += gift.Amount; break;
 			}
 			Dictionary<string, object> reply = Ok();
 			reply[BKPacketKey.PostID] = gift.PostId;
@@ -434,7 +434,7 @@ namespace StandIn
 			if (account == null) return NoUser();
 			WebAccount friend;
 			if (!m_accounts.TryGetValue(Str(request, "ToUID"), out friend)) return Reply(eWebErrorCode.eWebErrorCode_Failed_NotExistsTargetUser);
-			friend.Gifts.Add(new WebGift { PostId = ++m_nextPostId, Type = 1, Amount = GiftChips, SenderUid = account.Uid, Message = account.NickName });
+			friend.Gifts.Add(new WebGift { PostId = ++m_nextPostId, Type = (int)CommonDefine.GiftType.Chip, Amount = GiftChips, SenderUid = account.Uid, Message = account.NickName });
 			Dictionary<string, object> reply = Ok();
 			reply[BKPacketKey.RecvUID] = friend.Uid;
 			reply[BKPacketKey.LastGiftBoxSendTime] = DateTime.Now.ToString("s");
