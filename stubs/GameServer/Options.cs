@@ -42,13 +42,13 @@ namespace StandIn
 			Dictionary<string, string> row = Xts.Row("New_RefReward.xts", "RewardType", rate);
 			if (row == null || player.rateRewards >= row.Int("RewardCnt") || Web == null)
 			{
-				m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, false, 1, rate, 0, 0, 0);
+				m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, false, (int)COMMON_ERROR_CODE.ERROR_FAILED, rate, 0, 0, 0);
 				return true;
 			}
 			player.rateRewards++;
 			CommonDefine.RewardCostType costType = (CommonDefine.RewardCostType)row.Int("RewardCostType");
 			Award(player, costType, row.Int("RewardItemID"), row.Int("RewardCost"));
-			m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, true, 0, rate, (byte)costType, row.Int("RewardItemID"), row.Int("RewardCost"));
+			m_proxy.NotifyPayReward(remote, RmiContext.SecureReliableSend, true, (int)COMMON_ERROR_CODE.ERROR_SUCCESS, rate, (byte)costType, row.Int("RewardItemID"), row.Int("RewardCost"));
 			return true;
 		}
 	}
