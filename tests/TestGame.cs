@@ -71,7 +71,7 @@ public sealed class TestGame : GameHost, IDisposable
 		return account;
 	}
 
-	// The main menu panel the menu phase shows (its buttons are the player's way into each job).
+	// The main menu panel the menu phase shows (its buttons are the player's way into each part of the game).
 	public static PanelMainMenu MainMenu
 	{
 		get { return ((PhaseMainmenu)Resources.FindObjectsOfTypeAll(typeof(PhaseMainmenu))[0]).panelMainMenu; }

@@ -5,7 +5,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-public class ProtocolJobTests
+public class ProtocolTests
 {
 	// The start's game-server step: SelroTo connects to the stand-in server and logs in; RequestLoginAck reaches
 	// SelroTo's own handler, which puts the actor's values the server keeps into AccountManager and JackpotKingUI.
@@ -13,13 +13,13 @@ public class ProtocolJobTests
 	public void LoginBringsTheServersActorValuesIntoTheClient()
 	{
 		Engine.Reset();
-		PlayerPrefs.Folder = Path.Combine(Path.GetTempPath(), "protocol-job-" + Guid.NewGuid());
+		PlayerPrefs.Folder = Path.Combine(Path.GetTempPath(), "protocol-" + Guid.NewGuid());
 		GameServer.Port = 0;
 		GameServer server = new GameServer();
 		server.Start();
 		try
 		{
-			string uid = "protocol-job";
+			string uid = "protocol";
 			GameServer.Player player = server.PlayerOf(uid);
 			player.countryCode = "KR";
 			player.nationalTeamMember = true;
