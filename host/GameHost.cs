@@ -8,7 +8,7 @@ using UnityEngine;
 public class GameHost
 {
 	public StandIn.WebServer web;
-	public StandIn.GameServer game;
+	public StandIn.GameServer gameServer;
 	CommonDefine.Phase m_lastPhase = CommonDefine.Phase.None;
 	bool m_pageOpened;
 
@@ -106,14 +106,14 @@ public class GameHost
 	{
 		PlayerPrefs.Folder = prefsFolder;
 		StandIn.GameServer.Port = 0;
-		game = new StandIn.GameServer();
-		game.Start();
+		gameServer = new StandIn.GameServer();
+		gameServer.Start();
 		StandIn.WebServer.Port = 0;
 		StandIn.WebServer.GameServerHost = StandIn.GameServer.Address;
 		StandIn.WebServer.GameServerPort = StandIn.GameServer.Port;
 		web = new StandIn.WebServer();
 		web.Start();
-		game.Web = web;
+		gameServer.Web = web;
 		WWW.Host = web.BaseUrl;
 		Engine.SceneLoader = BuildScene;
 		Engine.PrefabBuilder = Prefabs.Build;
@@ -131,7 +131,7 @@ public class GameHost
 	{
 		Engine.Reset();
 		if (web != null) web.Stop();
-		if (game != null) game.Stop();
+		if (gameServer != null) gameServer.Stop();
 	}
 
 	public void Frame()

@@ -8,8 +8,8 @@ public class FriendBattleTests
 	{
 		string kim = friend = game.web.CreateAccount();
 		game.web.WithAccount(kim, a => { a.NickName = "Kim"; a.Level = 4; });
-		game.game.PlayerOf(kim);
-		return game.ToMainMenu(a => game.game.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
+		game.gameServer.PlayerOf(kim);
+		return game.ToMainMenu(a => game.gameServer.PlayerOf(a.Uid).friends[kim] = new StandIn.GameServer.Friendship { accepted = true });
 	}
 
 	[Fact]
@@ -53,14 +53,14 @@ public class FriendBattleTests
 			string uid = WithFriend(game, out friend);
 			PanelChallengeAccept challenge = PrefabManager.Instance.panelChallengeAccept;
 
-			game.game.Challenge(friend, uid, 3);
+			game.gameServer.Challenge(friend, uid, 3);
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == challenge && ChallengeUI.Instance.IsOpen, 300), "the challenge popup" + TestGame.Errors());
 			Assert.True(UICamera.Click(challenge.btnDecline));
-			Assert.True(game.RunUntil(() => game.game.PlayerOf(uid).challenger == null, 300), "the refusal sent");
+			Assert.True(game.RunUntil(() => game.gameServer.PlayerOf(uid).challenger == null, 300), "the refusal sent");
 			Assert.False(ChallengeUI.Instance.IsOpen);
 			Assert.Equal(CommonDefine.Phase.Mainmenu, TestGame.Phase);
 
-			game.game.Challenge(friend, uid, 3);
+			game.gameServer.Challenge(friend, uid, 3);
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == challenge && challenge.IsStopAnimation, 300), "the challenge popup again" + TestGame.Errors());
 			Assert.True(UICamera.Click(challenge.btnAccept));
 			game.RunToPhase(CommonDefine.Phase.Game);

@@ -124,7 +124,7 @@ public class MatchTests
 			game.web.WithAccount(uid, a => Assert.Equal(30000 - 2500, a.Chip));
 
 			// The trick shot frames (seven, uploaded five to a message) as the server keeps them.
-			List<string> uploads = game.game.PlayerOf(uid).frameInfos;
+			List<string> uploads = game.gameServer.PlayerOf(uid).frameInfos;
 			Assert.Equal(2, uploads.Count);
 			Dictionary<string, object> frames = (Dictionary<string, object>)MiniJSON.Json.Deserialize(uploads[0]);
 			Dictionary<string, object> frame = (Dictionary<string, object>)((List<object>)frames["frames"])[0];
@@ -137,7 +137,7 @@ public class MatchTests
 			Assert.True(UICamera.Click(PrefabManager.Instance.panelBtnBack.btnBack));
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 			Assert.Equal(SelroTo.LaneState.None, SelroTo.Instance.CurrentLaneState);
-			Assert.Null(game.game.PlayerOf(uid).lane);
+			Assert.Null(game.gameServer.PlayerOf(uid).lane);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}

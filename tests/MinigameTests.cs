@@ -10,7 +10,7 @@ public class MinigameTests
 	// A returning player with this account starts the game (the mini-games' outcomes drawn the same each run).
 	static string ReturningPlayer(TestGame game, Action<WebAccount> account)
 	{
-		game.game.MinigameDice = new System.Random(1);
+		game.gameServer.MinigameDice = new System.Random(1);
 		string uid = game.web.CreateAccount();
 		game.web.WithAccount(uid, account);
 		AccountManager.Instance.SetUID(uid);
@@ -369,7 +369,7 @@ public class MinigameTests
 			Assert.True(UICamera.Click(lobby.btnPlay));
 			Assert.False(game.RunUntil(() => TestGame.Phase != CommonDefine.Phase.Mainmenu, 200), "left the menu for " + TestGame.Phase);
 			Assert.Equal(299, game.Account(AccountManager.Instance.UID).Chip);
-			Assert.Equal(default(DateTime), game.game.PlayerOf(AccountManager.Instance.UID).refreshJackpotKingPlayTime);
+			Assert.Equal(default(DateTime), game.gameServer.PlayerOf(AccountManager.Instance.UID).refreshJackpotKingPlayTime);
 		}
 	}
 }

@@ -136,14 +136,14 @@ public class RewardTests
 		{
 			string other = game.web.CreateAccount();
 			game.web.WithAccount(other, a => a.NickName = nick);
-			StandIn.GameServer.Player player = game.game.PlayerOf(other);
+			StandIn.GameServer.Player player = game.gameServer.PlayerOf(other);
 			player.seasonWinning = chips;
 			player.seasonGames = 3;
 			player.seasonWins = 2;
 		}
 		CanvasPage.FacebookId = "";   // a guest, ranked under the account's nickname
 		string uid = game.ToMainMenu(a => a.NickName = "Me");
-		StandIn.GameServer.Player me = game.game.PlayerOf(uid);
+		StandIn.GameServer.Player me = game.gameServer.PlayerOf(uid);
 		me.seasonWinning = 6000;
 		me.seasonGames = 2;
 		me.seasonWins = 1;
@@ -185,7 +185,7 @@ public class RewardTests
 			PanelPopupTotalRanking league = PopupUI.Instance.panelPopupLeagueRankTotalWinning.totalWinningLeague;
 			Assert.True(game.RunUntil(() => league.uiOrgRankSloGrid.transform.childCount == 3, 300), TestGame.Errors());
 
-			game.game.EndSeason();
+			game.gameServer.EndSeason();
 			// Second in the first league: 2000 chips.
 			Assert.True(game.RunUntil(() => AccountManager.Instance.Chip == 5000, 300), "chips " + AccountManager.Instance.Chip + TestGame.Errors());
 			Assert.True(game.RunUntil(() => PopupUI.Instance.panelPopupHooray.gameObject.activeSelf, 30));
@@ -247,7 +247,7 @@ public class RewardTests
 		using (TestGame game = new TestGame(false))
 		{
 			RankedPlayers(game);
-			game.game.EndSeason();
+			game.gameServer.EndSeason();
 			PanelPopupHooray hooray = PopupUI.Instance.panelPopupHooray;
 			Assert.True(game.RunUntil(() => hooray.IsStopAnimation && hooray.rewardTicket.activeSelf, 300), "the friends' reward" + TestGame.Errors());
 

@@ -181,7 +181,7 @@ public class ShopTests
 		if (TestGame.RanElsewhere(this)) return;
 		using (TestGame game = new TestGame(false))
 		{
-			game.game.AddShopEvent(201, DateTime.Now.AddMinutes(-1), DateTime.Now.AddHours(2));
+			game.gameServer.AddShopEvent(201, DateTime.Now.AddMinutes(-1), DateTime.Now.AddHours(2));
 			game.ToMainMenu(a => a.Chip = 500);
 			game.Run(2);
 

@@ -124,7 +124,7 @@ public class SingleTests
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelPopupStaminaNeeded), "the stamina popup" + TestGame.Errors());
 			game.Run(30);
 			Assert.Equal(CommonDefine.Phase.Mainmenu, TestGame.Phase);
-			Assert.Null(game.game.PlayerOf(AccountManager.Instance.UID).lane);
+			Assert.Null(game.gameServer.PlayerOf(AccountManager.Instance.UID).lane);
 		}
 	}
 
@@ -209,7 +209,7 @@ public class SingleTests
 		{
 			string uid = game.ToMainMenu(a =>
 			{
-				StandIn.GameServer.Player player = game.game.PlayerOf(a.Uid);
+				StandIn.GameServer.Player player = game.gameServer.PlayerOf(a.Uid);
 				player.challengeWeek = StandIn.GameServer.WeekOf(DateTime.Now);
 				player.challenges.Add(new MelmeRen.CNetWeeklyChallengeState { i32ChallengeID = 1, bIsClear = true, bIsRecvReward = true });
 			});
@@ -275,7 +275,7 @@ public class SingleTests
 		using (TestGame game = new TestGame(false))
 		{
 			game.web.Stop();
-			game.game.Stop();
+			game.gameServer.Stop();
 			game.Restart();
 			game.RunToPhase(CommonDefine.Phase.Title);
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PopupUI.Instance.panelPopupFail), "the no-network popup" + TestGame.Errors());

@@ -75,8 +75,8 @@ public class SocialTests
 		{
 			string uid = game.FacebookAccount("fb-ann", "Ann");
 			// Carl and Ace have asked to be friends.
-			game.game.PlayerOf(uid).friends["Carl"] = new GameServer.Friendship();
-			game.game.PlayerOf(uid).friends["Ace"] = new GameServer.Friendship();
+			game.gameServer.PlayerOf(uid).friends["Carl"] = new GameServer.Friendship();
+			game.gameServer.PlayerOf(uid).friends["Ace"] = new GameServer.Friendship();
 			game.StartSignedIn(uid);
 			PanelPlayWithFriends friends = OpenFriends(game);
 			PanelPopupFail popup = PopupUI.Instance.panelPopupFail;
@@ -102,8 +102,8 @@ public class SocialTests
 		using (TestGame game = new TestGame(false))
 		{
 			string ann = game.FacebookAccount("fb-ann", "Ann"), ben = game.FacebookAccount("fb-ben", "Ben");
-			game.game.PlayerOf(ann).friends[ben] = new GameServer.Friendship { accepted = true };
-			game.game.PlayerOf(ben).friends[ann] = new GameServer.Friendship { accepted = true };
+			game.gameServer.PlayerOf(ann).friends[ben] = new GameServer.Friendship { accepted = true };
+			game.gameServer.PlayerOf(ben).friends[ann] = new GameServer.Friendship { accepted = true };
 			game.StartSignedIn(ann);
 			PanelPlayWithFriends friends = OpenFriends(game);
 			Assert.True(UICamera.Click(friends.btnEdit));
@@ -163,11 +163,11 @@ public class SocialTests
 		using (TestGame game = new TestGame(false))
 		{
 			string ann = game.FacebookAccount("fb-ann", "Ann"), ben = game.FacebookAccount("fb-ben", "Ben");
-			game.game.PlayerOf(ben);   // Ben has played here
+			game.gameServer.PlayerOf(ben);   // Ben has played here
 			game.StartSignedIn(ann, "fb-ben,Ben");
 			PanelPlayerStaminaSlot slot = OpenStaminaGifts(game).uiGrid.transform.GetChild(0).GetComponent<PanelPlayerStaminaSlot>();
 			Assert.True(UICamera.Click(slot.btnSendStamina));
-			Assert.True(game.RunUntil(() => game.game.PlayerOf(ben).giftBox.Count == 1, 300));
+			Assert.True(game.RunUntil(() => game.gameServer.PlayerOf(ben).giftBox.Count == 1, 300));
 
 			// The next start learns the cooldown from the server: the send button stays off.
 			game.StartSignedIn(ann, "fb-ben,Ben");
@@ -180,7 +180,7 @@ public class SocialTests
 			PanelPopupFail fail = PopupUI.Instance.panelPopupFail;
 			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == fail, 300));
 			Assert.Equal("ERROR_GIFT_BOX_CANT_SEND_EXIST_SEND_GIFT_HISTORY", fail.labelServerMessageMessage.text);
-			Assert.Single(game.game.PlayerOf(ben).giftBox);
+			Assert.Single(game.gameServer.PlayerOf(ben).giftBox);
 		}
 	}
 
