@@ -562,12 +562,7 @@ public class RankManager
 	
 	public string GetTierPrimeSpriteName(int tier)
 	{
-		// Tier 0 gives section Unranked and maps to an empty name; otherwise the section value
-		// minus one is used as the index here.
-		if (GetTierSection(tier) == RankingTierSection.Unranked)
-		{
-			return string.Empty;
-		}
+		// Tier 0 gives section Unranked; its value minus one is used as the index here.
 		return tierprimeicon_sprites[(int)GetTierSection(tier) - 1];
 	}
 	
