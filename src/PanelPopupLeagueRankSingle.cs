@@ -10,7 +10,6 @@ using System;
 /// </summary>
 public class PanelPopupLeagueRankSingle : MonoBehaviour
 {
-    private const int RankingRequestMaxCount    = 100;
     private const int RankingSlotCountPerPage   = 20;
 
     /// <summary>
@@ -231,16 +230,8 @@ public class PanelPopupLeagueRankSingle : MonoBehaviour
 
                         if (isFound == false)
                         {
-                            // The player is in the top 100 but not on this page, so the cached
-                            // rank is shown.
-                            if (myInfo.Ranking <= RankingRequestMaxCount)
-                            {
-                                myRankingNumber = myInfo.Ranking;
-                            }
-                            else
-                            {
-                                myRankingNumber = myInfo.Ranking;
-                            }
+                            // The player is not on this page, so the cached rank is shown.
+                            myRankingNumber = myInfo.Ranking;
                         }
 
                         // Writes the rank back into the cached single-score info, which
