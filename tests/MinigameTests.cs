@@ -44,6 +44,23 @@ public class MinigameTests
 		game.Frame();
 	}
 
+	// The roulette phase a notice or the mini-games menu led to, its panel shown.
+	static PanelRoulette RouletteShows(TestGame game)
+	{
+		game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+		PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
+		Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+		return roulette;
+	}
+
+	// The mini-games menu, shown from the main menu's button or after a mini-game's back button.
+	public static PanelMiniGamesMenu MiniGamesMenuShows(TestGame game)
+	{
+		PanelMiniGamesMenu menu = PrefabManager.Instance.panelMiniGamesMenu;
+		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu, 300), "the mini-games menu" + TestGame.Errors());
+		return menu;
+	}
+
 	[Fact]
 	public void FreeSpinAtLoginPaysItsWinningsAndWaitsForTheNext()
 	{
@@ -129,9 +146,7 @@ public class MinigameTests
 		using (TestGame game = new TestGame(false))
 		{
 			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => { });
-			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
-			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
-			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			PanelRoulette roulette = RouletteShows(game);
 			WebAccount before = game.Account(uid);
 			long cash = before.Cash, chip = before.Chip;
 			int ticket = before.Ticket, sizeUps = before.Items[(int)CommonDefine.InGameItem.SizeUp];
@@ -163,9 +178,7 @@ public class MinigameTests
 		using (TestGame game = new TestGame(false))
 		{
 			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => a.Cash = 4);
-			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
-			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
-			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			PanelRoulette roulette = RouletteShows(game);
 			Transform wheel = roulette.goPanelPiece.transform.GetChild(0);
 
 			Assert.True(UICamera.Click(roulette.btnSpin));
@@ -188,8 +201,7 @@ public class MinigameTests
 			Action openSlotMachine = () =>
 			{
 				Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
-				Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
-				Assert.True(UICamera.Click(PrefabManager.Instance.panelMiniGamesMenu.btnSlotmachine));
+				Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnSlotmachine));
 				game.RunToPhase(CommonDefine.Phase.Minigame);
 			};
 			openSlotMachine();
@@ -213,18 +225,15 @@ public class MinigameTests
 		using (TestGame game = new TestGame(false))
 		{
 			string uid = FollowNotice(game, CommonDefine.NoticeMove.Roulette, a => a.Cash = 50);
-			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
-			PanelRoulette roulette = PrefabManager.Instance.panelRoulette;
-			Assert.True(game.RunUntil(() => roulette._activeSelf, 100));
+			PanelRoulette roulette = RouletteShows(game);
 			Assert.True(UICamera.Click(roulette.btnAutoSpin));
 			Assert.True(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "the first prize" + TestGame.Errors());
 			Assert.True(UICamera.Click(roulette.btnClose));
 			game.RunToPhase(CommonDefine.Phase.Mainmenu);
 			long cash = game.Account(uid).Cash;
 
-			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
-			Assert.True(UICamera.Click(PrefabManager.Instance.panelMiniGamesMenu.btnRoulette));
-			game.RunToPhase(CommonDefine.Phase.MinigameRullet);
+			Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnRoulette));
+			RouletteShows(game);
 			Assert.False(game.RunUntil(() => roulette.goResultReward.activeSelf, 600), "a spin nobody asked for");
 			Assert.Equal(cash, game.Account(uid).Cash);
 		}
@@ -307,13 +316,9 @@ public class MinigameTests
 	static PanelJackpotKing OpenJackpotKing(TestGame game, Action<WebAccount> account)
 	{
 		FollowNotice(game, CommonDefine.NoticeMove.Roulette, account);
-		game.RunToPhase(CommonDefine.Phase.MinigameRullet);
-		Assert.True(game.RunUntil(() => PrefabManager.Instance.panelRoulette._activeSelf, 100));
-		Assert.True(UICamera.Click(PrefabManager.Instance.panelRoulette.btnClose));
+		Assert.True(UICamera.Click(RouletteShows(game).btnClose));
 		game.RunToPhase(CommonDefine.Phase.Mainmenu);
-		PanelMiniGamesMenu menu = PrefabManager.Instance.panelMiniGamesMenu;
-		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == menu, 300), "the mini-games menu" + TestGame.Errors());
-		Assert.True(UICamera.Click(menu.btnJackpotKing));
+		Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnJackpotKing));
 		PanelJackpotKing lobby = PrefabManager.Instance.panelJackpotKing;
 		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == lobby, 300), "the Jackpot King lobby" + TestGame.Errors());
 		return lobby;

@@ -22,7 +22,7 @@ public class StartTests
 			Assert.Equal(CanvasPage.FacebookId, AccountManager.Instance.FacebookID);
 			Assert.True(TestGame.MainMenu.btnPlayWithFriends.activeSelf);
 			Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
-			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == PrefabManager.Instance.panelMiniGamesMenu, 300), "the mini-games menu" + TestGame.Errors());
+			MinigameTests.MiniGamesMenuShows(game);
 		}
 	}
 
