@@ -66,8 +66,8 @@ public class PanelJackpotKingSlot : MonoBehaviour
 				FacebookManager.Instance.GetUserProfileTexture( strFacebookUID, OnUserProfileTextureDelegate );
 			}
 			
-			labelPoint.text = JackpotKingUI.Instance.i16MyBestScore.ToString();
-			labelRound.text = JackpotKingUI.Instance.i16MyPlayCnt.ToString();
+			labelPoint.text = JackpotKingUI.Instance.cTopRankInfo.i16BestScore.ToString();
+			labelRound.text = JackpotKingUI.Instance.cTopRankInfo.i16PlayCnt.ToString();
 		}
 	}
 

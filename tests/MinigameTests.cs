@@ -359,6 +359,18 @@ public class MinigameTests
 			Assert.Equal(500, JackpotKingUI.Instance.i16MyBestScore);
 			Assert.Equal(1, JackpotKingUI.Instance.i16MyPlayCnt);
 			Assert.InRange((JackpotKingUI.Instance.RefreshJackpotKingPlayTime - DateTime.Now).TotalMinutes, 59, 60);
+
+			// Another player (signed in as someone else, the visit count set back so no notice shows) opens the lobby
+			// from the main menu: this player is the top ranker there, with the top ranker's score and games.
+			PlayerPrefs.SetInt("ConnectCount", 0);
+			game.StartSignedIn(game.FacebookAccount("fb-other", "Other"));
+			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu");
+			Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
+			Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnJackpotKing));
+			lobby = PrefabManager.Instance.panelJackpotKing;
+			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == lobby, 300), "the other player's lobby" + TestGame.Errors());
+			Assert.Equal("500", lobby.m_FirstRankSlot.labelPoint.text);
+			Assert.Equal("1", lobby.m_FirstRankSlot.labelRound.text);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
 		}
 	}
