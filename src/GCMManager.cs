@@ -36,7 +36,7 @@ public class GCMManager : MonoBehaviour
 		form.AddField( "data", TS_APIEncryptor.Encrypt( msg ) );
 		form.AddField( "secretKey", secretKey );
 
-		string serverURL = "http://apiweb.example:20000/pushReg.aspx";
+		string serverURL = "https://apiweb.example:20000/pushReg.aspx";
 		WWW www = new WWW( serverURL, form );
 		yield return www;
 
