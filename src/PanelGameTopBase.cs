@@ -48,9 +48,9 @@ public abstract class PanelGameTopBase : UIPopupPanel {
             foreach (PanelGameTopItemBtn item in panelGameTopItemBtn) {
 	            item.Stop();
             }
-            
-            OnStopGame();
         }
+        
+        OnStopGame();
 	}
     
 	public void PlayRound() {
