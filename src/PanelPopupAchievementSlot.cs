@@ -93,9 +93,8 @@ public class PanelPopupAchievementSlot : MonoBehaviour
 		
 		// Reward objects show only for uncleared achievements that still give a reward.
 		goBallReward.SetActive(info.canRecvReward && !isClear && info.rewardType == CommonDefine.RewardCostType.Ball);
-		// None is grouped with Chip and Ticket, while Gold is left out here even though the switch
-		// below fills the same icon for Gold.
-		goItemReward.SetActive(info.canRecvReward && !isClear && (info.rewardType == CommonDefine.RewardCostType.Invalid || info.rewardType == CommonDefine.RewardCostType.Chip || info.rewardType == CommonDefine.RewardCostType.Ticket));
+		// Gold, Chip and Ticket share the item icon, which the switch below fills.
+		goItemReward.SetActive(info.canRecvReward && !isClear && (info.rewardType == CommonDefine.RewardCostType.Gold || info.rewardType == CommonDefine.RewardCostType.Chip || info.rewardType == CommonDefine.RewardCostType.Ticket));
 		// The back plate stays visible for cleared achievements, even with their reward icons
 		// hidden.
 		goItemRewardBack.SetActive(info.canRecvReward || isClear);

@@ -282,14 +282,18 @@ public class RewardTests
 
 			// The list shows each achievement's progress.
 			PanelPopupAchievementList list = AchievementUI.Instance.panelPopupAchievementList;
-			PanelPopupAchievementSlot strikes = null;
+			PanelPopupAchievementSlot strikes = null, gold = null;
 			foreach (Transform slot in list.uiGrid.transform)
 			{
 				PanelPopupAchievementSlot s = slot.GetComponent<PanelPopupAchievementSlot>();
 				if (s.labelTitleLarge.text == AchievementInfoManager.Instance.GetAchievement("101").title) strikes = s;
+				if (s.labelTitleLarge.text == AchievementInfoManager.Instance.GetAchievement("102").title) gold = s;
 			}
 			Assert.NotNull(strikes);
 			Assert.Equal(Localization.instance.Get("Number", 0) + "/" + Localization.instance.Get("Number", 10), strikes.labelProgressInfo.text);
+			// A gold reward shows its icon and amount, as chips do.
+			Assert.True(gold.goItemReward.activeSelf);
+			Assert.Equal("x" + CommonDefine.NumberToString(10), gold.labelItemRewardInfo.text);
 			Assert.Empty(Engine.Exceptions);
 		}
 	}
