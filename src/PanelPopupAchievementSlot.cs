@@ -41,8 +41,8 @@ public class PanelPopupAchievementSlot : MonoBehaviour
 		UpdateDescriptionLabel(info.description);
 		UpdateProgress(info);
 		
-		// Negating sort makes the grid's name sort descend by sort; for example sort 5 gives
-		// "-005".
+		// The grid compares the names as strings, so "-001" to "-014" keep the pages' ascending
+		// sort order.
 		this.name = string.Format("{0:000}", -info.sort);
 	}
 	#endregion
