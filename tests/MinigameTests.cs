@@ -318,6 +318,12 @@ public class MinigameTests
 		FollowNotice(game, CommonDefine.NoticeMove.Roulette, account);
 		Assert.True(UICamera.Click(RouletteShows(game).btnClose));
 		game.RunToPhase(CommonDefine.Phase.Mainmenu);
+		return JackpotKingLobbyShows(game);
+	}
+
+	// The mini-games menu's Jackpot King button: the lobby, filled from the season's info.
+	static PanelJackpotKing JackpotKingLobbyShows(TestGame game)
+	{
 		Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnJackpotKing));
 		PanelJackpotKing lobby = PrefabManager.Instance.panelJackpotKing;
 		Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == lobby, 300), "the Jackpot King lobby" + TestGame.Errors());
@@ -366,9 +372,7 @@ public class MinigameTests
 			game.StartSignedIn(game.FacebookAccount("fb-other", "Other"));
 			Assert.True(game.RunUntil(() => TestGame.MainMenu._activeSelf && !TestGame.MainMenu.IsInOrOutAnimationPlaying), "the main menu");
 			Assert.True(UICamera.Click(TestGame.MainMenu.btnMiniGame));
-			Assert.True(UICamera.Click(MiniGamesMenuShows(game).btnJackpotKing));
-			lobby = PrefabManager.Instance.panelJackpotKing;
-			Assert.True(game.RunUntil(() => UIPopupPanelManager.CurrentMainPopupPanel == lobby, 300), "the other player's lobby" + TestGame.Errors());
+			lobby = JackpotKingLobbyShows(game);
 			Assert.Equal("500", lobby.m_FirstRankSlot.labelPoint.text);
 			Assert.Equal("1", lobby.m_FirstRankSlot.labelRound.text);
 			Assert.True(Engine.Exceptions.Count == 0, TestGame.Errors());
